@@ -1,0 +1,385 @@
+#region Using Directives
+
+using System;
+using System.Data.Common;
+using System.Drawing;
+using System.Windows.Forms;
+using CSharpWin;
+using System.Runtime.CompilerServices;
+using System.Linq;
+using System.IO;
+using NetServ.Net.Json;
+
+#endregion
+
+namespace DeviceManage
+{
+    public partial class GameModeTKM600 : FormBase
+    {
+        #region 游戏选项卡单击
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void t5_Click(object a, EventArgs b)
+        {
+            PictureBox pic = a as PictureBox;
+            if (pic == null || pic.Image == null || pic.Tag == null)
+            {
+                return;
+            }
+            try
+            {
+                // The selected tab is marked by giving its panel rounded corners, and every other
+                // panel is squared.
+                foreach (Control ctl in ehY00CK6Xa.Controls)
+                {
+                    if (ctl is PanelEx)
+                    {
+                        if (ctl == pic.Parent)
+                        {
+                            ((PanelEx)ctl).Radius = 10;
+                        }
+                        else
+                        {
+                            ((PanelEx)ctl).Radius = 0;
+                        }
+                    }
+                }
+                // The tag holds "filelen,themelen". The literal "添加" marks the add-new tab, which
+                // has no saved profile.
+                string[] tag = pic.Tag.ToString().Split(',');
+                int filelen = 0;
+                // "添加" is excluded here so filelen stays 0 for the new tab instead of being
+                // converted from text.
+                if (tag.Length >= 1 && tag[0] != "" && tag[0] != "添加")
+                {
+                    filelen = CommonFunc.ConvertToInt(tag[0]);
+                }
+                int themelen = 0;
+                if (tag.Length >= 2 && tag[1] != "")
+                {
+                    themelen = CommonFunc.ConvertToInt(tag[1]);
+                }
+                // The tab index comes from the last character of the control name: "…3" gives 2.
+                // Only names ending in a single digit 1–9 map correctly.
+                ieV0eB2wbQ = CommonFunc.ConvertToInt(pic.Name.Substring(pic.Name.Length - 1, 1))-1;
+                // The new tab only resets the controls to defaults and returns without calling the
+                // server.
+                if (pic.Tag.ToString() == "添加")
+                {
+                    Oul01QpDMT.Visible = false;
+                    LGv0qMWnei.Visible = true;
+                    chH0r7kWIN.Visible = false;
+                    YWZ0NE9c9k.Visible = false;
+                    Hk3nCXEgyB.Visible = true;
+                    uvjn7E0eRM.Visible = true;
+                    // The status rows are hidden, and the controls below are moved up 27 px to
+                    // close the gap. The visibility check makes the shift happen once, so repeated
+                    // clicks do not drift the layout.
+                    if (qiQ0FPRrrk.Visible)
+                    {
+                        //隐藏状态栏的列表
+                        qiQ0FPRrrk.Visible = false;
+                        fdd0VcATqi.Visible = false;
+                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y - 27);
+                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y - 27);
+                    }
+                    jrO0xCnVHQ.ButtonText = "保存设置";
+                    // The selected category label is recognised by its highlight colour, and its
+                    // text becomes the default name.
+                    foreach (Control ctl in NDunSXy84n.Controls)
+                    {
+                        if (ctl is LinkLabel)
+                        {
+                            //判断当前选中的选项卡标签
+                            if (((LinkLabel)ctl).LinkColor == AppData.LABEL_ENTER_COLOR)
+                            {
+                                FVlnX0RUUR.Text = ((LinkLabel)ctl).Text;
+                                oik0Zw2Nqt.Text = FVlnX0RUUR.Text;
+                                break;
+                            }
+                        }
+                    }
+                    Sg1nQHSbtg.Text = "";
+                    BLG0p2sKFA.Text = "";
+                    // A new profile starts on the last entry of the first list and the first entry
+                    // of the second.
+                    Hk3nCXEgyB.SelectedIndex = Hk3nCXEgyB.Items.Count - 1;
+                    uvjn7E0eRM.SelectedIndex = 0;
+                    NT60wSbsxF.Checked = true;
+                    LZF0vLAFZw.Checked = false;
+                    oxI0SsTKGP.Checked = false;
+                    hw70JRQt5G.Checked = false;
+                    Dg20ITr5SW.Checked = false;
+                    Od60YqdmgP.Checked = true;
+                    RWtn9EE8FY.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                    SYi08b5YBF.Checked = true;
+                    huJnt2mLOJ.Text = KeyLedModeEnum.全亮.ToString();
+                    DvY0fJcpK7.Checked = true;
+
+                    Sg1nQHSbtg.Focus();
+                    return;
+                }
+                // A positive file length means a saved profile exists. The status rows and the
+                // "save changes" caption apply only then.
+                if (filelen > 0)
+                {
+                    Oul01QpDMT.Visible = true;
+                    LGv0qMWnei.Visible = false;
+                    chH0r7kWIN.Visible = true;
+                    YWZ0NE9c9k.Visible = true;
+                    Hk3nCXEgyB.Visible = false;
+                    uvjn7E0eRM.Visible = false;
+                    // This is the mirror of the hide step. The rows are shown and the controls
+                    // moved back down 27 px only if they were hidden.
+                    if (!qiQ0FPRrrk.Visible)
+                    {
+                        qiQ0FPRrrk.Visible = true;
+                        fdd0VcATqi.Visible = true;
+                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y + 27);
+                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y + 27);
+                    }
+                    jrO0xCnVHQ.ButtonText = "保存修改并应用";
+                    qL004YHG2P.Focus();
+                }
+                else
+                {
+                    Oul01QpDMT.Visible = true;
+                    LGv0qMWnei.Visible = false;
+                    chH0r7kWIN.Visible = false;
+                    YWZ0NE9c9k.Visible = false;
+                    Hk3nCXEgyB.Visible = true;
+                    uvjn7E0eRM.Visible = true;
+                    if (qiQ0FPRrrk.Visible)
+                    {
+                        //隐藏状态栏的列表
+                        qiQ0FPRrrk.Visible = false;
+                        fdd0VcATqi.Visible = false;
+                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y - 27);
+                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y - 27);
+                    }
+                    jrO0xCnVHQ.ButtonText = "保存设置并应用";
+                    qL004YHG2P.Focus();
+                }
+                // The wait cursor must be reset on every exit below, including the early returns
+                // and the catch block.
+                this.Cursor = Cursors.WaitCursor;
+                string post = string.Format("openid={0}&game_index={1}&file_len={2}", AppData.LoginOpenID, themelen, filelen);
+                JsonObject j = CommonFunc.GetHttpJsonObj("/dev_setapi/getUserGameCfg/", post);
+                // A missing or empty response leaves the controls as the tab branch set them, with
+                // no message shown.
+                if (j==null || j.ToString()=="")
+                {
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
+                // Any status other than "200" is treated as no profile and ends the load silently.
+                if (j["status"].ToString() != "200")
+                {
+                    this.Cursor = Cursors.Default; return;
+                }
+                BLG0p2sKFA.Text = j["cfg_name"].ToString();
+                oik0Zw2Nqt.Text=j["game_window_name"].ToString();
+                // The window name label is placed directly to the right of the config name, so it
+                // follows that label's new width.
+                oik0Zw2Nqt.Location = new Point(BLG0p2sKFA.Location.X + BLG0p2sKFA.Width, oik0Zw2Nqt.Location.Y);
+                chH0r7kWIN.Text = j["time_create"].ToString() +" ";
+                Hk3nCXEgyB.Text = chH0r7kWIN.Text;
+                YWZ0NE9c9k.Text = j["pf_name"].ToString();
+                uvjn7E0eRM.Text = YWZ0NE9c9k.Text;
+                // Only "1" and "2" change the light option. Any other value keeps the current
+                // selection.
+                if (j["light_option"].ToString() == "2")
+                {
+                    WLR0UUHYsa.Checked = true;
+                }
+                else if (j["light_option"].ToString() == "1")
+                {
+                    NT60wSbsxF.Checked = true;
+                }
+                // All four audio boxes are cleared first because the loop below only ever sets
+                // boxes. Otherwise options from a previous tab would stay checked.
+                oxI0SsTKGP.Checked = false;
+                LZF0vLAFZw.Checked = false;
+                Dg20ITr5SW.Checked = false;
+                hw70JRQt5G.Checked = false;
+                //设置音效效果
+                string[] frequency = j["audio_opt"].ToString().Split(',');
+                for (int i = 0; i < frequency.Length; i++)
+                {
+                    if (frequency[i] == "2")
+                    {
+                        oxI0SsTKGP.Checked = true;
+                    }
+                    else if (frequency[i] == "1")
+                    {
+                        LZF0vLAFZw.Checked = true;
+                    }
+                    else if (frequency[i] == "0")
+                    {
+                        Dg20ITr5SW.Checked = true;
+                    }
+                    else if (frequency[i] == "8")
+                    {
+                        hw70JRQt5G.Checked = true;
+                    }
+                }
+
+                qiQ0FPRrrk.Text = "显示菜单：" + j["menu_name"] + " ";
+                qiQ0FPRrrk.Tag = j["menu_enable"].ToString();
+                // show_menu is "200" for the status menu, "2" for a named lighting effect and "1"
+                // for the third option. Other values change nothing.
+                if (j["show_menu"].ToString() == "200")
+                {
+                    qiQ0FPRrrk.Checked = true;
+                }
+                else if (j["show_menu"].ToString() == "2")
+                {
+                    Od60YqdmgP.Checked = true;
+                    // The effect is fetched only when it is not already in the list. Effects
+                    // already listed are assumed to exist locally.
+                    if (!RWtn9EE8FY.Items.Contains(j["led_mode_name"].ToString()))
+                    {
+                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_mode_name"]);
+                        JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getArroundLedThemeBy_name_led_filename/", post);
+                        if (ledJson != null && ledJson["status"].ToString() == "200")
+                        {
+                            string path = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
+                            if (!FileHelper.IsExistDirectory(path))
+                            {
+                                FileHelper.CreateDirectory(path);
+                            }
+                            string fileName = path + ledJson["led_filename"] + ".kledi";
+                            // The file name includes led_filename from the server, so nothing is
+                            // written unless it stays inside path.
+                            if (IsInsideFolder(path, fileName))
+                            {
+                                if (FileHelper.IsExistFile(fileName))
+                                {
+                                    File.Delete(fileName);
+                                }
+                                File.WriteAllText(fileName, ledJson["led_file_info"].ToString());
+                                // The effect is added to the list only after its file is written,
+                                // so the list never offers an effect whose download failed.
+                                RWtn9EE8FY.Items.Add(j["led_mode_name"]);
+                            }
+                        }
+                    }
+                    // The text is set even when the download failed, so the combo may show a name
+                    // that is not among its items.
+                    RWtn9EE8FY.Text = j["led_mode_name"].ToString();
+                }
+                else if (j["show_menu"].ToString() == "1")
+                {
+                    vsG05HBsNF.Checked = true;
+                }
+
+                fdd0VcATqi.Text = "显示菜单：" + j["led_opened_name"] + " ";
+                fdd0VcATqi.Tag = j["led_opened_enable"].ToString();
+                // led_opened uses the same codes as show_menu: "200", "2" or "1".
+                if (j["led_opened"].ToString() == "200")
+                {
+                    fdd0VcATqi.Checked = true;
+                }
+                else if (j["led_opened"].ToString() == "2")
+                {
+                    SYi08b5YBF.Checked = true;
+                    if (!huJnt2mLOJ.Items.Contains(j["led_opened_value"].ToString()))
+                    {
+                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_opened_value"]);
+                        JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getKeyBoardLedThemeBy_name_kled_filename/", post);
+                        if (ledJson != null && ledJson["status"].ToString() == "200")
+                        {
+                            string path = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
+                            if (!FileHelper.IsExistDirectory(path))
+                            {
+                                FileHelper.CreateDirectory(path);
+                            }
+                            string fileName = path + ledJson["led_filename"] + ".kled";
+                            if (IsInsideFolder(path, fileName))
+                            {
+                                if (FileHelper.IsExistFile(fileName))
+                                {
+                                    File.Delete(fileName);
+                                }
+                                File.WriteAllText(fileName, ledJson["led_file_info"].ToString());
+                                huJnt2mLOJ.Items.Add(j["led_opened_value"]);
+                            }
+                        }
+                    }
+                    huJnt2mLOJ.Text = j["led_opened_value"].ToString();
+                }
+                else if (j["led_opened"].ToString() == "1")
+                {
+                    a6j0T2pVyA.Checked = true;
+                }
+
+                // app_temperature follows the same three codes, but its effect files go to the
+                // KMChangeFilePath folder.
+                if (j["app_temperature"].ToString() == "200")
+                {
+                    DvY0fJcpK7.Checked = true;
+                }
+                else if (j["app_temperature"].ToString() == "2")
+                {
+                    Slb0ul4Ei1.Checked = true;
+                    if (!R3UnAS4fle.Items.Contains(j["app_temperature_led"].ToString()))
+                    {
+                        post = string.Format("openid={0}&theme_name={1}&led_name={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["app_temperature_led"]);
+                        JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getMouseChangeThemeBy_name_led_filename/", post);
+                        if (ledJson != null && ledJson["status"].ToString() == "200")
+                        {
+                            string path = AppData.KMChangeFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
+                            if (!FileHelper.IsExistDirectory(path))
+                            {
+                                FileHelper.CreateDirectory(path);
+                            }
+                            string fileName = path + ledJson["led_name"] + ".kmchange";
+                            if (IsInsideFolder(path, fileName))
+                            {
+                                if (FileHelper.IsExistFile(fileName))
+                                {
+                                    File.Delete(fileName);
+                                }
+                                // This response carries the file body under kled_file_url, not
+                                // led_file_info as in the other two downloads.
+                                File.WriteAllText(fileName, ledJson["kled_file_url"].ToString());
+                                R3UnAS4fle.Items.Add(j["app_temperature_led"]);
+                            }
+                        }
+                    }
+                    R3UnAS4fle.Text = j["app_temperature_led"].ToString();
+                }
+                else if (j["app_temperature"].ToString() == "1")
+                {
+                    Be90aUnfWf.Checked = true;
+                }
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                // The cursor is restored here too, so a parse or network error does not leave it
+                // stuck on wait.
+                this.Cursor = Cursors.Default;
+                AppData.CustomMessageBox.ShowDialog("错误：", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns true only when fileName resolves to a path under folder. Both paths are made
+        /// absolute first, so ".." segments in a name taken from the server are resolved before the
+        /// comparison.
+        /// </summary>
+        private static bool IsInsideFolder(string folder, string fileName)
+        {
+            string root = Path.GetFullPath(folder);
+            // Appending the separator stops a sibling folder that shares the prefix from matching.
+            // For example, root "C:\led" would otherwise accept "C:\ledx\a.kled".
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                root += Path.DirectorySeparatorChar;
+            }
+            // The comparison ignores case because Windows paths are case-insensitive.
+            return Path.GetFullPath(fileName).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,507 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Web;
+using System.Runtime.CompilerServices;
+using System.Management;
+using NetServ.Net.Json;
+using MKBLibBase;
+using MKBLib;
+
+namespace DeviceManage
+{
+    public partial class GameModeTKM600 : FormBase
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SetKBGameEffect(string KbpColor)
+        {
+            try
+            {
+                // Each 4-byte record is a scan code followed by three colour bytes. Trailing bytes
+                // that do not fill a whole record are skipped by the loop below.
+                byte[] bColors = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.aKtTrURAme(KbpColor);
+                if (bColors == null || bColors.Length == 0)
+                {
+                    return false;
+                }
+                // The running effect is turned off first so the per-key colours sent below are
+                // what the keyboard shows.
+                if (!AppData.TD_KBLib.SetEffectLighting(100, FWEffect.Turn_Off, 5))
+                {
+                    return false;
+                }
+                FWLed _FWKeyLeds = new FWLed();
+                // The buffer is fixed at 144 entries. More than 144 records makes the index throw,
+                // which the catch turns into false.
+                _FWKeyLeds.ledKey = new FWLedKey[144];
+                _FWKeyLeds.byCmd = 1;
+                // Integer division drops a partial record: 10 bytes give Number 2.
+                _FWKeyLeds.Number = (byte)(bColors.Length / 4);
+                _FWKeyLeds.byBrightness = 100;
+                for (int i = 0; (i + 4) <= bColors.Length; i += 4)
+                {
+                    // The colour is packed with the last record byte highest. Record
+                    // 0x10,0x11,0x22,0x33 gives scanCode 0x10 and color 0x332211.
+                    _FWKeyLeds.ledKey[i / 4].scanCode = bColors[i];
+                    _FWKeyLeds.ledKey[i / 4].color = bColors[i + 3];
+                    _FWKeyLeds.ledKey[i / 4].color = (_FWKeyLeds.ledKey[i / 4].color << 8) | bColors[i + 2];
+                    _FWKeyLeds.ledKey[i / 4].color = (_FWKeyLeds.ledKey[i / 4].color << 8) | bColors[i + 1];
+                }
+                return AppData.TD_KBLib.SetBackgroundLighting(_FWKeyLeds, true);
+            }
+            catch
+            {
+                // Any failure, from parsing or from the library, is reported only as false.
+                return false; 
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SetKBAroundEffect(string AroundColor)
+        {
+            try
+            {
+                // The layout is a header byte that must be 1, a record count byte, then 4-byte
+                // records starting at offset 2.
+                byte[] bColors = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.aKtTrURAme(AroundColor);
+                if (bColors == null || bColors.Length == 0)
+                {
+                    return false;
+                }
+                if (bColors[0] != 1)
+                {
+                    return false;
+                }
+                // The count comes from a single byte, so it is 1 to 255 once zero is rejected.
+                int NumLeds = bColors[1];
+                if (NumLeds <= 0)
+                {
+                    return false;
+                }
+                FWLed _FWAroundLeds = new FWLed();
+                _FWAroundLeds.ledKey = new FWLedKey[144];
+                // This first send uses the command byte held in the array and no colour records.
+                // The colours follow in a second send.
+                _FWAroundLeds.byCmd = this.nBZ0cBZ83I[7];
+                _FWAroundLeds.byBrightness = 100; 
+                if (!AppData.TD_KBLib.SetAroundLighting(_FWAroundLeds))
+                {
+                    return false;
+                }
+                _FWAroundLeds.byCmd = 0x31;
+                _FWAroundLeds.Number = bColors[1];
+                // Record i starts at i*4+2. Record 1 reads bytes 6 to 9, so a buffer shorter than
+                // count*4+2 throws and ends in false.
+                for (int i = 0; i < _FWAroundLeds.Number; i++)
+                {
+
+                    _FWAroundLeds.ledKey[i].scanCode = bColors[i * 4 + 2];
+                    // The packing matches SetKBGameEffect: the highest colour byte comes from the
+                    // fourth byte of the record.
+                    _FWAroundLeds.ledKey[i].color = bColors[i * 4 + 2 + 3];
+                    _FWAroundLeds.ledKey[i].color = (_FWAroundLeds.ledKey[i].color << 8) | bColors[i * 4 + 2 + 2];
+                    _FWAroundLeds.ledKey[i].color = (_FWAroundLeds.ledKey[i].color << 8) | bColors[i * 4 + 2 + 1];
+                }
+                return AppData.TD_KBLib.SetAroundLighting(_FWAroundLeds);
+            }
+            catch
+            {
+                return false; 
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Hk3nCXEgyB_TextChanged(object sender, EventArgs e)
+        {
+            this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void uvjn7E0eRM_SelectedValueChanged(object sender, EventArgs e)
+        {
+            this.YWZ0NE9c9k.Text = this.uvjn7E0eRM.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void jrO0xCnVHQ_Click(object sender, EventArgs e)
+        {
+            // The button caption picks the action, so it acts as the form's state. "确定" switches
+            // it to "保存配置" once a new slot is filled.
+            switch (this.jrO0xCnVHQ.ButtonText)
+            {
+                case "删配置":
+                    if (DialogResult.OK != AppData.CustomMessageBox.ShowDialog("提示", "是否确定要删除选定的游戏模式配置？", MessageBoxButtons.OKCancel))
+                    {
+                        break;
+                    }
+                    // An empty or missing Tag means the selected slot holds no mode, so nothing is
+                    // sent.
+                    if (XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag == null || XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Length <= 0)
+                    {
+                        break;
+                    }
+                    string[] sModeInfo = XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Split(',');
+                    if (sModeInfo.Length == 0)
+                    {
+                        break;
+                    }
+                    // Only a positive id is sent to the server. A zero or negative parse result
+                    // ends here silently.
+                    int nModeId = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(sModeInfo[0]);
+                    if (nModeId <= 0)
+                    {
+                        break;
+                    }
+
+                    JsonObject jo = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("T0D100", string.Format(@"op=op075&lidm={0}&modeid={1}", AppData.LoginOpenID, nModeId));
+                    // A "-1" reply is treated the same as no reply, as a communication failure.
+                    if (jo == null || jo.ToString() == "-1")
+                    {
+                        AppData.CustomMessageBox.ShowDialog("错误", "服务器通讯失败，删除游戏模式失败");
+                    }
+                    else if (jo["status"].ToString() != "0")
+                    {
+                        AppData.CustomMessageBox.ShowDialog("错误", jo["msg"].ToString());
+                    }
+                    else
+                    {
+                        // On success the form is refilled from the reply fields, and the vendor
+                        // label is moved to sit right after the mode name.
+                        this.BLG0p2sKFA.Text = jo["mode"].ToString();
+                        this.oik0Zw2Nqt.Text = jo["keyboard_name"].ToString();
+                        this.oik0Zw2Nqt.Location = new Point(this.BLG0p2sKFA.Width + this.BLG0p2sKFA.Location.X,
+                            this.oik0Zw2Nqt.Location.Y);
+                        this.chH0r7kWIN.Text = jo["emode"].ToString() + "键盘模式";
+                        this.Hk3nCXEgyB.Text = this.chH0r7kWIN.Text;
+                        this.YWZ0NE9c9k.Text = jo["larmod"].ToString();
+                        this.uvjn7E0eRM.Text = this.YWZ0NE9c9k.Text; 
+                        // Only the two known strings select a radio button. Any other value leaves
+                        // the current choice as it was.
+                        if (jo["ymodules"].ToString() == "单色")
+                        {
+                            this.WLR0UUHYsa.Checked = true;
+                        }
+                        else if (jo["ymodules"].ToString() == "多彩键")
+                        {
+                            this.NT60wSbsxF.Checked = true;
+                        }
+                        // All four background checkboxes are cleared first, because the reply
+                        // lists only the ones that are on. Names that are not known are ignored.
+                        this.oxI0SsTKGP.Checked = false;
+                        this.LZF0vLAFZw.Checked = false;
+                        this.Dg20ITr5SW.Checked = false;
+                        this.hw70JRQt5G.Checked = false;
+                        foreach (string sCtrl in jo["kdbgm"].ToString().Split(','))
+                        {
+                            switch (sCtrl)
+                            {
+                                case "单色":
+                                    this.oxI0SsTKGP.Checked = true;
+                                    break;
+                                case "多彩键":
+                                    this.LZF0vLAFZw.Checked = true;
+                                    break;
+                                case "动感背光":
+                                    this.Dg20ITr5SW.Checked = true;
+                                    break;
+                                case "跳跃背光":
+                                    this.hw70JRQt5G.Checked = true;
+                                    break;
+                            }
+                        }
+                        // The value "0" marks the six-zone option. Its caption shows the mode name
+                        // and its Tag keeps the colour string.
+                        if (jo["valmod"].ToString() == "0")
+                        {
+                            this.qiQ0FPRrrk.Checked = true;
+                            this.qiQ0FPRrrk.Text = "六区单色键(" + jo["ccmod"] + ")";
+                            this.qiQ0FPRrrk.Tag = jo["ckc"].ToString();
+                        }
+                        else if (jo["valmod"].ToString() == "单色")
+                        {
+                            this.Od60YqdmgP.Checked = true;
+                            this.RWtn9EE8FY.Text = jo["ccmod"].ToString();
+                        }
+                        else if (jo["valmod"].ToString() == "多彩键")
+                        {
+                            this.vsG05HBsNF.Checked = true;
+                        }
+                        if (jo["vkcmod"].ToString() == "0")
+                        {
+                            this.fdd0VcATqi.Checked = true;
+                            this.fdd0VcATqi.Text = "六区单色键(" + jo["skc"] + ")";
+                            this.fdd0VcATqi.Tag = jo["kc"].ToString();
+                        }
+                        else if (jo["vkcmod"].ToString() == "单色")
+                        {
+                            this.SYi08b5YBF.Checked = true;
+                            this.huJnt2mLOJ.Text = jo["skc"].ToString();
+                        }
+                        else if (jo["vkcmod"].ToString() == "多彩键")
+                        {
+                            this.a6j0T2pVyA.Checked = true;
+                        }
+                        if (jo["vmod"].ToString() == "0")
+                        {
+                            this.DvY0fJcpK7.Checked = true;
+                        }
+                        else if (jo["vmod"].ToString() == "单色")
+                        {
+                            this.Slb0ul4Ei1.Checked = true;
+                            this.R3UnAS4fle.Text = jo["ktmod"].ToString();
+                        }
+                        else if (jo["vmod"].ToString() == "多彩键")
+                        {
+                            this.Be90aUnfWf.Checked = true;
+                        }
+                    }
+                    break;
+                case "确定":
+                    // A non-positive id means nothing was saved, so the slots are left untouched.
+                    int nEntityId = ABypL7RemY();
+                    if (nEntityId <= 0)
+                    {
+                        break;
+                    }
+                    // bFound stays true only when no link label matches the vendor text. In that
+                    // case NXlpWdebXF is called below.
+                    bool bFound = true;
+                    foreach (Control c in this.NDunSXy84n.Controls)
+                    {
+                        if (c is LinkLabel && c.Text == this.oik0Zw2Nqt.Text.Trim())
+                        {
+                            bFound = false;
+                            // The slot is filled only while it is still the ADD placeholder and
+                            // its label shows the entered colour.
+                            if (((LinkLabel)c).LinkColor == AppData.LABEL_ENTER_COLOR
+                                && XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag != null
+                                && XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString() == "ADD"
+                                )
+                            {
+                                XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.GAME_logo;
+                                // The Tag now holds "CONTENT," plus the entity id. "保存配置" later
+                                // reads the id from the second field.
+                                XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag = "CONTENT," + nEntityId.ToString();
+                                XCh03PrCGU[this.ieV0eB2wbQ].GI6X9cXDUJj().Text = this.BLG0p2sKFA.Text;
+
+                                // The next slot becomes the new ADD placeholder unless the filled
+                                // slot was the last one.
+                                if (this.ieV0eB2wbQ < XCh03PrCGU.Count - 1)
+                                {
+                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.add_btn;
+                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].qygX92Z3K6H().Tag = "ADD";
+                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].GI6X9cXDUJj().Text = "";
+                                }
+                                this.jrO0xCnVHQ.ButtonText = "保存配置";
+                            }
+                            break;
+                        }
+                    }
+                    if (bFound)
+                    {
+                        NXlpWdebXF();
+                    }
+                    AppData.CustomMessageBox.ShowDialog("提示", "保存成功"); 
+                    // The selected slot is re-clicked so the form reloads for its new Tag.
+                    this.AqQpgElTZI(this.XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H(), null);
+                    break;
+                case "保存配置":
+
+                    if (XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag == null || XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Length <= 0)
+                    {
+                        break;
+                    }
+                    string[] sModeInfo1 = XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Split(',');
+                    // A Tag with no second field, or a non-positive id in it, cannot be saved.
+                    if (sModeInfo1.Length < 2 || GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(sModeInfo1[1]) <= 0)
+                    {
+                        AppData.CustomMessageBox.ShowDialog("提示", "找不到选中的游戏模式信息，无法保存配置");
+                        break;
+                    }
+                    if (DialogResult.OK != AppData.CustomMessageBox.ShowDialog("确认", "是否确定要保存选定的游戏模式配置？", MessageBoxButtons.OKCancel))
+                    {
+                        break;
+                    }
+                    string sParam = string.Format(@"op=op071&lidm={0}&modeid={1}"
+                        , AppData.LoginOpenID
+                        , sModeInfo1[1]
+                        );
+                   
+                    JsonObject jo1 = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("T0D100", sParam);
+                    if (jo1 == null || jo1.ToString() == "-1" || jo1["status"].ToString() != "0")
+                    {
+                        AppData.CustomMessageBox.ShowDialog("提示", "保存配置失败，原因：" + ((jo1 != null && jo1.ContainsKey("msg")) ? jo1["msg"].ToString() : ""));
+                    }
+                    else
+                    {
+                        AppData.CustomMessageBox.ShowDialog("提示", "保存成功");
+                        bool bHasAdd = false;
+                        // On success the slots after the selection move left by one, and the last
+                        // slot is cleared.
+                        for (int n = this.ieV0eB2wbQ; n < XCh03PrCGU.Count; n++)
+                        {
+                            if (n + 1 < XCh03PrCGU.Count)
+                            {
+                                XCh03PrCGU[n].qygX92Z3K6H().Image = XCh03PrCGU[n + 1].qygX92Z3K6H().Image;
+                                XCh03PrCGU[n].qygX92Z3K6H().Tag = XCh03PrCGU[n + 1].qygX92Z3K6H().Tag;
+                                XCh03PrCGU[n].GI6X9cXDUJj().Text = XCh03PrCGU[n + 1].GI6X9cXDUJj().Text;
+                                if (XCh03PrCGU[n + 1].qygX92Z3K6H().Tag != null && XCh03PrCGU[n + 1].qygX92Z3K6H().Tag.ToString() == "ADD")
+                                {
+                                    bHasAdd = true;
+                                }
+                            }
+                            else
+                            {
+                                XCh03PrCGU[n].qygX92Z3K6H().Image = null;
+                                XCh03PrCGU[n].qygX92Z3K6H().Tag = null;
+                                XCh03PrCGU[n].GI6X9cXDUJj().Text = "";
+                            }
+                        }
+                        // If no ADD placeholder moved down during the shift, the last slot becomes
+                        // one, so an add slot always stays available.
+                        if (!bHasAdd)
+                        {
+                            XCh03PrCGU[XCh03PrCGU.Count - 1].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.add_btn;
+                            XCh03PrCGU[XCh03PrCGU.Count - 1].qygX92Z3K6H().Tag = "ADD";
+                            XCh03PrCGU[XCh03PrCGU.Count - 1].GI6X9cXDUJj().Text = "";
+                        }
+                        
+                        this.AqQpgElTZI(this.lFYnRaxRwO, null);
+                    }
+                    break;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void WLR0UUHYsa_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButtonEx rb = sender as RadioButtonEx;
+            // Each radio button raises this event both when it is checked and when it is
+            // unchecked. Only the newly checked one is handled.
+            if (rb == null || !rb.Checked)
+                return;
+            if (rb == WLR0UUHYsa)
+            {
+                this.Hk3nCXEgyB.Text = "";
+                // Single colour turns off the text box, and multi-colour turns it on. Both clear
+                // the text and copy it to the mirror label.
+                this.Hk3nCXEgyB.Enabled = false;
+                this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+            }
+            else if (rb == NT60wSbsxF)
+            {
+                this.Hk3nCXEgyB.Text = "";
+                this.Hk3nCXEgyB.Enabled = true;
+                this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void oik0Zw2Nqt_TextChanged(object sender, EventArgs e)
+        {
+            // The text is always reset from FVlnX0RUUR, so edits to this label do not last.
+            this.oik0Zw2Nqt.Text = this.FVlnX0RUUR.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void chH0r7kWIN_TextChanged(object sender, EventArgs e)
+        {
+            this.oik0Zw2Nqt.Text = this.FVlnX0RUUR.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Sg1nQHSbtg_TextChanged(object sender, EventArgs e)
+        {
+            this.BLG0p2sKFA.Text = this.Sg1nQHSbtg.Text;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Od60YqdmgP_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButtonEx rb = sender as RadioButtonEx;
+            if (rb == null)
+                return;
+            // The six-zone and multi-colour options turn off the mode list. Only the single-colour
+            // option turns it on.
+            if (rb == qiQ0FPRrrk || rb == vsG05HBsNF)
+            {
+                if (rb.Checked)
+                {
+                    this.RWtn9EE8FY.Enabled = false;
+                    return;
+                }
+            }
+            if (rb == Od60YqdmgP && rb.Checked)
+            {
+                this.RWtn9EE8FY.Enabled = true;
+                // A default mode is filled in when nothing is selected, so enabling the list never
+                // leaves it blank.
+                if (this.RWtn9EE8FY.SelectedIndex < 0)
+                {
+                    this.RWtn9EE8FY.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void fdd0VcATqi_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButtonEx rb = sender as RadioButtonEx;
+            if (rb == null)
+                return;
+            if (rb == fdd0VcATqi || rb == a6j0T2pVyA)
+            {
+                if (rb.Checked)
+                {
+                    this.huJnt2mLOJ.Enabled = false;
+                    return;
+                }
+            }
+            if (rb == SYi08b5YBF && rb.Checked)
+            {
+                this.huJnt2mLOJ.Enabled = true;
+                if (this.huJnt2mLOJ.SelectedIndex < 0)
+                {
+                    this.huJnt2mLOJ.Text = KeyLedModeEnum.全亮.ToString();
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Be90aUnfWf_CheckedChanged(object sender, EventArgs e)
+        {
+            RadioButtonEx rb = sender as RadioButtonEx;
+            if (rb == null)
+                return;
+            if (rb == DvY0fJcpK7 || rb == Be90aUnfWf)
+            {
+                if (rb.Checked)
+                {
+                    this.R3UnAS4fle.Enabled = false;
+                    return;
+                }
+            }
+            if (rb == Slb0ul4Ei1 && rb.Checked)
+            {
+                this.R3UnAS4fle.Enabled = true;
+                // The items are checked first, because setting SelectedIndex to 0 on an empty list
+                // would throw.
+                if (this.R3UnAS4fle.SelectedIndex < 0 && this.R3UnAS4fle.Items.Count > 0)
+                {
+                    this.R3UnAS4fle.SelectedIndex = 0;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            // HZT0D4D7D6 is released only on an explicit dispose, not from the finalizer path.
+            if (disposing && HZT0D4D7D6 != null)
+            {
+                HZT0D4D7D6.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,133 @@
+namespace HID_COM
+{
+    /// <summary>
+    /// All communication behaviour is inherited from HidComT300; this class adds only its own
+    /// key-position table.
+    /// </summary>
+    public class HidComT201 : HidComT300
+    {
+        /// <summary>
+        /// The base parameterless constructor runs implicitly, so setup is the same as
+        /// HidComT300's.
+        /// </summary>
+        public HidComT201()
+        { }
+        /// <summary>
+        /// Lookups go by index, so entry order is the contract. Inserting or removing an entry
+        /// shifts every later lookup. Valid indices are 0 to 108. Indices 0 to 3 and 50 hold
+        /// 0x0000. The array is static, so one table is shared by every instance.
+        /// </summary>
+        public static ushort[] KeyPosition = new ushort[]
+        {
+            0x0000,
+            0x0000,
+            0x0000,
+            0x0000,
+            0x0013,
+            0x0034,
+            0x0024,
+            0x0023,
+            0x0022,
+            0x002b,
+            0x0033,
+            0x003b,
+            0x004a,
+            0x0043,
+            0x004b,
+            0x0053,
+            0x0044,
+            0x003c,
+            0x0052,
+            0x005a,
+            0x0012,
+            0x002a,
+            0x001b,
+            0x0032,
+            0x0042,
+            0x002c,
+            0x001a,
+            0x001c,
+            0x003a,
+            0x0014,
+            0x0011,
+            0x0019,
+            0x0021,
+            0x0029,
+            0x0031,
+            0x0039,
+            0x0041,
+            0x0049,
+            0x0051,
+            0x0059,
+            0x006c,
+            0x0008,
+            0x006d,
+            0x000a,
+            0x0025,
+            0x0061,
+            0x0069,
+            0x0062,
+            0x006a,
+            0x006b,
+            0x0000,
+            0x005b,
+            0x0063,
+            0x0009,
+            0x004c,
+            0x0054,
+            0x005c,
+            0x000b,
+            0x0010,
+            0x0018,
+            0x0020,
+            0x0028,
+            0x0030,
+            0x0038,
+            0x0040,
+            0x0048,
+            0x0050,
+            0x0058,
+            0x0060,
+            0x0068,
+            0x0026,
+            0x002e,
+            0x003e,
+            0x0046,
+            0x004e,
+            0x0056,
+            0x005e,
+            0x0066,
+            0x006e,
+            0x0065,
+            0x004d,
+            0x0055,
+            0x005d,
+            0x0071,
+            0x0079,
+            0x0081,
+            0x0076,
+            0x007e,
+            0x0085,
+            0x0074,
+            0x007c,
+            0x0084,
+            0x0073,
+            0x007b,
+            0x0083,
+            0x0072,
+            0x007a,
+            0x0082,
+            0x0075,
+            0x007d,
+            0x0035,
+            0x003d,
+            0x000d,
+            0x000c,
+            0x001d,
+            0x0015,
+            0x0045,
+            0x0064,
+            0x002d
+        };
+    }
+}
