@@ -187,8 +187,8 @@ namespace DeviceManage
 
 		private void label_title_MouseDown(object sender, MouseEventArgs e)
 		{
-			Lw6tyfCLuHUWPFRXlC.X1aOpkQ582pXlpLBxO.XelXR0ERuIu();
-			Lw6tyfCLuHUWPFRXlC.X1aOpkQ582pXlpLBxO.O8RXRkvrHpG(base.Handle, 274, 61458, 0);
+			NativeMethods.ReleaseCapture();
+			NativeMethods.SendMessage(base.Handle, 274, 61458, 0);
 		}
 
 		private void label_title_MouseMove(object sender, MouseEventArgs e)
@@ -220,7 +220,7 @@ namespace DeviceManage
 		{
 			System.Drawing.Graphics graphics = e.Graphics;
 			graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.V3MV2b2P1L(graphics, new Pen(Color.FromArgb(113, 113, 115)), new Rectangle(0, 0, base.Width - 1, base.Height - 1), 6);
+			DrawHelper.DrawRoundRectangle(graphics, new Pen(Color.FromArgb(113, 113, 115)), new Rectangle(0, 0, base.Width - 1, base.Height - 1), 6);
 		}
 
 		private void pic_clsoe_MouseEnter(object sender, EventArgs e)

@@ -1,4 +1,3 @@
-using PriveVelSoft.Log;
 using System.Windows.Forms;
 using System.Drawing;
 using NetServ.Net.Json;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Security.Principal;
 using System.Security.AccessControl;
 using System.IO;
-using DSAPI;
 
 namespace DeviceManage
 {
@@ -107,7 +106,7 @@ namespace DeviceManage
             catch (Exception ex)
             {
                 ThreadPool.QueueUserWorkItem(new WaitCallback(CommonUtil.UploadLogAsync), "error|Check Dictionary Rule Exception|" + ex.Message);
-                if (Environment.OSVersion.Version.Major >= 6 && Environment.OSVersion.Version.Minor >= 2)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6 && Environment.OSVersion.Version.Minor >= 2)
                 {
                     MessageBox.Show("请以管理员身份运行程序！", DeviceManage.Properties.Resources.Info);
                     m.ReleaseMutex();

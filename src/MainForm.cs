@@ -1,0 +1,210 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NetServ.Net.Json;
+using DeviceManage.Properties;
+
+namespace DeviceManage
+{
+    /// <summary>
+    /// 主窗口：导航、页面区、登录菜单、设备连接
+    /// </summary>
+    public class MainForm : Form
+    {
+        private const string LoginUrl = "https://api.vendor-service.example/api_new/website/api.php/v3_1/user/login";
+
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem 账号ToolStripMenuItem;
+        private ToolStripMenuItem 注销ToolStripMenuItem;
+        private ToolStripMenuItem 退出ToolStripMenuItem;
+        private Panel pnNav;
+        private Panel pnMain;
+        private Label lblTopMsg;
+        private Timer timerTopMsg;
+        private NotifyIcon notifyIcon1;
+        private ContextMenuStrip contextMenuTray;
+        private bool _preventFlicker;
+
+        /// <summary>
+        /// 带 -auto 参数启动时隐藏到托盘
+        /// </summary>
+        public bool RunWithAuto { get; set; }
+
+        /// <summary>
+        /// 退出后以管理员身份重新启动
+        /// </summary>
+        public bool AdRestart { get; private set; }
+
+        /// <summary>
+        /// true 时关闭即退出程序，否则关闭只隐藏到托盘
+        /// </summary>
+        public bool CloseForm { get; set; }
+
+        public MainForm()
+        {
+            AppData.MAIN_FORM = this;
+            InitializeComponent();
+            CreateHandle();
+            ModifyLoginMenuText();
+        }
+
+        private void InitializeComponent()
+        {
+            menuStrip1 = new MenuStrip();
+            账号ToolStripMenuItem = new ToolStripMenuItem("账号");
+            注销ToolStripMenuItem = new ToolStripMenuItem();
+            退出ToolStripMenuItem = new ToolStripMenuItem("退出");
+            pnNav = new Panel();
+            pnMain = new Panel();
+            lblTopMsg = new Label();
+            timerTopMsg = new Timer();
+            notifyIcon1 = new NotifyIcon();
+            contextMenuTray = new ContextMenuStrip();
+
+            注销ToolStripMenuItem.Click += 注销ToolStripMenuItem_Click;
+            退出ToolStripMenuItem.Click += 退出ToolStripMenuItem_Click;
+            账号ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { 注销ToolStripMenuItem, 退出ToolStripMenuItem });
+            menuStrip1.Items.Add(账号ToolStripMenuItem);
+            menuStrip1.Dock = DockStyle.Top;
+
+            pnNav.Dock = DockStyle.Left;
+            pnNav.Width = 200;
+            pnNav.BackColor = Color.FromArgb(24, 25, 29);
+
+            pnMain.Dock = DockStyle.Fill;
+            pnMain.BackColor = Color.FromArgb(45, 46, 50);
+
+            lblTopMsg.AutoSize = false;
+            lblTopMsg.Dock = DockStyle.Top;
+            lblTopMsg.Height = 28;
+            lblTopMsg.TextAlign = ContentAlignment.MiddleCenter;
+            lblTopMsg.BackColor = AppData.LABEL_ENTER_COLOR;
+            lblTopMsg.ForeColor = Color.White;
+            lblTopMsg.Visible = false;
+
+            timerTopMsg.Interval = 3000;
+            timerTopMsg.Tick += (s, e) => { timerTopMsg.Stop(); lblTopMsg.Visible = false; };
+
+            contextMenuTray.Items.Add("显示主窗口", null, (s, e) => { Show(); WindowState = FormWindowState.Normal; Activate(); });
+            contextMenuTray.Items.Add("退出", null, 退出ToolStripMenuItem_Click);
+            notifyIcon1.Icon = SystemIcons.Application;
+            notifyIcon1.Text = "TD Elves";
+            notifyIcon1.ContextMenuStrip = contextMenuTray;
+            notifyIcon1.DoubleClick += (s, e) => { Show(); WindowState = FormWindowState.Normal; Activate(); };
+
+            ClientSize = new Size(1000, 560);
+            Controls.Add(pnMain);
+            Controls.Add(pnNav);
+            Controls.Add(lblTopMsg);
+            Controls.Add(menuStrip1);
+            MainMenuStrip = menuStrip1;
+            StartPosition = FormStartPosition.CenterScreen;
+            BackColor = Color.FromArgb(24, 25, 29);
+            Text = "TD Elves";
+            Load += MainForm_Load;
+            Shown += MainForm_Shown;
+            FormClosing += MainForm_FormClosing;
+        }
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            ActionLog.WriteActionLog(ActionLog.启动.FormatString());
+        }
+
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            if (RunWithAuto)
+            {
+                notifyIcon1.Visible = true;
+                Hide();
+            }
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!CloseForm && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                notifyIcon1.Visible = true;
+                Hide();
+                return;
+            }
+            ActionLog.WriteActionLog(ActionLog.退出.FormatString());
+            notifyIcon1.Visible = false;
+        }
+
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CloseForm = true;
+            Close();
+        }
+
+        /// <summary>
+        /// 未登录时登录，已登录时注销
+        /// </summary>
+        public void 注销ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(AppData.LoginOpenID))
+            {
+                InputName input = new InputName();
+                if (DialogResult.OK != input.ShowDialog("登录")) return;
+                string account = input.FullName.Trim();
+                if (account.Length == 0)
+                {
+                    AppData.CustomMessageBox.ShowDialog(Resources.Info, "账号不能为空");
+                    return;
+                }
+                JsonObject jo = CommonUtil.GetDataFromServer(LoginUrl, "account=" + Uri.EscapeDataString(account));
+                if (jo == null || !jo.ContainsKey("ret_num") || jo["ret_num"].ToString() != "0")
+                {
+                    AppData.CustomMessageBox.ShowDialog(Resources.Error, "登录失败");
+                    return;
+                }
+                AppData.UserObject = jo;
+                AppData.LoginOpenID = jo["open_id"].ToString();
+                ActionLog.WriteActionLog(ActionLog.登录.FormatString());
+            }
+            else
+            {
+                AppData.LoginOpenID = "";
+                AppData.UserObject = null;
+            }
+            ModifyLoginMenuText();
+        }
+
+        public void ModifyLoginMenuText()
+        {
+            注销ToolStripMenuItem.Text = string.IsNullOrEmpty(AppData.LoginOpenID) ? "登录" : "注销";
+        }
+
+        /// <summary>
+        /// 在窗口顶部显示几秒钟的提示
+        /// </summary>
+        public void ShowTopMsg(string msg)
+        {
+            lblTopMsg.Text = msg;
+            lblTopMsg.Visible = true;
+            timerTopMsg.Stop();
+            timerTopMsg.Start();
+        }
+
+        /// <summary>
+        /// 切换页面时暂停页面区的布局，当前消息处理完后自动恢复
+        /// </summary>
+        public void PreventFlicker(bool bPrevent)
+        {
+            if (bPrevent == _preventFlicker) return;
+            _preventFlicker = bPrevent;
+            if (bPrevent)
+            {
+                pnMain.SuspendLayout();
+                BeginInvoke(new Action(() => PreventFlicker(false)));
+            }
+            else
+            {
+                pnMain.ResumeLayout(true);
+                pnMain.Refresh();
+            }
+        }
+    }
+}

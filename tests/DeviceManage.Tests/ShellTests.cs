@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DeviceManage.Tests
+{
+    public class ShellTests
+    {
+        [Fact]
+        public void MainFormStartsAndShows()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Application.DoEvents();
+                Assert.Same(form, AppData.MAIN_FORM);
+                Assert.True(form.Visible);
+                Assert.Equal("TD Elves", form.Text);
+                form.CloseForm = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void LoginAndLogoutRoundTrip()
+        {
+            TestServer.Instance.ToString();
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                Ui.Answer<InputName>(d => { d.FullName = "alice"; d.picOK_Click(null, null); });
+                form.注销ToolStripMenuItem_Click(null, EventArgs.Empty);
+                Assert.Equal(StubServer.Server.OpenIdOf("alice"), AppData.LoginOpenID);
+                Assert.False(string.IsNullOrEmpty(AppData.UserObject["memberid"].ToString()));
+
+                form.注销ToolStripMenuItem_Click(null, EventArgs.Empty);
+                Assert.Equal("", AppData.LoginOpenID);
+                Assert.Null(AppData.UserObject);
+            });
+        }
+
+        [Fact]
+        public void EmptyAccountNameIsRefused()
+        {
+            TestServer.Instance.ToString();
+            Ui.Run(() =>
+            {
+                AppData.LoginOpenID = "";
+                MainForm form = new MainForm();
+                string shown = null;
+                Ui.Answer<InputName>(d =>
+                {
+                    d.FullName = "   ";
+                    Ui.Answer<CustomDialog>(m => { shown = string.Join("|", m.Controls.OfType<Label>().Select(l => l.Text)); m.picOK_Click(null, null); });
+                    d.picOK_Click(null, null);
+                });
+                form.注销ToolStripMenuItem_Click(null, EventArgs.Empty);
+                Assert.Equal("", AppData.LoginOpenID);
+                Assert.Contains("账号不能为空", shown);
+            });
+        }
+
+        [Fact]
+        public void ActionLogReachesServer()
+        {
+            StubServer.Server server = TestServer.Instance;
+            AppData.LoginOpenID = "";
+            ActionLog.WriteActionLog(ActionLog.退出.FormatString("bye"));
+            Assert.True(Ui.Until(() => server.Store.List("userAction").Any(a => ((string)a["content"]).Contains("|19003|bye")), 10000));
+        }
+    }
+}

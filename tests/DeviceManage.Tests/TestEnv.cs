@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DeviceManage.Tests
+{
+    /// <summary>Runs a test body on an STA thread, as the program's UI thread runs.</summary>
+    public static class Ui
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test body did not finish");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Pumps messages until done is true or the time runs out.</summary>
+        public static bool Until(Func<bool> done, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>Answers the next modal dialog of type T once it is shown.</summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(dlg);
+            };
+            timer.Start();
+        }
+    }
+
+    /// <summary>The stand-in web server, started once on the tests' serverUrl with a fresh data folder.</summary>
+    public static class TestServer
+    {
+        private static StubServer.Server _server;
+
+        public static StubServer.Server Instance
+        {
+            get
+            {
+                if (_server == null)
+                {
+                    string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
+                    _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);
+                }
+                return _server;
+            }
+        }
+    }
+}
