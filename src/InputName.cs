@@ -27,7 +27,6 @@ namespace DeviceManage
             txtName.Font = new Font(txtName.Font.FontFamily, 14.25f);
             txtName.Location = new Point(40, 130);
             txtName.Size = new Size(320, 30);
-            txtName.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             txtName.KeyPress += txtName_KeyPress;
             Controls.Add(txtName);
             txtName.BringToFront();
@@ -41,6 +40,7 @@ namespace DeviceManage
         public override void CustomDialog_Load(object sender, EventArgs e)
         {
             base.CustomDialog_Load(sender, e);
+            txtName.Width = ClientSize.Width - txtName.Left * 2;
             ActiveControl = txtName;
         }
 
