@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
@@ -68,6 +71,14 @@ namespace DeviceManage.Tests
             {
                 if (_server == null)
                 {
+                    // DM_TEST_PORT lets test runs side by side use their own port.
+                    string port = Environment.GetEnvironmentVariable("DM_TEST_PORT");
+                    if (!string.IsNullOrEmpty(port))
+                    {
+                        NameValueCollection settings = ConfigurationManager.AppSettings;
+                        typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
+                        settings.Set("serverUrl", "http://127.0.0.1:" + port + "/");
+                    }
                     string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
                     _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);
                 }
