@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using NetServ.Net.Json;
 using DeviceManage.Properties;
+using DeviceManage.model;
 
 namespace DeviceManage
 {
@@ -205,6 +207,32 @@ namespace DeviceManage
                 pnMain.ResumeLayout(true);
                 pnMain.Refresh();
             }
+        }
+
+        /// <summary>
+        /// 当前显示的页面
+        /// </summary>
+        private FormBase CurrentPage
+        {
+            get { return pnMain.Controls.OfType<FormBase>().FirstOrDefault(f => f.Visible); }
+        }
+
+        /// <summary>
+        /// 鼠标应答转给当前页面
+        /// </summary>
+        public void ResponseMessge(MessageEventArgs e)
+        {
+            FormBase page = CurrentPage;
+            if (page != null) page.ResponseMessge(e);
+        }
+
+        /// <summary>
+        /// 机箱风扇应答转给当前页面
+        /// </summary>
+        public void ResponsePcFanMessge(PcFanEventArgs e)
+        {
+            FormBase page = CurrentPage;
+            if (page != null) page.ResponsePcFanMessge(e);
         }
     }
 }
