@@ -10,7 +10,7 @@ namespace DeviceManage
     /// <summary>
     /// 全局数据：路径、设备表、当前设备、驱动、登录状态
     /// </summary>
-    public static class AppData
+    public static partial class AppData
     {
         public static string StartupPath = Application.StartupPath;
         public static string MacroFilePath = StartupPath + "\\Macro";

@@ -15,6 +15,68 @@ namespace DeviceManage
         {
             return key;
         }
+
+        /// <summary>
+        /// 编号写在前面的调用：12345.DecryptString()
+        /// </summary>
+        public static string DecryptString(this int id)
+        {
+            return Get(id);
+        }
+    }
+
+    public static class StringPool
+    {
+        public static string Get(int id)
+        {
+            return HiddenString.Get(id);
+        }
+    }
+
+    public static class StringDecodeUtils
+    {
+        public static string GetString(int id)
+        {
+            return HiddenString.Get(id);
+        }
+    }
+
+    public static class StringsLib
+    {
+        public static string getLanguageString(int id)
+        {
+            return HiddenString.Get(id);
+        }
+    }
+
+    public static partial class Strings
+    {
+        public static string ZutZEnrh0A95zfGkHlc(int id)
+        {
+            return HiddenString.Get(id);
+        }
+    }
+
+    public static partial class AppData
+    {
+        public static class ContriConfigTab
+        {
+            public static string D4kR969r7Qlf(string key)
+            {
+                return HiddenString.Get(key);
+            }
+        }
+    }
+}
+
+namespace StringProtection
+{
+    public static class StringTable
+    {
+        public static string Get(int id)
+        {
+            return DeviceManage.HiddenString.Get(id);
+        }
     }
 }
 
