@@ -116,14 +116,20 @@ namespace StubServer
             return args;
         }
 
-        private static JObject Ok(JObject fields = null)
+        /// <summary>Adds a route: the path after "api.php/" (or the whole path) and its handler.</summary>
+        private void Route(string route, Func<NameValueCollection, JObject> handler)
+        {
+            _routes[route] = handler;
+        }
+
+        protected static JObject Ok(JObject fields = null)
         {
             JObject r = new JObject { ["ret_num"] = "0", ["ret_msg"] = "ok" };
             if (fields != null) r.Merge(fields);
             return r;
         }
 
-        private static JObject Fail(string num, string msg)
+        protected static JObject Fail(string num, string msg)
         {
             return new JObject { ["ret_num"] = num, ["ret_msg"] = msg };
         }
@@ -151,12 +157,12 @@ namespace StubServer
             };
             _routes["v2_3/record/userAction"] = a => { Store.Add("userAction", Fields(a)); return Ok(); };
             _routes["v2_3/record/errorLog"] = a => { Store.Add("errorLog", Fields(a)); return Ok(); };
-            AddMoreRoutes();
+            // Each part's routes are in a file of its own, as a method named Routes<Part>.
+            foreach (System.Reflection.MethodInfo m in GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (m.Name.StartsWith("Routes") && m.GetParameters().Length == 0) m.Invoke(this, null);
         }
 
-        partial void AddMoreRoutes();
-
-        private static JObject Fields(NameValueCollection a)
+        protected static JObject Fields(NameValueCollection a)
         {
             JObject o = new JObject();
             foreach (string k in a.AllKeys) if (k != null) o[k] = a[k];
