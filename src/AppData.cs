@@ -116,5 +116,10 @@ namespace DeviceManage
                 return "";
             }
         }
+
+        /// <summary>
+        /// 键盘驱动库，MainForm.InitKBLib 创建
+        /// </summary>
+        public static MKBLibBase TD_KBLib;
     }
 }

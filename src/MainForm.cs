@@ -234,5 +234,14 @@ namespace DeviceManage
             FormBase page = CurrentPage;
             if (page != null) page.ResponsePcFanMessge(e);
         }
+
+        /// <summary>
+        /// 创建键盘驱动库并打开驱动，返回是否插着键盘
+        /// </summary>
+        public bool InitKBLib()
+        {
+            AppData.TD_KBLib = new MKBLib86();
+            return AppData.TD_KBLib.OpenUSBDriver(Handle) && AppData.TD_KBLib.IsDevicePlug();
+        }
     }
 }
