@@ -1,4 +1,3 @@
-using DeviceManage.Page.Control;
 using System;
 using System.Windows.Forms;
 

@@ -133,7 +133,7 @@ namespace DeviceManage
 
 		public override void ResponseMessge(MessageEventArgs e)
 		{
-			string cmdResponse = e.CmdResponse;
+			string cmdResponse = e.CmdResponse.ToString();
 		}
 
 		private void FormBaseTab_Shown(object sender, EventArgs e)

@@ -90,3 +90,14 @@ namespace al9rU6YY6RWAFAx4MyG
         }
     }
 }
+
+namespace nR6YiTpsAfehKOcNI0
+{
+    public static class aMEl45b2a1w9WMhIr5
+    {
+        public static string xkEHhqYGip9(int id)
+        {
+            return DeviceManage.HiddenString.Get(id);
+        }
+    }
+}
