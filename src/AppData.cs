@@ -116,5 +116,10 @@ namespace DeviceManage
                 return "";
             }
         }
+
+        /// <summary>
+        /// 全局键盘、鼠标钩子，由主窗口启动
+        /// </summary>
+        public static HookEngine.GlobalHook HookEngine = new HookEngine.GlobalHook();
     }
 }

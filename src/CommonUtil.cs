@@ -187,5 +187,28 @@ namespace DeviceManage
                 g.FillPath(brush, path);
             }
         }
+
+        /// <summary>
+        /// 钩子给出的键和标志转成键位：带扩展键标志（1）的回车、Ctrl、Alt 是小键盘回车和右边的 Ctrl、Alt
+        /// </summary>
+        public static KeyLocationEnum KeysToKeyLocation(System.Windows.Forms.Keys key, int flags)
+        {
+            bool extended = (flags & 1) != 0;
+            switch (key)
+            {
+                case System.Windows.Forms.Keys.Return: return extended ? KeyLocationEnum.NumPadEnter : KeyLocationEnum.Return;
+                case System.Windows.Forms.Keys.ControlKey: return extended ? KeyLocationEnum.RControlKey : KeyLocationEnum.LControlKey;
+                case System.Windows.Forms.Keys.Menu: return extended ? KeyLocationEnum.RMenu : KeyLocationEnum.LMenu;
+                case System.Windows.Forms.Keys.ShiftKey: return KeyLocationEnum.LShiftKey;
+                case System.Windows.Forms.Keys.Apps: return KeyLocationEnum.App;
+            }
+            // 其余的键位与 Keys 同名（Keys 的别名如 PageDown/Next 都试一遍）
+            foreach (string name in Enum.GetNames(typeof(System.Windows.Forms.Keys)))
+            {
+                if ((System.Windows.Forms.Keys)Enum.Parse(typeof(System.Windows.Forms.Keys), name) == key && Enum.IsDefined(typeof(KeyLocationEnum), name))
+                    return (KeyLocationEnum)Enum.Parse(typeof(KeyLocationEnum), name);
+            }
+            return KeyLocationEnum.None;
+        }
     }
 }

@@ -111,6 +111,7 @@ namespace DeviceManage
         private void MainForm_Load(object sender, EventArgs e)
         {
             ActionLog.WriteActionLog(ActionLog.启动.FormatString());
+            AppData.HookEngine.Start();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -132,6 +133,7 @@ namespace DeviceManage
                 return;
             }
             ActionLog.WriteActionLog(ActionLog.退出.FormatString());
+            AppData.HookEngine.Stop();
             notifyIcon1.Visible = false;
         }
 
