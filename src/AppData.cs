@@ -121,5 +121,9 @@ namespace DeviceManage
         /// 键盘驱动库，MainForm.InitKBLib 创建
         /// </summary>
         public static MKBLibBase TD_KBLib;
+        /// <summary>
+        /// 全局键盘、鼠标钩子，由主窗口启动
+        /// </summary>
+        public static HookEngine.GlobalHook HookEngine = new HookEngine.GlobalHook();
     }
 }
