@@ -116,5 +116,10 @@ namespace DeviceManage
                 return "";
             }
         }
+
+        /// <summary>
+        /// 鼠标驱动；主窗口找到鼠标后设置 DeviceVid/DevicePid 并打开
+        /// </summary>
+        public static TDMouseDrive Td_mouse = new TDMouseDrive();
     }
 }

@@ -8,7 +8,7 @@ using DeviceManage.model;
 
 namespace DeviceManage
 {
-    public class TDMouseDrive
+    public partial class TDMouseDrive
     {
         // 驱动应用层使用的文件规模
         private const int ledFileMaxRowNum = 512; //文件最多可使用数据行数
@@ -1344,7 +1344,7 @@ namespace DeviceManage
             e.Progress = proValue;  //发送进度
             e.IsError = false;
             e.IsOver = false;
-            OnMessageSend(this, e);
+            OnMouseKeyMessageSend(this, e);
         }
         #endregion
 

@@ -543,6 +543,7 @@ namespace DeviceManage
         {
           
             m_thread = new Thread(new ParameterizedThreadStart(ReceiveFromMouse));
+            m_thread.IsBackground = true;
             m_thread.Start(td_mouse);
         }
 
