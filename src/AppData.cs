@@ -125,5 +125,9 @@ namespace DeviceManage
         /// 全局键盘、鼠标钩子，由主窗口启动
         /// </summary>
         public static HookEngine.GlobalHook HookEngine = new HookEngine.GlobalHook();
+        /// <summary>
+        /// 鼠标驱动；主窗口找到鼠标后设置 DeviceVid/DevicePid 并打开
+        /// </summary>
+        public static TDMouseDrive Td_mouse = new TDMouseDrive();
     }
 }
