@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NetServ.Net.Json;
 using DeviceManage.Properties;
 using DeviceManage.model;
+using HID_COM;
 
 namespace DeviceManage
 {
@@ -26,6 +28,14 @@ namespace DeviceManage
         private NotifyIcon notifyIcon1;
         private ContextMenuStrip contextMenuTray;
         private bool _preventFlicker;
+        /// <summary>
+        /// 代替 USB 插拔监视：每秒查询一次 HID 设备列表
+        /// </summary>
+        private Timer timerUsb;
+        /// <summary>
+        /// 每秒查询一次键盘驱动
+        /// </summary>
+        private Timer timerKeyboard;
 
         /// <summary>
         /// 带 -auto 参数启动时隐藏到托盘
@@ -62,6 +72,8 @@ namespace DeviceManage
             timerTopMsg = new Timer();
             notifyIcon1 = new NotifyIcon();
             contextMenuTray = new ContextMenuStrip();
+            timerUsb = new Timer();
+            timerKeyboard = new Timer();
 
             注销ToolStripMenuItem.Click += 注销ToolStripMenuItem_Click;
             退出ToolStripMenuItem.Click += 退出ToolStripMenuItem_Click;
@@ -103,6 +115,11 @@ namespace DeviceManage
             StartPosition = FormStartPosition.CenterScreen;
             BackColor = Color.FromArgb(24, 25, 29);
             Text = "TD Elves";
+            timerUsb.Interval = 1000;
+            timerUsb.Tick += (s, e) => CheckUsbDevices();
+            timerKeyboard.Interval = 1000;
+            timerKeyboard.Tick += (s, e) => CheckKeyboard();
+
             Load += MainForm_Load;
             Shown += MainForm_Shown;
             FormClosing += MainForm_FormClosing;
@@ -112,6 +129,10 @@ namespace DeviceManage
         {
             ActionLog.WriteActionLog(ActionLog.启动.FormatString());
             AppData.HookEngine.Start();
+            CheckKeyboard();
+            CheckUsbDevices();
+            StartKeyboardTimer();
+            AddUSBEventWatcher();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -134,6 +155,9 @@ namespace DeviceManage
             }
             ActionLog.WriteActionLog(ActionLog.退出.FormatString());
             AppData.HookEngine.Stop();
+            RemoveUsbWatcher();
+            StopKeyboardTimer();
+            AppData.Td_mouse.CloseDevice();
             notifyIcon1.Visible = false;
         }
 
@@ -244,6 +268,93 @@ namespace DeviceManage
         {
             AppData.TD_KBLib = new MKBLib86();
             return AppData.TD_KBLib.OpenUSBDriver(Handle) && AppData.TD_KBLib.IsDevicePlug();
+        }
+
+        public void AddUSBEventWatcher()
+        {
+            timerUsb.Start();
+        }
+
+        public void RemoveUsbWatcher()
+        {
+            timerUsb.Stop();
+        }
+
+        public void StartKeyboardTimer()
+        {
+            timerKeyboard.Start();
+        }
+
+        public void StopKeyboardTimer()
+        {
+            timerKeyboard.Stop();
+        }
+
+        /// <summary>
+        /// 表中第一个出现在 HID 设备列表里的设备的下标，没有时为 -1
+        /// </summary>
+        private static int FindHidDevice<T>(T[] table, Func<T, ushort> vid, Func<T, ushort> pid)
+        {
+            List<string> paths = new List<string>();
+            HidCom.GetHidDeviceList(ref paths);
+            return Array.FindIndex(table, c => paths.Any(p => p.Contains(string.Format("vid_{0:x4}&pid_{1:x4}", vid(c), pid(c)))));
+        }
+
+        /// <summary>
+        /// 鼠标插上时打开驱动，拔下时关闭
+        /// </summary>
+        private void CheckUsbDevices()
+        {
+            int index = FindHidDevice(AppData.MouseConfigTab, c => c.vid, c => c.pid);
+            if (index == AppData.CurMouseIndex) return;
+            if (AppData.CurMouseIndex >= 0)
+            {
+                AppData.Td_mouse.CloseHidCom();
+                AppData.Td_mouse.EndResponseThread();
+                ActionLog.WriteActionLog(ActionLog.设备断开.FormatString(AppData.MouseConfigTab[AppData.CurMouseIndex].name));
+            }
+            AppData.CurMouseIndex = index;
+            if (index >= 0)
+            {
+                MouseConfig cfg = AppData.MouseConfigTab[index];
+                AppData.Td_mouse.DeviceVid = cfg.vid;
+                AppData.Td_mouse.DevicePid = cfg.pid;
+                string sn = null;
+                if (AppData.Td_mouse.OpenHidCom(ref sn)) cfg.serialNumber = sn;
+                ActionLog.WriteActionLog(ActionLog.设备连接.FormatString(cfg.name));
+            }
+            OnDeviceChanged(ProductTypeEnum.Mouse, index >= 0);
+        }
+
+        /// <summary>
+        /// 键盘驱动报告的型号在 KBConfigTab 中的下标
+        /// </summary>
+        private void CheckKeyboard()
+        {
+            int index = -1;
+            if ((AppData.TD_KBLib != null && AppData.TD_KBLib.IsDevicePlug()) || InitKBLib())
+            {
+                MKBLibBase.DevInfo info = new MKBLibBase.DevInfo();
+                if (AppData.TD_KBLib.GetDeviceInfo(ref info))
+                    index = Array.FindIndex(AppData.KBConfigTab, c => c.vid == info.vid && c.pid == info.pid);
+            }
+            if (index == AppData.CurKBIndex) return;
+            ActionLog.WriteActionLog((index >= 0 ? ActionLog.设备连接 : ActionLog.设备断开).FormatString(AppData.KBConfigTab[index >= 0 ? index : AppData.CurKBIndex].name));
+            AppData.CurKBIndex = index;
+            OnDeviceChanged(ProductTypeEnum.Keyboard, index >= 0);
+        }
+
+        /// <summary>
+        /// 当前设备类型取最后插上的设备；拔下时改为仍连着的另一种设备
+        /// </summary>
+        private void OnDeviceChanged(ProductTypeEnum type, bool plugged)
+        {
+            if (plugged)
+                AppData.CurProductType = type;
+            else if (AppData.CurProductType == type)
+                AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
+            FormBase page = CurrentPage;
+            if (page != null) page.DeviceChanged();
         }
     }
 }

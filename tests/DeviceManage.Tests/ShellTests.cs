@@ -70,5 +70,34 @@ namespace DeviceManage.Tests
             ActionLog.WriteActionLog(ActionLog.退出.FormatString("bye"));
             Assert.True(Ui.Until(() => server.Store.List("userAction").Any(a => ((string)a["content"]).Contains("|19003|bye")), 10000));
         }
+
+        [Fact]
+        public void MainFormFindsPluggedDevicesAndTheirUnplugging()
+        {
+            Ui.Run(() =>
+            {
+                AppData.CurMouseIndex = AppData.CurKBIndex = -1;
+                MainForm form = new MainForm();
+                form.Show();
+                Assert.Equal((int)MouseModel.TSG660, AppData.CurMouseIndex);
+                Assert.Equal((int)KeyboardModel.TKM600, AppData.CurKBIndex);
+                Assert.True(AppData.Td_mouse.IsDeviceOpened());
+                try
+                {
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+                    Assert.True(Ui.Until(() => AppData.CurMouseIndex == -1 && AppData.CurKBIndex == -1, 5000));
+                    Assert.Equal(ProductTypeEnum.None, AppData.CurProductType);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                }
+                Assert.True(Ui.Until(() => AppData.CurMouseIndex >= 0 && AppData.CurKBIndex >= 0, 5000));
+                form.CloseForm = true;
+                form.Close();
+            });
+        }
     }
 }
