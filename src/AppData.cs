@@ -129,5 +129,9 @@ namespace DeviceManage
         /// 鼠标驱动；主窗口找到鼠标后设置 DeviceVid/DevicePid 并打开
         /// </summary>
         public static TDMouseDrive Td_mouse = new TDMouseDrive();
+        /// <summary>
+        /// 机箱风扇驱动；主窗口找到风扇后设置 DeviceVid/DevicePid 并打开
+        /// </summary>
+        public static TDPcFanDrive Td_PcFan = new TDPcFanDrive();
     }
 }

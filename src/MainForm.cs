@@ -133,6 +133,7 @@ namespace DeviceManage
             CheckUsbDevices();
             StartKeyboardTimer();
             AddUSBEventWatcher();
+            new SocketHost().Start();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -158,6 +159,7 @@ namespace DeviceManage
             RemoveUsbWatcher();
             StopKeyboardTimer();
             AppData.Td_mouse.CloseDevice();
+            AppData.Td_PcFan.CloseDevice();
             notifyIcon1.Visible = false;
         }
 
@@ -305,6 +307,7 @@ namespace DeviceManage
         /// </summary>
         private void CheckUsbDevices()
         {
+            CheckPcFan();
             int index = FindHidDevice(AppData.MouseConfigTab, c => c.vid, c => c.pid);
             if (index == AppData.CurMouseIndex) return;
             if (AppData.CurMouseIndex >= 0)
@@ -355,6 +358,31 @@ namespace DeviceManage
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
             FormBase page = CurrentPage;
             if (page != null) page.DeviceChanged();
+        }
+
+        /// <summary>
+        /// 机箱风扇插上时打开驱动，拔下时关闭
+        /// </summary>
+        private void CheckPcFan()
+        {
+            int index = FindHidDevice(AppData.PCConfigTab, c => c.vid, c => c.pid);
+            if (index == AppData.CurPcIndex) return;
+            if (AppData.CurPcIndex >= 0)
+            {
+                AppData.Td_PcFan.CloseHidCom();
+                AppData.Td_PcFan.EndResponseThread();
+                ActionLog.WriteActionLog(ActionLog.设备断开.FormatString(AppData.PCConfigTab[AppData.CurPcIndex].name));
+            }
+            AppData.CurPcIndex = index;
+            if (index >= 0)
+            {
+                PcFanConfig cfg = AppData.PCConfigTab[index];
+                AppData.Td_PcFan.DeviceVid = cfg.vid;
+                AppData.Td_PcFan.DevicePid = cfg.pid;
+                AppData.Td_PcFan.OpenHidCom();
+                ActionLog.WriteActionLog(ActionLog.设备连接.FormatString(cfg.name));
+            }
+            OnDeviceChanged(ProductTypeEnum.PC, index >= 0);
         }
     }
 }

@@ -40,7 +40,8 @@ namespace DeviceManage
         Mouse,
         Keyboard,
         HeadPhone,
-        PC
+        PC,
+        SkTouch
     }
 
     /// <summary>

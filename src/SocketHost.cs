@@ -24,7 +24,7 @@ namespace DeviceManage
         public void Start()
         {
             _sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            _iep1 = new IPEndPoint(IPAddress.Broadcast, 9050);
+            _iep1 = new IPEndPoint(IPAddress.Parse(CommonUtil.GetAppSetting("broadcastAddress")), 9050);
             _data = Encoding.UTF8.GetBytes(Dns.GetHostName() + "," + AppData.MacAddress);
             _sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
             _tcpListener = new TcpListener(IPAddress.Any, _iPort);
@@ -36,14 +36,14 @@ namespace DeviceManage
                     {
                         if (_listenThread == null || !_listenThread.IsAlive)
                         {
-                            _listenThread = new Thread(new ThreadStart(ListenForClients));
+                            _listenThread = new Thread(new ThreadStart(ListenForClients)) { IsBackground = true };
                             _listenThread.Start();
                         }
                         _sock.SendTo(_data, _iep1);
                     }
                     Thread.Sleep(5000);
                 }
-            })).Start();
+            })) { IsBackground = true }.Start();
         }
 
         private void ListenForClients()
@@ -53,7 +53,7 @@ namespace DeviceManage
                 _tcpListener.Start();
                 _tcpClient = _tcpListener.AcceptTcpClient();//阻塞
 
-                Thread clientThread = new Thread(new ThreadStart(HandleClientComm));
+                Thread clientThread = new Thread(new ThreadStart(HandleClientComm)) { IsBackground = true };
                 clientThread.Start();
             }
             catch

@@ -317,9 +317,8 @@ namespace DeviceManage
 
         public void StartRecvThread(TDPcFanDrive td_pcfan)
         {
-            // The thread is a foreground thread unless it is changed elsewhere, so it keeps the
-            // process alive until EndRecvThread runs.
             this.m_thread = new Thread(ReceiveFromPc);
+            this.m_thread.IsBackground = true;
             this.m_thread.Start(td_pcfan);
         }
         public void EndRecvThread()
