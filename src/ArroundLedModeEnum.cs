@@ -39,6 +39,13 @@ namespace DeviceManage
 		[EnumExtensions.EnumItemDescription("zh-CN", "灯带彩虹流动")]
 		[EnumExtensions.EnumItemDescription("en", "Rainbow Flow")]
 		[EnumExtensions.EnumItemDescription("zh-Hant", "燈帶彩虹流動")]
-		灯带彩虹流动
+		灯带彩虹流动,
+		/// <summary>
+		/// 自定义灯带：LEDSettingTKM600.m_ArroundLedValue[7]，颜色逐个灯珠设置
+		/// </summary>
+		[EnumExtensions.EnumItemDescription("zh-CN", "自定义")]
+		[EnumExtensions.EnumItemDescription("en", "Custom")]
+		[EnumExtensions.EnumItemDescription("zh-Hant", "自定義")]
+		自定义
 	}
 }

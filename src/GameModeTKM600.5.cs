@@ -400,7 +400,7 @@ namespace DeviceManage
             fWLed.byBrightness = 100;
             // The strip-off and single-colour-steady modes send Number 0. Every other built-in
             // mode sends 5.
-            if (mode == ArroundLedModeEnum.关闭灯带 || mode == ArroundLedModeEnum.灯带单色常亮)
+            if (mode == ArroundLedModeEnum.灯带全灭 || mode == ArroundLedModeEnum.灯带单色常亮)
             {
               fWLed.Number = 0;
             }
@@ -483,7 +483,7 @@ namespace DeviceManage
           // This uses the same rule as the strip list. Indexes below enum count-1 map through the
           // effect table to a firmware effect, and higher indexes load a script file with a .lts
           // extension.
-          if (huJnt2mLOJ.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(KillEffectMode)) - 1)
+          if (huJnt2mLOJ.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(KeyLedModeEnum)) - 1)
           {
             if (!AppData.TD_KBLib.SetEffectLighting(100, (DSAPI.FWEffect)uTl0k8TrfG[huJnt2mLOJ.SelectedIndex], 5))
             {

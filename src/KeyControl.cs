@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using HID_COM;
-using DataHelper;
 namespace DeviceManage
 {
     /// <summary>

@@ -20,7 +20,7 @@ namespace DeviceManage
         /// <summary>
         /// Arguments are stored as given, with no checks on range or on time.
         /// </summary>
-        public KeyLedSentence(byte op, int time, byte sBri, byte eBri, Color? clr)
+        public KeyLedSentence(byte op, int time, byte sBri = 0, byte eBri = 0, Color? clr = null)
         {
             this.operation = op;
             this.time = time;

@@ -51,19 +51,19 @@ namespace DeviceManage
                 // Every step lasts 15 * delay * 12, which is one full 12-light stagger. With delay
                 // 1 each step lasts 180, and each light starts 15 after its neighbour. The steps
                 // run from colour 6 down to colour 0.
-                KeyLedSentence sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
+                KeyLedSentence sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
                 Sentences.Add(sentence);
 
                 // The -1 is passed as the list's repeat argument, so the sequence keeps cycling.
@@ -85,19 +85,19 @@ namespace DeviceManage
                 op[i] = new KeyLedOp<KeyLocationEnum>();
                 op[i].ArroundIndex.Add(i);
                 List<KeyLedSentence> Sentences = new List<KeyLedSentence>();
-                KeyLedSentence sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
+                KeyLedSentence sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
                 Sentences.Add(sentence);
                 KeyLedList list = new KeyLedList(Sentences, -1);
                 list.TranslateToOpSentence(4);
@@ -116,19 +116,19 @@ namespace DeviceManage
                 op[i] = new KeyLedOp<KeyLocationEnum>();
                 op[i].ArroundIndex.Add(i);
                 List<KeyLedSentence> Sentences = new List<KeyLedSentence>();
-                KeyLedSentence sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
+                KeyLedSentence sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[1]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[0]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[6]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[5]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[4]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[3]);
                 Sentences.Add(sentence);
-                sentence = new KeyLedSentence(FWEffect.Fix_Color, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 15 * iDelayTime * 12, (byte)byBrightness, (byte)byBrightness, m_ArRainbowColor[2]);
                 Sentences.Add(sentence);
                 KeyLedList list = new KeyLedList(Sentences, -1);
                 list.TranslateToOpSentence(4);

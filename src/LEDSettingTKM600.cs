@@ -514,7 +514,7 @@ namespace DeviceManage
 
                 // The custom command byte is found by using the enum value as an index, so
                 // m_ArroundLedValue and the enum must stay aligned.
-                if (led.byCmd == m_ArroundLedValue[(int)ArroundLedModeEnum.灯带自定义])
+                if (led.byCmd == m_ArroundLedValue[(int)ArroundLedModeEnum.自定义])
                 {
                     //自定义灯带模式选中
                     rbCustomArLedMode.Checked = true;
