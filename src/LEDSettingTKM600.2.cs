@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceManage.Properties;
-using MKBLibBase;
-using MKBLibBase.Tools.GlobalMouseKeyboard;
+using static DeviceManage.MKBLibBase;
 using System.Drawing;
-using MKBLibBase.data;
 
 namespace DeviceManage
 {
@@ -487,7 +485,7 @@ namespace DeviceManage
             ledSent = new KeyLedSentence(0, (int)(iLedTime * 0.2), 0, 0);
             ledSentList.Add(ledSent);
 
-            KeyLedList ledList = new KeyLedList(ledSentList);
+            KeyLedList ledList = new KeyLedList(ledSentList, -1);
             ledList.TranslateToOpSentence(iTime + 3);
             LedOp.LedList = ledList;
             this.KeyCapLedManage.AddLedOpSMode(LedOp);

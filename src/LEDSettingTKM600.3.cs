@@ -7,9 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using MKBLibBase;
-using AppData;
-using MInterface;
+using static DeviceManage.MKBLibBase;
+using static DeviceManage.AppData;
 using DeviceManage.Properties;
 
 #endregion
@@ -302,7 +301,7 @@ namespace DeviceManage
                 }
             }
 
-            ColorPickerDialog colorPickDlg = new ColorPickerDialog();
+            ColorPicker colorPickDlg = new ColorPicker();
             if (pb.Image == null)
             {
                 colorPickDlg.SelColor = pb.BackColor;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing.Drawing2D;
-using MKBLibBase;
+using static DeviceManage.MKBLibBase;
 using System.Xml.Serialization;
 using DeviceManage.Properties;
 using System.Drawing;

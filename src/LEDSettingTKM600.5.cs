@@ -1,6 +1,5 @@
 using System.Resources;
 using System.Windows.Forms;
-using DataHelper;
 using HID_COM;
 
 namespace DeviceManage

@@ -1,6 +1,5 @@
 #region
 
-using CommonStyles;
 using DevComponents.DotNetBar.Controls;
 using DeviceManage.HookEngine;
 using DSAPI;

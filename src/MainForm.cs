@@ -57,6 +57,7 @@ namespace DeviceManage
             AppData.MAIN_FORM = this;
             InitializeComponent();
             CreateHandle();
+            InitNavigation();
             ModifyLoginMenuText();
         }
 
@@ -236,20 +237,11 @@ namespace DeviceManage
         }
 
         /// <summary>
-        /// 当前显示的页面
-        /// </summary>
-        private FormBase CurrentPage
-        {
-            get { return pnMain.Controls.OfType<FormBase>().FirstOrDefault(f => f.Visible); }
-        }
-
-        /// <summary>
         /// 鼠标应答转给当前页面
         /// </summary>
         public void ResponseMessge(MessageEventArgs e)
         {
-            FormBase page = CurrentPage;
-            if (page != null) page.ResponseMessge(e);
+            ui.GetMouseResponse(e);
         }
 
         /// <summary>
@@ -257,8 +249,7 @@ namespace DeviceManage
         /// </summary>
         public void ResponsePcFanMessge(PcFanEventArgs e)
         {
-            FormBase page = CurrentPage;
-            if (page != null) page.ResponsePcFanMessge(e);
+            ui.GetPcFanResponse(e);
         }
 
         /// <summary>
@@ -353,8 +344,77 @@ namespace DeviceManage
                 AppData.CurProductType = type;
             else if (AppData.CurProductType == type)
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
-            FormBase page = CurrentPage;
-            if (page != null) page.DeviceChanged();
+            DeviceChanged();
         }
+
+        #region 导航
+        private UIControl ui;
+
+        /// <summary>
+        /// 左侧导航栏：每个顶层页面一个页签，第一个为设备页
+        /// </summary>
+        private void InitNavigation()
+        {
+            ui = new UIControl();
+            ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
+            AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
+            ui.initialise();
+            FormClosed += (s, e) => ui.Dispose();
+        }
+
+        /// <summary>
+        /// 在左侧导航栏加一个页签（图标、文字），页面放在页面区
+        /// </summary>
+        private void AddPage(FormBase page, string text, Image normalImage, Image enterImage)
+        {
+            Panel tile = new Panel();
+            tile.Size = new Size(pnNav.Width, 50);
+            tile.Location = new Point(0, pnNav.Controls.Count * tile.Height);
+            tile.BackgroundImageLayout = ImageLayout.Stretch;
+            PictureBox pic = new PictureBox();
+            pic.Location = new Point(30, 13);
+            pic.Size = new Size(24, 24);
+            pic.SizeMode = PictureBoxSizeMode.StretchImage;
+            Label lbl = new Label();
+            lbl.Text = text;
+            lbl.Font = new Font(Font.FontFamily, 12f);
+            lbl.TextAlign = ContentAlignment.MiddleLeft;
+            lbl.Location = new Point(64, 0);
+            lbl.Size = new Size(tile.Width - 64, tile.Height);
+            tile.Controls.Add(pic);
+            tile.Controls.Add(lbl);
+            pnNav.Controls.Add(tile);
+            ui.AddChildUIObject(pnMain, page, tile, lbl, pic, Resources.标签页, normalImage, enterImage);
+            page.Dock = DockStyle.Fill;
+            pic.MouseEnter += ui.MouseEnterPicture;
+            pic.MouseLeave += ui.MouseLeavePicture;
+            tile.MouseEnter += ui.MouseEnterPanel;
+            tile.MouseLeave += ui.MouseLeavePanel;
+            pic.Click += ui.MouseClick;
+            lbl.Click += ui.MouseClick;
+            tile.Click += ui.MouseClick;
+        }
+
+        public Form GetForm(int iIndex)
+        {
+            return ui.GetForm(iIndex);
+        }
+
+        /// <summary>
+        /// 设备插拔转给当前页面
+        /// </summary>
+        public void DeviceChanged()
+        {
+            ui.DeviceChanged();
+        }
+
+        /// <summary>
+        /// 键盘 Fn 组合键消息转给当前页面
+        /// </summary>
+        public void FnKeyMessage(int lParam)
+        {
+            ui.FnKeyMessage(lParam);
+        }
+        #endregion
     }
 }

@@ -41,11 +41,12 @@ namespace DeviceManage.Tests
         private static ReplyPage ShowPage()
         {
             MainForm form = new MainForm();
-            Panel pnMain = (Panel)typeof(MainForm).GetField("pnMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            ReplyPage page = new ReplyPage { TopLevel = false, Dock = DockStyle.Fill };
-            pnMain.Controls.Add(page);
+            ReplyPage page = new ReplyPage();
+            // a page of the main window's navigation, made the current page
+            typeof(MainForm).GetMethod("AddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page, "reply", null, null });
             form.Show();
-            page.Show();
+            object ui = typeof(MainForm).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
             return page;
         }
 
