@@ -27,7 +27,6 @@ namespace DeviceManage
             cbKeycapLed.TextColor = AppData.LABEL_ENTER_COLOR;
             cbArroundLed.TextColor = Color.White;
             pnKey.Visible = true;
-            pnKey.BringToFront();
         }
 
         #endregion

@@ -39,6 +39,7 @@ namespace DeviceManage
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             // Applies the style bits changed above to the existing window right away.
             this.UpdateStyles();
+            _layoutSize = Size;
 
             #region 按钮初始化
 

@@ -12,9 +12,9 @@ namespace DeviceManage
     public partial class TKM600 : UserControl
     {
         /// <summary>
-        /// 设计时的控件大小，键帽位置按它摆放
+        /// 键帽按这个控件大小摆放（InitializeComponent 按字体缩放之后的大小）
         /// </summary>
-        private static readonly Size DesignSize = new Size(730, 280);
+        private Size _layoutSize;
 
         /// <summary>
         /// 选中顺序号，_clickCount_Key 的键
@@ -26,9 +26,9 @@ namespace DeviceManage
         private void TKM600_Load(object sender, EventArgs e)
         {
             // 控件放大或缩小时键帽随背景图一起缩放
-            if (Size == DesignSize) return;
-            float sx = (float)Width / DesignSize.Width;
-            float sy = (float)Height / DesignSize.Height;
+            if (Size == _layoutSize) return;
+            float sx = (float)Width / _layoutSize.Width;
+            float sy = (float)Height / _layoutSize.Height;
             foreach (KeyControl key in _dicKeyObject.Values)
             {
                 Rectangle r = key.KeyObject.Bounds;
