@@ -13,9 +13,9 @@ namespace DeviceManage
     public static partial class AppData
     {
         public static string StartupPath = Application.StartupPath;
-        public static string MacroFilePath = StartupPath + "\\Macro";
+        public static string MacroFilePath = StartupPath + "\\Macro\\";
         public static string KLedFilePath = StartupPath + "\\KLed";
-        public static string KMChangeFilePath = StartupPath + "\\KMChange";
+        public static string KMChangeFilePath = StartupPath + "\\KMChange\\";
         public static string SensitivityFilePath = StartupPath + "\\Sensitivity";
 
         public static MainForm MAIN_FORM;
@@ -125,5 +125,20 @@ namespace DeviceManage
         /// 全局键盘、鼠标钩子，由主窗口启动
         /// </summary>
         public static HookEngine.GlobalHook HookEngine = new HookEngine.GlobalHook();
+
+        private static KeyboardHook.KeyMouseChange _keyMouseChangeEngine;
+        /// <summary>
+        /// 改键引擎：设置后钩子把每个按键、鼠标键交给它（DoKeyboardChange/DoMouseChange），设为 null 时不再改键
+        /// </summary>
+        public static KeyboardHook.KeyMouseChange KeyMouseChangeEngine
+        {
+            get { return _keyMouseChangeEngine; }
+            set
+            {
+                _keyMouseChangeEngine = value;
+                HookEngine.KeyboardChange = value == null ? null : new Func<Keys, int, bool>(value.DoKeyboardChange);
+                HookEngine.MouseChange = value == null ? null : new Func<MouseButtons, int, bool>(value.DoMouseChange);
+            }
+        }
     }
 }

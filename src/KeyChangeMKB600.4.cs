@@ -158,7 +158,7 @@ namespace DeviceManage
                             continue;
                         }
                         string strMsg = KeyboardHook.Macro.UploadMacro(item.Value.MacroName);
-                        if ("OK" != strMsg)
+                        if (MacroEngine.S_OK != strMsg)
                         {
                             throw new Exception(string.Format("The macro {0} exist on the network, but the current macro is different from the network macro, network record results is {1} ", item.Value.MacroName, strMsg));
                         }
@@ -419,7 +419,7 @@ namespace DeviceManage
                                 i += 4 + nLen;
                                 continue;
                             }
-                            string fileMacro = AppData.MacroFilePath + strMacroName + ".NKml";
+                            string fileMacro = AppData.MacroFilePath + strMacroName + MacroEngine.S_TAG_END;
                             if (!FileHelper.IsExistFile(fileMacro))
                             {
                                 if (string.IsNullOrEmpty(AppData.LoginOpenID))

@@ -544,10 +544,10 @@ namespace DeviceManage
         public static byte[] TranslateMacroToKBMode(string strFileName)
         {
             Macro m = new Macro();
-            // LoadFromFile signals success by returning the same text as Common_Unknown. Any other
+            // LoadFromFile signals success by returning MacroEngine.S_OK. Any other
             // text is treated as an error description and appended to the message.
             string ret = m.LoadFromFile(strFileName);
-            if (AppRes.Get(AppString.Common_Unknown) != ret)
+            if (MacroEngine.S_OK != ret)
             {
                 AppData.CustomMessageBox.ShowDialog(
                     AppRes.Get(AppString.MsgCap_Error),
@@ -828,7 +828,7 @@ namespace DeviceManage
                     {
                         // Macro entries are file names without the extension, from the macro
                         // folder. TranslateMacroToKBMode later receives this bare name.
-                        string[] sArray = FileHelper.GetFileNames(AppData.MacroFilePath, "*.macro", false);
+                        string[] sArray = FileHelper.GetFileNames(AppData.MacroFilePath, "*" + MacroEngine.S_TAG_END, false);
                         if (sArray != null && sArray.Length > 0)
                         {
                             for (int i = 0; i < sArray.Length; i++)

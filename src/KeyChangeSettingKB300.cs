@@ -320,7 +320,7 @@ namespace DeviceManage
                             iTemp = iTemp | (UInt32)(0x100);
                             //设置多媒体键值位
                             iTemp = iTemp | (byte)Enum.Parse(typeof(HID_COM.MediaKeyT300), CodeKey.ToString());
-                            if (macro.MacroList[i].Action == (int)KeyboardHook.Macro.ActionEnum.KEY_DOWN)
+                            if (macro.MacroList[i].Action == (int)MacroActionEnum.Down)
                             {
                                 //此键执行类型为按下
                                 iTemp = iTemp | 0xA00000; //10100000
@@ -338,7 +338,7 @@ namespace DeviceManage
                             iTemp = iTemp | (UInt32)(0x200);
                             //设置按键键值位
                             iTemp = iTemp | (byte)CodeKey;
-                            if (macro.MacroList[i].Action == (int)KeyboardHook.Macro.ActionEnum.KEY_DOWN)
+                            if (macro.MacroList[i].Action == (int)MacroActionEnum.Down)
                             {
                                 //此键执行类型为按下
                                 iTemp = iTemp | 0xA00000; //10100000
@@ -387,7 +387,7 @@ namespace DeviceManage
                                 break;
                         }
 
-                        if (macro.MacroList[i].Action == (int)KeyboardHook.Macro.ActionEnum.KEY_DOWN)
+                        if (macro.MacroList[i].Action == (int)MacroActionEnum.Down)
                         {
                             //鼠标键为按下状态
                             iTemp = iTemp | 0x900000;//10010000

@@ -52,9 +52,9 @@ namespace DeviceManage
 		/// </summary>
 		public override void CustomDialog_Load(object sender, EventArgs e)
 		{
-			// Only .mac files are listed, shown without extension; a null or empty result leaves
+			// Only macro files (MacroEngine.S_TAG_END) are listed, shown without extension; a null or empty result leaves
 			// the list empty.
-			var _array = FileHelper.GetFileNames(AppData.MacroFilePath, "*.mac", false);
+			var _array = FileHelper.GetFileNames(AppData.MacroFilePath, "*" + MacroEngine.S_TAG_END, false);
 			if (_array != null)
 			{
 				if (_array.Length > 0)

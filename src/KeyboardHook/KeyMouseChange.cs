@@ -244,9 +244,9 @@ namespace KeyboardHook
 
         public bool DoMouseChange(MouseButtons mButton,int iAction)
         {
-            // Returns false for an unmapped button, a null entry or a "no function" map, so the
+            // Returns false for an unmapped button, a null entry or a default-function map, so the
             // caller can treat the input as unhandled.
-            if (!_MouseDictionary.ContainsKey(mButton) || _MouseDictionary[mButton] == null || _MouseDictionary[mButton].FuncType == KeyChangeFuncTypeEnum.无功能)
+            if (!_MouseDictionary.ContainsKey(mButton) || _MouseDictionary[mButton] == null || _MouseDictionary[mButton].FuncType == KeyChangeFuncTypeEnum.默认功能)
             {
                 return false;
             }
@@ -263,7 +263,7 @@ namespace KeyboardHook
         public bool DoKeyboardChange(Keys key,int iAction)
         {
             // Same rule as for mouse buttons: false means no keyboard map applies to this key.
-            if (!_KeyboardDictionary.ContainsKey(key) || _KeyboardDictionary[key] == null || _KeyboardDictionary[key].FuncType == KeyChangeFuncTypeEnum.无功能)
+            if (!_KeyboardDictionary.ContainsKey(key) || _KeyboardDictionary[key] == null || _KeyboardDictionary[key].FuncType == KeyChangeFuncTypeEnum.默认功能)
             {
                 return false;
             }
@@ -288,34 +288,41 @@ namespace KeyboardHook
                 return;
             }
 
-            switch (kmMap.FuncType)
+            try
             {
-                case KeyChangeFuncTypeEnum.鼠标功能:
-                    if (kmMap.Action == 2)
-                    {
-                        doMouseChg(kmMap.MouseFunc);
-                    }
-                    break;
+                switch (kmMap.FuncType)
+                {
+                    case KeyChangeFuncTypeEnum.鼠标功能:
+                        if (kmMap.Action == 2)
+                        {
+                            doMouseChg(kmMap.MouseFunc);
+                        }
+                        break;
 
-                case KeyChangeFuncTypeEnum.键盘功能:
-                    doKeyboardChg(kmMap.KeyboardFunc,kmMap.Ctrl,kmMap.Alt,kmMap.Shift,kmMap.Action);
-                    break;
+                    case KeyChangeFuncTypeEnum.键盘功能:
+                        doKeyboardChg(kmMap.KeyboardFunc,kmMap.Ctrl,kmMap.Alt,kmMap.Shift,kmMap.Action);
+                        break;
 
-                case KeyChangeFuncTypeEnum.Windows功能:
-                     if (kmMap.Action == 2)
-                     {
-                         doWindowsChg(kmMap.WindowsFunc);
-                     }
-                    break;
+                    case KeyChangeFuncTypeEnum.Windows功能:
+                         if (kmMap.Action == 2)
+                         {
+                             doWindowsChg(kmMap.WindowsFunc);
+                         }
+                        break;
                 
-                case KeyChangeFuncTypeEnum.宏功能:
-                    if (kmMap.Action == 2 && (kmMap.MacroObject != null))
-                    {
-                        kmMap.MacroObject.DoMacro();
-                    }
-                    break;
+                    case KeyChangeFuncTypeEnum.宏功能:
+                        if (kmMap.Action == 2 && (kmMap.MacroObject != null))
+                        {
+                            kmMap.MacroObject.DoMacro();
+                        }
+                        break;
+                }
             }
-            
+            catch (Exception ex)
+            {
+                // A failed action (COM, registry, Process.Start) ends only this event, queued for logging like a failed macro.
+                ThreadPool.QueueUserWorkItem(new WaitCallback(CommonUtil.UploadLogAsync), "error|doChange|" + ex.Message);
+            }
         }
 
 
@@ -648,9 +655,9 @@ namespace KeyboardHook
                 string strData = "";
                 foreach (KeyValuePair<MouseButtons, SingleKeyMouseMap> kv in _MouseDictionary)
                 {
-                    // "No function" maps are left out, so after loading such buttons simply have
+                    // Default-function maps are left out, so after loading such buttons simply have
                     // no entry.
-                    if (kv.Value.FuncType == KeyChangeFuncTypeEnum.无功能)
+                    if (kv.Value.FuncType == KeyChangeFuncTypeEnum.默认功能)
                     {
                         continue;
                     }

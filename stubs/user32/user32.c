@@ -8,8 +8,8 @@
  *   virtual-key codes and flags (extended, injected, Alt down, up). CallNextHookEx and
  *   UnhookWindowsHookEx go with it. MapVirtualKey maps virtual-key codes to scan codes by table.
  * - The window calls (FindWindow, ShowWindowAsync, SetForegroundWindow, SystemParametersInfo,
- *   ReleaseCapture, SendMessage, GetDesktopWindow, GetDCEx, RedrawWindow, InvalidateRect) find no
- *   window, change nothing and answer a failure or neutral value.
+ *   ReleaseCapture, SendMessage, EnableWindow, GetDesktopWindow, GetDCEx, RedrawWindow,
+ *   InvalidateRect) find no window, change nothing and answer a failure or neutral value.
  */
 #include <X11/Xlib.h>
 #include <X11/Xproto.h>
@@ -378,6 +378,7 @@ int SetForegroundWindow(void *hWnd) { (void)hWnd; return 0; }
 int SystemParametersInfo(int uiAction, unsigned int uiParam, void *pvParam, unsigned int fWinIni)
 { (void)uiAction; (void)uiParam; (void)pvParam; (void)fWinIni; return 0; }
 int ReleaseCapture(void) { return 0; }
+int EnableWindow(void *hWnd, int bEnable) { (void)hWnd; (void)bEnable; return 0; }
 intptr_t SendMessage(void *hWnd, int msg, intptr_t wParam, intptr_t lParam) { (void)hWnd; (void)msg; (void)wParam; (void)lParam; return 0; }
 void *GetDesktopWindow(void) { return NULL; }
 void *GetDCEx(void *hWnd, void *hrgnClip, int flags) { (void)hWnd; (void)hrgnClip; (void)flags; return NULL; }
