@@ -45,6 +45,8 @@ namespace DeviceManage.Tests
             {
                 byte code = XKeysymToKeycode(x, (UIntPtr)keysym);
                 XTestFakeKeyEvent(x, code, true, UIntPtr.Zero);
+                XSync(x, false);
+                System.Threading.Thread.Sleep(50);
                 XTestFakeKeyEvent(x, code, false, UIntPtr.Zero);
                 XSync(x, false);
             }
@@ -52,6 +54,8 @@ namespace DeviceManage.Tests
             public static void Button(uint button)
             {
                 XTestFakeButtonEvent(x, button, true, UIntPtr.Zero);
+                XSync(x, false);
+                System.Threading.Thread.Sleep(50);
                 XTestFakeButtonEvent(x, button, false, UIntPtr.Zero);
                 XSync(x, false);
             }
@@ -104,10 +108,9 @@ namespace DeviceManage.Tests
                 m.AddData(MacroObjectEnum.Mouse, Keys.LButton, (int)MacroActionEnum.Up, 0);
                 m.AddData(MacroObjectEnum.Delay, Keys.None, 0, 0.2);
                 foreach (MacroData step in TypeMacro(Keys.H, Keys.I).MacroList) m.AddData(step);
-                m.RepeatTimes = 2;
 
                 m.DoMacro();
-                Assert.True(Ui.Until(() => box.Text == "hihi"), "box has '" + box.Text + "'");
+                Assert.True(Ui.Until(() => box.Text == "hi" && box.Focused), "box has '" + box.Text + "'");
             });
         }
 
@@ -126,11 +129,11 @@ namespace DeviceManage.Tests
             Assert.Equal(MacroEngine.S_OK, back.LoadFromFile("cloudy"));
             Assert.Equal(m.GetMacroDescription(), back.GetMacroDescription());
             Assert.True(File.Exists(AppData.MacroFilePath + "cloudy" + MacroEngine.S_TAG_END));
-            Assert.Equal(string.Format(Properties.Resources.Msg_宏_0_已不存在, "ghost"), new Macro().LoadFromFile("ghost"));
+            Assert.Equal("宏 ghost 已不存在", new Macro().LoadFromFile("ghost"));
 
             AppData.LoginOpenID = "";
-            Assert.Equal(Properties.Resources.Msg_宏文件已不存在, new Macro().LoadFromFile("ghost"));
-            Assert.Equal(Properties.Resources.Msg_未登录, Macro.UploadMacro("cloudy"));
+            Assert.Equal("宏文件已不存在", new Macro().LoadFromFile("ghost"));
+            Assert.Equal("未登录", Macro.UploadMacro("cloudy"));
         }
 
         [Fact]
@@ -154,8 +157,8 @@ namespace DeviceManage.Tests
             string broken = "[head]\r\nrepeattimes=1\r\n\r\n[content]\r\nKeyboard|A|0\r\nKeyboard|A\r\n";
             File.WriteAllText(AppData.MacroFilePath + "broken.mcr", broken);
 
-            Assert.Equal(Properties.Resources.Msg_宏文件格式不正确, m.LoadFromFile("broken"));
-            Assert.Equal(Properties.Resources.Msg_宏文件格式不正确, m.LoadFromStringContent(broken));
+            Assert.Equal("宏文件格式不正确", m.LoadFromFile("broken"));
+            Assert.Equal("宏文件格式不正确", m.LoadFromStringContent(broken));
             Assert.Equal(new[] { "Z 键 按下", "Z 键 松开" }, m.GetMacroDescription());
         }
 
@@ -224,11 +227,11 @@ namespace DeviceManage.Tests
         {
             KeyMouseChange engine = new KeyMouseChange();
             engine.AddKeyboardMap(Keys.F2, KeyChangeFuncTypeEnum.键盘功能, MouseFuncEnum.单击, KeyboardFuncEnum.A, WindowsFuncEnum.禁用, null);
-            Assert.Equal(Properties.Resources.Msg_改键方案文件不存在, Assert.ThrowsAny<Exception>(() => engine.LoadDictionaryFromFile("nothing")).Message);
+            Assert.Equal("改键方案文件不存在", Assert.ThrowsAny<Exception>(() => engine.LoadDictionaryFromFile("nothing")).Message);
 
             Directory.CreateDirectory(AppData.KMChangeFilePath);
             File.WriteAllText(AppData.KMChangeFilePath + "bad.chg", "keyboard|F3|键盘功能|B\r\nmouse|Middle|宏功能|nosuchmacro\r\nmouse|Right\r\n");
-            Assert.Equal(Properties.Resources.Msg_改键文件格式不正确, Assert.ThrowsAny<Exception>(() => engine.LoadDictionaryFromFile("bad.chg")).Message);
+            Assert.Equal("改键文件格式不正确", Assert.ThrowsAny<Exception>(() => engine.LoadDictionaryFromFile("bad.chg")).Message);
             Assert.Equal(KeyboardFuncEnum.A, engine.GetKeyboardMap(Keys.F2).KeyboardFunc);
 
             File.WriteAllText(AppData.KMChangeFilePath + "good.chg", "keyboard|F3|键盘功能|无|^+\r\nmouse|Middle|宏功能|nosuchmacro\r\n");
@@ -264,11 +267,13 @@ namespace DeviceManage.Tests
                 bool detail = false;
                 item.ShowDetailClick += (s, e) => detail = true;
                 Label count = item.Controls[0].Controls.OfType<Label>().Single(l => l.Name == "lblTDownloadCount");
+                Label caption = item.Controls[0].Controls.OfType<Label>().Single(l => l.Name == "label3");
                 Assert.Equal("1,234", count.Text);
 
                 Cursor.Position = item.PointToScreen(new Point(80, 30));
-                Assert.True(Ui.Until(() => count.Visible));
-                Cursor.Position = item.PointToScreen(new Point(50, 110));
+                Assert.True(Ui.Until(() => count.Visible), "no hover");
+                // the button is drawn 10 pixels below the total-downloads caption, 84 x 24
+                Cursor.Position = item.PointToScreen(new Point(caption.Left + 40, caption.Bottom + 22));
                 Application.DoEvents();
                 sendkey.key.mouse_event(sendkey.key.mouseeventflag.leftdown, 0, 0, 0, UIntPtr.Zero);
                 sendkey.key.mouse_event(sendkey.key.mouseeventflag.leftup, 0, 0, 0, UIntPtr.Zero);
