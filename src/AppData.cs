@@ -14,7 +14,7 @@ namespace DeviceManage
     {
         public static string StartupPath = Application.StartupPath;
         public static string MacroFilePath = StartupPath + "\\Macro\\";
-        public static string KLedFilePath = StartupPath + "\\KLed";
+        public static string KLedFilePath = StartupPath + "\\KLed\\";
         public static string KMChangeFilePath = StartupPath + "\\KMChange\\";
         public static string SensitivityFilePath = StartupPath + "\\Sensitivity";
 
