@@ -46,11 +46,12 @@ namespace DeviceManage.Tests
             Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
             CloseFan();
             MainForm form = new MainForm();
-            Panel pnMain = (Panel)typeof(MainForm).GetField("pnMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            FanPage page = new FanPage { TopLevel = false, Dock = DockStyle.Fill };
-            pnMain.Controls.Add(page);
+            FanPage page = new FanPage();
+            // a page of the main window's navigation, made the current page
+            typeof(MainForm).GetMethod("AddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page, "fan", null, null });
             form.Show();
-            page.Show();
+            object ui = typeof(MainForm).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
             Assert.Equal((int)PcModel.TPC300, AppData.CurPcIndex);
             Assert.True(AppData.Td_PcFan.IsDeviceOpened());
             return page;
