@@ -129,5 +129,9 @@ namespace DeviceManage
         /// 鼠标驱动；主窗口找到鼠标后设置 DeviceVid/DevicePid 并打开
         /// </summary>
         public static TDMouseDrive Td_mouse = new TDMouseDrive();
+        /// <summary>
+        /// TKM300 键盘的 HID 协议；主窗口找到 TKM300 时打开，拔下时关闭
+        /// </summary>
+        public static HID_COM.HidComT300 TD_T300Lib = new HID_COM.HidComT300();
     }
 }

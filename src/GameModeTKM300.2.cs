@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DSAPI;
 using DeviceManage.Properties;
-using ColorSlider;
 using System.Drawing.Drawing2D;
 using NetServ.Net.Json;
 
@@ -41,7 +40,7 @@ namespace DeviceManage
             linkLabel.LinkColor = AppData.LABEL_ENTER_COLOR;
             linkLabel.LinkBehavior = LinkBehavior.SystemDefault;
 
-            foreach (Control ctrl in Rl1paX2IEw.Controls)
+            foreach (Control ctrl in panel1.Controls)
             {
                 if (ctrl is LinkLabel && ctrl != linkLabel)
                 {
@@ -53,30 +52,30 @@ namespace DeviceManage
 
             // Every slot's image, tag and name is cleared before the request, so an early return
             // below leaves all eight slots empty rather than showing the previous tab's games.
-            yRLpkYs34P.Image = null;
-            yRLpkYs34P.Tag = null;
-            V6XpDrWAhc.Text = null;
-            LxppwpUYk5.Image = null;
-            LxppwpUYk5.Tag = null;
-            n1Fpln2iaL.Text = null;
-            OpFppkeOsA.Image = null;
-            OpFppkeOsA.Tag = null;
-            C3EpZhur7j.Text = null;
-            gqxpKIGPcv.Image = null;
-            gqxpKIGPcv.Tag = null;
-            TkBpoZemUQ.Text = null;
-            LnBpjuJ8OF.Image = null;
-            LnBpjuJ8OF.Tag = null;
-            aXxpGSZRDT.Text = null;
-            XqupiFKZZl.Image = null;
-            XqupiFKZZl.Tag = null;
-            erhp4Q4P2o.Text = null;
-            WibpdwLX94.Image = null;
-            WibpdwLX94.Tag = null;
-            fcTpnJXAt5.Text = null;
-            laMpyxqKBB.Image = null;
-            laMpyxqKBB.Tag = null;
-            JYMpm1Ptuj.Text = null;
+            PictureBox3.Image = null;
+            PictureBox3.Tag = null;
+            label22.Text = null;
+            PictureBox4.Image = null;
+            PictureBox4.Tag = null;
+            label28.Text = null;
+            PictureBox5.Image = null;
+            PictureBox5.Tag = null;
+            label34.Text = null;
+            PictureBox6.Image = null;
+            PictureBox6.Tag = null;
+            label40.Text = null;
+            PictureBox9.Image = null;
+            PictureBox9.Tag = null;
+            label44.Text = null;
+            PictureBox8.Image = null;
+            PictureBox8.Tag = null;
+            label47.Text = null;
+            PictureBox7.Image = null;
+            PictureBox7.Tag = null;
+            label51.Text = null;
+            PictureBox10.Image = null;
+            PictureBox10.Tag = null;
+            label53.Text = null;
 
             // The request carries the signed-in openid, the clicked label's Tag and the name of
             // the currently selected keyboard config tab; a stale CurKBIndex here would query the
@@ -92,13 +91,13 @@ namespace DeviceManage
 
             if (jVal[al9rU6YY6RWAFAx4MyG.nfOfTA43grmVWUeA5wg].ToString() == al9rU6YY6RWAFAx4MyG.Hpjr0oZBLacSqjbq8K_)
             {
-                V6XpDrWAhc.Text = "";
-                yRLpkYs34P.Image = DeviceManage.Properties.Resources.add_btn;
-                yRLpkYs34P.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                label22.Text = "";
+                PictureBox3.Image = DeviceManage.Properties.Resources.add_btn;
+                PictureBox3.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
 
                 // With no bound games the first slot becomes the add button and is opened at once,
                 // so the code after the if/else is not reached on this path.
-                Device_Key_Addr_Click(yRLpkYs34P, null);
+                picGuide_Click(PictureBox3, null);
                 return;
             }
             else
@@ -120,63 +119,63 @@ namespace DeviceManage
                         {
                             case 0:
                                 {
-                                    V6XpDrWAhc.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    label22.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
                                     // Each slot's Tag joins two fields of the entry with a fixed
                                     // separator, and this combined string is what the slot click
                                     // handler receives.
-                                    yRLpkYs34P.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    PictureBox3.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
                                     // The icon depends on the name just written to the label, so
                                     // the Text assignment has to come before this call.
-                                    ChangeGameIco(V6XpDrWAhc.Text, yRLpkYs34P);
+                                    ChangeGameIco(label22.Text, PictureBox3);
                                     break;
                                 }
                             case 1:
                                 {
-                                    n1Fpln2iaL.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    LxppwpUYk5.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(n1Fpln2iaL.Text, LxppwpUYk5);
+                                    label28.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox4.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label28.Text, PictureBox4);
                                     break;
                                 }
                             case 2:
                                 {
-                                    C3EpZhur7j.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    OpFppkeOsA.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(C3EpZhur7j.Text, OpFppkeOsA);
+                                    label34.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox5.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label34.Text, PictureBox5);
                                     break;
                                 }
                             case 3:
                                 {
-                                    TkBpoZemUQ.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    gqxpKIGPcv.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(TkBpoZemUQ.Text, gqxpKIGPcv);
+                                    label40.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox6.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label40.Text, PictureBox6);
                                     break;
                                 }
                             case 4:
                                 {
-                                    aXxpGSZRDT.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    LnBpjuJ8OF.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(aXxpGSZRDT.Text, LnBpjuJ8OF);
+                                    label44.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox9.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label44.Text, PictureBox9);
                                     break;
                                 }
                             case 5:
                                 {
-                                    erhp4Q4P2o.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    XqupiFKZZl.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(erhp4Q4P2o.Text, XqupiFKZZl);
+                                    label47.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox8.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label47.Text, PictureBox8);
                                     break;
                                 }
                             case 6:
                                 {
-                                    fcTpnJXAt5.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    WibpdwLX94.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(fcTpnJXAt5.Text, WibpdwLX94);
+                                    label51.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox7.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label51.Text, PictureBox7);
                                     break;
                                 }
                             case 7:
                                 {
-                                    JYMpm1Ptuj.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
-                                    laMpyxqKBB.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
-                                    ChangeGameIco(JYMpm1Ptuj.Text, laMpyxqKBB);
+                                    label53.Text = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.hj5XIzzybiKeKBmnIo8].ToString();
+                                    PictureBox10.Tag = ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.EP6UqB7NgIKH1amoGSY].ToString() + al9rU6YY6RWAFAx4MyG.ywxjeTKcuSaikwu6ock + ((NetServ.Net.Json.JsonObject)jData[i])[al9rU6YY6RWAFAx4MyG.itMuLxrm_N_4_cudjEr].ToString();
+                                    ChangeGameIco(label53.Text, PictureBox10);
                                     break;
                                 }
                         }
@@ -187,45 +186,45 @@ namespace DeviceManage
                     // text equals this field never get an add button.
                     if (linkLabel.Text != al9rU6YY6RWAFAx4MyG.zri2CMEGET1nRLkHxRF)
                     {
-                        if (yRLpkYs34P.Image == null)
+                        if (PictureBox3.Image == null)
                         {
-                            yRLpkYs34P.Image = DeviceManage.Properties.Resources.add_btn;
-                            yRLpkYs34P.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox3.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox3.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (LxppwpUYk5.Image == null)
+                        else if (PictureBox4.Image == null)
                         {
-                            LxppwpUYk5.Image = DeviceManage.Properties.Resources.add_btn;
-                            LxppwpUYk5.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox4.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox4.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (OpFppkeOsA.Image == null)
+                        else if (PictureBox5.Image == null)
                         {
-                            OpFppkeOsA.Image = DeviceManage.Properties.Resources.add_btn;
-                            OpFppkeOsA.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox5.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox5.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (gqxpKIGPcv.Image == null)
+                        else if (PictureBox6.Image == null)
                         {
-                            gqxpKIGPcv.Image = DeviceManage.Properties.Resources.add_btn;
-                            gqxpKIGPcv.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox6.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox6.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (LnBpjuJ8OF.Image == null)
+                        else if (PictureBox9.Image == null)
                         {
-                            LnBpjuJ8OF.Image = DeviceManage.Properties.Resources.add_btn;
-                            LnBpjuJ8OF.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox9.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox9.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (XqupiFKZZl.Image == null)
+                        else if (PictureBox8.Image == null)
                         {
-                            XqupiFKZZl.Image = DeviceManage.Properties.Resources.add_btn;
-                            XqupiFKZZl.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox8.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox8.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (WibpdwLX94.Image == null)
+                        else if (PictureBox7.Image == null)
                         {
-                            WibpdwLX94.Image = DeviceManage.Properties.Resources.add_btn;
-                            WibpdwLX94.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox7.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox7.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
-                        else if (laMpyxqKBB.Image == null)
+                        else if (PictureBox10.Image == null)
                         {
-                            laMpyxqKBB.Image = DeviceManage.Properties.Resources.add_btn;
-                            laMpyxqKBB.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
+                            PictureBox10.Image = DeviceManage.Properties.Resources.add_btn;
+                            PictureBox10.Tag = al9rU6YY6RWAFAx4MyG.pV3RuAB6dxDc1FqxnMx;
                         }
                     }
                 }
@@ -233,9 +232,9 @@ namespace DeviceManage
 
             // The first slot is opened whenever it holds either a game entry or the add button; if
             // every earlier branch left its Tag null, nothing is opened.
-            if (yRLpkYs34P.Tag != null)
+            if (PictureBox3.Tag != null)
             {
-                Device_Key_Addr_Click(yRLpkYs34P, null);
+                picGuide_Click(PictureBox3, null);
             }
         }
 

@@ -21,7 +21,7 @@ namespace DeviceManage
             {
                 // Only the panel holding the clicked image keeps a rounded border, which marks the
                 // current selection.
-                foreach (Control item in dovZ42muIy.Controls)
+                foreach (Control item in panelShadowEx1.Controls)
                 {
                     if (item is PanelEx)
                     {
@@ -42,59 +42,57 @@ namespace DeviceManage
                 int imgGuideIndex = 0;
                 if (tag.Length >= 2 && tag[1] != "")
                     imgGuideIndex = CommonHelper.ToInt(tag[1]);
-                // Takes the last character of the control name as a 1-based number and stores it
-                // 0-based. With a name ending in "3" the value is 2. This assumes the name ends in
-                // a single digit.
-                eaAZ26YGRw = CommonHelper.ToInt(pb.Name.Substring(pb.Name.Length - 1, 1)) - 1;
+                // Stores the 0-based index of the clicked slot in colorList.
+                _curSlotIndex = colorList.FindIndex(o => o.ImageBox() == pb);
                 if (pb.Tag.ToString() == "TKM300新")
                 {
-                    oAtZn5kC1e.Visible = false;
-                    rMdpXfhKRk.Visible = true;
-                    G3iZfDWsbS.Visible = false;
-                    zDLZuT830O.Visible = false;
-                    p92p9inKsj.Visible = true;
-                    Ti3pRpBnur.Visible = true;
+                    label8.Visible = false;
+                    label9.Visible = true;
+                    label5.Visible = false;
+                    label4.Visible = false;
+                    comboBoxEx1.Visible = true;
+                    comboBoxEx2.Visible = true;
                     // The extra row is hidden only when it is showing. This keeps the 27-pixel
                     // shift from being applied twice when the same kind of tile is clicked again.
-                    if (R5xZLEtYiT.Visible)
+                    if (radioButtonEx1.Visible)
                     {
-                        R5xZLEtYiT.Visible = false;
-                        FVkZFKiKls.Visible = false;
-                        tHbZ60M4Wc.Location = new Point(tHbZ60M4Wc.Location.X, tHbZ60M4Wc.Location.Y - 27);
-                        IfyZWVPvMr.Location = new Point(IfyZWVPvMr.Location.X, IfyZWVPvMr.Location.Y - 27);
+                        radioButtonEx1.Visible = false;
+                        radioButtonEx4.Visible = false;
+                        panel9.Location = new Point(panel9.Location.X, panel9.Location.Y - 27);
+                        panel10.Location = new Point(panel10.Location.X, panel10.Location.Y - 27);
                     }
-                    lVJZG8j9V6.ButtonText = "Save Profile";
+                    btn_OK.ButtonText = "Save Profile";
                     // Copies the text of the highlighted link label, found by its enter color. The
                     // first match wins.
-                    foreach (Control item in Rl1paX2IEw.Controls)
+                    foreach (Control item in panel1.Controls)
                     {
                         if (item is LinkLabel)
                         {
                             if (((LinkLabel)item).LinkColor == AppData.LABEL_ENTER_COLOR)
                             {
-                                NwMpthxHIE.Text = item.Text;
-                                zcnZdNFDRn.Text = NwMpthxHIE.Text;
+                                label3.Text = item.Text;
+                                label2.Text = label3.Text;
                                 break;
                             }
                         }
                     }
-                    A43pAtunXL.Text = "";
-                    SRAZxepsJS.Text = "";
+                    commonRedTextBox1.Text = "";
+                    label1.Text = "";
                     // A new profile starts with the last item of this list and the first of the
                     // other, plus the default lighting modes below.
-                    p92p9inKsj.SelectedIndex = p92p9inKsj.Items.Count - 1;
-                    Ti3pRpBnur.SelectedIndex = 0;
-                    M0BZv9Qqdh.Checked = true;
-                    CRDZNyaclq.Checked = false;
-                    fEWZauFrAY.Checked = false;
-                    ID6ZOtjY1q.Checked = false;
-                    gGgZr9wrej.Checked = false;
-                    p14ZHtNT53.Checked = true;
-                    i4wpcPBBB5.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
-                    Pj6ZYP0VTo.Checked = true;
-                    j7opekjo5r.Text = KeyLedModeEnum.全亮.ToString();
-                    FkNZVx49LL.Checked = true;
-                    A43pAtunXL.Focus();
+                    comboBoxEx1.SelectedIndex = comboBoxEx1.Items.Count - 1;
+                    comboBoxEx2.SelectedIndex = 0;
+                    radCustom.Checked = true;
+                    checkBoxEx4.Checked = false;
+                    checkBoxEx1.Checked = false;
+                    checkBoxEx2.Checked = false;
+                    checkBoxEx3.Checked = false;
+                    radioButtonEx2.Checked = true;
+                    comboBoxEx3.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                    radioButtonEx5.Checked = true;
+                    comboBoxEx4.Text = KeyLedModeEnum.全亮.ToString();
+                    radioButtonEx7.Checked = true;
+                    commonRedTextBox1.Focus();
                 }
                 else
                 {
@@ -102,42 +100,42 @@ namespace DeviceManage
                     // controls and the overwrite button. Index 0 uses the editable lists instead.
                     if (oldGameIndex > 0)
                     {
-                        oAtZn5kC1e.Visible = true;
-                        rMdpXfhKRk.Visible = false;
-                        G3iZfDWsbS.Visible = true;
-                        zDLZuT830O.Visible = true;
-                        p92p9inKsj.Visible = false;
-                        Ti3pRpBnur.Visible = false;
+                        label8.Visible = true;
+                        label9.Visible = false;
+                        label5.Visible = true;
+                        label4.Visible = true;
+                        comboBoxEx1.Visible = false;
+                        comboBoxEx2.Visible = false;
                         // This is the reverse of the hide branch. The two controls move down 27
                         // pixels only when the row becomes visible. The +27 and -27 moves must
                         // stay paired, or the layout drifts.
-                        if (!R5xZLEtYiT.Visible)
+                        if (!radioButtonEx1.Visible)
                         {
-                            R5xZLEtYiT.Visible = true;
-                            FVkZFKiKls.Visible = true;
-                            tHbZ60M4Wc.Location = new Point(tHbZ60M4Wc.Location.X, tHbZ60M4Wc.Location.Y + 27);
-                            IfyZWVPvMr.Location = new Point(IfyZWVPvMr.Location.X, IfyZWVPvMr.Location.Y + 27);
+                            radioButtonEx1.Visible = true;
+                            radioButtonEx4.Visible = true;
+                            panel9.Location = new Point(panel9.Location.X, panel9.Location.Y + 27);
+                            panel10.Location = new Point(panel10.Location.X, panel10.Location.Y + 27);
                         }
-                        lVJZG8j9V6.ButtonText = "保存并覆盖原游戏文件";
-                        yegZjTJd1G.Focus();
+                        btn_OK.ButtonText = "保存并覆盖原游戏文件";
+                        label7.Focus();
                     }
                     else
                     {
-                        oAtZn5kC1e.Visible = true;
-                        rMdpXfhKRk.Visible = false;
-                        G3iZfDWsbS.Visible = false;
-                        zDLZuT830O.Visible = false;
-                        p92p9inKsj.Visible = true;
-                        Ti3pRpBnur.Visible = true;
-                        if (R5xZLEtYiT.Visible)
+                        label8.Visible = true;
+                        label9.Visible = false;
+                        label5.Visible = false;
+                        label4.Visible = false;
+                        comboBoxEx1.Visible = true;
+                        comboBoxEx2.Visible = true;
+                        if (radioButtonEx1.Visible)
                         {
-                            R5xZLEtYiT.Visible = false;
-                            FVkZFKiKls.Visible = false;
-                            tHbZ60M4Wc.Location = new Point(tHbZ60M4Wc.Location.X, tHbZ60M4Wc.Location.Y - 27);
-                            IfyZWVPvMr.Location = new Point(IfyZWVPvMr.Location.X, IfyZWVPvMr.Location.Y - 27);
+                            radioButtonEx1.Visible = false;
+                            radioButtonEx4.Visible = false;
+                            panel9.Location = new Point(panel9.Location.X, panel9.Location.Y - 27);
+                            panel10.Location = new Point(panel10.Location.X, panel10.Location.Y - 27);
                         }
-                        lVJZG8j9V6.ButtonText = "保存配置文件";
-                        yegZjTJd1G.Focus();
+                        btn_OK.ButtonText = "保存配置文件";
+                        label7.Focus();
                     }
                     // The profile is fetched from the server on the UI thread, so a wait cursor is
                     // shown. Every exit path below must restore the default cursor.
@@ -157,47 +155,47 @@ namespace DeviceManage
                         Cursor = Cursors.Default;
                         return;
                     }
-                    SRAZxepsJS.Text = profileJO["img_name"].ToString();
-                    zcnZdNFDRn.Text = profileJO["name"].ToString();
+                    label1.Text = profileJO["img_name"].ToString();
+                    label2.Text = profileJO["name"].ToString();
                     // Places the name label just to the right of the image-name label, whose width
                     // depends on the text just set.
-                    zcnZdNFDRn.Location = new Point(SRAZxepsJS.Location.X + SRAZxepsJS.Width, zcnZdNFDRn.Location.Y);
+                    label2.Location = new Point(label1.Location.X + label1.Width, label2.Location.Y);
 
-                    zDLZuT830O.Text = profileJO["game_file"].ToString() + "文件配置";
-                    p92p9inKsj.Text = zDLZuT830O.Text;
-                    G3iZfDWsbS.Text = profileJO["img_file"].ToString();
-                    Ti3pRpBnur.Text = G3iZfDWsbS.Text;
+                    label4.Text = profileJO["game_file"].ToString() + "文件配置";
+                    comboBoxEx1.Text = label4.Text;
+                    label5.Text = profileJO["img_file"].ToString();
+                    comboBoxEx2.Text = label5.Text;
                     if (profileJO["game_type"].ToString() == "0")
-                        WuaZSHtnaT.Checked = true;
+                        radDefault.Checked = true;
                     else if (profileJO["game_type"].ToString() == "1")
-                        M0BZv9Qqdh.Checked = true;
+                        radCustom.Checked = true;
                     // Clears all special flags first, because the reply lists only the ones that
                     // are set. For example, "0,3" checks the first and fourth boxes.
-                    fEWZauFrAY.Checked = false;
-                    ID6ZOtjY1q.Checked = false;
-                    gGgZr9wrej.Checked = false;
-                    CRDZNyaclq.Checked = false;
+                    checkBoxEx1.Checked = false;
+                    checkBoxEx2.Checked = false;
+                    checkBoxEx3.Checked = false;
+                    checkBoxEx4.Checked = false;
                     foreach (string item in profileJO["special"].ToString().Split(','))
                     {
-                        if (item == "0") fEWZauFrAY.Checked = true;
-                        if (item == "1") ID6ZOtjY1q.Checked = true;
-                        if (item == "2") gGgZr9wrej.Checked = true;
-                        if (item == "3") CRDZNyaclq.Checked = true;
+                        if (item == "0") checkBoxEx1.Checked = true;
+                        if (item == "1") checkBoxEx2.Checked = true;
+                        if (item == "2") checkBoxEx3.Checked = true;
+                        if (item == "3") checkBoxEx4.Checked = true;
                     }
                     // "200" selects the file-open option, "0" selects a key-lighting mode and "1"
                     // selects the other radio. Any other value leaves the earlier selection in
                     // place.
-                    R5xZLEtYiT.Text = "Open【" + profileJO["open_file_type"] + "】";
-                    R5xZLEtYiT.Tag = profileJO["open_file_type"].ToString();
+                    radioButtonEx1.Text = "Open【" + profileJO["open_file_type"] + "】";
+                    radioButtonEx1.Tag = profileJO["open_file_type"].ToString();
                     if (profileJO["open_mode"].ToString() == "200")
-                        R5xZLEtYiT.Checked = true;
+                        radioButtonEx1.Checked = true;
                     else if (profileJO["open_mode"].ToString() == "0")
                     {
-                        p14ZHtNT53.Checked = true;
+                        radioButtonEx2.Checked = true;
                         // When the lighting mode named by the profile is not in the list, its file
                         // is downloaded and saved first. The item is added only after a successful
                         // write.
-                        if (!i4wpcPBBB5.Items.Contains(profileJO["open_key_led"].ToString()))
+                        if (!comboBoxEx3.Items.Contains(profileJO["open_key_led"].ToString()))
                         {
                             p_Data = String.Format("&openid={0}&areg={1}&line={2}",
                                 AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, profileJO["open_key_led"]);
@@ -217,25 +215,24 @@ namespace DeviceManage
                                     if (FileHelper.IsExistFile(filePath))
                                         File.Delete(filePath);
                                     File.WriteAllText(filePath, fileJO["rawdata"].ToString());
-                                    i4wpcPBBB5.Items.Add(profileJO["open_key_led"]);
+                                    comboBoxEx3.Items.Add(profileJO["open_key_led"]);
                                 }
                             }
                         }
                         // Sets the text even when the download failed, so the box can show a name
                         // that has no local file.
-                        i4wpcPBBB5.Text = profileJO["open_key_led"].ToString();
+                        comboBoxEx3.Text = profileJO["open_key_led"].ToString();
                     }
                     else if (profileJO["open_mode"].ToString() == "1")
-                        GnMZgeNJkd.Checked = true;
-                    // The caption uses the open file type, but the tag stores the close file type.
-                    FVkZFKiKls.Text = "Open【" + profileJO["open_file_type"] + "】";
-                    FVkZFKiKls.Tag = profileJO["close_file_type"].ToString();
+                        radioButtonEx3.Checked = true;
+                    radioButtonEx4.Text = "Open【" + profileJO["close_file_type"] + "】";
+                    radioButtonEx4.Tag = profileJO["close_file_type"].ToString();
                     if (profileJO["close_mode"].ToString() == "200")
-                        FVkZFKiKls.Checked = true;
+                        radioButtonEx4.Checked = true;
                     else if (profileJO["close_mode"].ToString() == "0")
                     {
-                        Pj6ZYP0VTo.Checked = true;
-                        if (!j7opekjo5r.Items.Contains(profileJO["close_key_led"].ToString()))
+                        radioButtonEx5.Checked = true;
+                        if (!comboBoxEx4.Items.Contains(profileJO["close_key_led"].ToString()))
                         {
                             p_Data = String.Format("&openid={0}&areg={1}&line={2}",
                                 AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, profileJO["close_key_led"]);
@@ -251,22 +248,22 @@ namespace DeviceManage
                                     if (FileHelper.IsExistFile(filePath))
                                         File.Delete(filePath);
                                     File.WriteAllText(filePath, fileJO["rawdata"].ToString());
-                                    j7opekjo5r.Items.Add(profileJO["close_key_led"]);
+                                    comboBoxEx4.Items.Add(profileJO["close_key_led"]);
                                 }
                             }
                         }
-                        j7opekjo5r.Text = profileJO["close_key_led"].ToString();
+                        comboBoxEx4.Text = profileJO["close_key_led"].ToString();
                     }
                     else if (profileJO["close_mode"].ToString() == "1")
-                        PDYZ5HLhos.Checked = true;
+                        radioButtonEx6.Checked = true;
                     if (profileJO["kb_light"].ToString() == "200")
-                        FkNZVx49LL.Checked = true;
+                        radioButtonEx7.Checked = true;
                     else if (profileJO["kb_light"].ToString() == "0")
                     {
-                        j4qZ8htV3w.Checked = true;
+                        radioButtonEx8.Checked = true;
                         // The keyboard-light mapping comes from the key-change service and folder,
                         // not the key-lighting ones used above.
-                        if (!ukgp3mALY0.Items.Contains(profileJO["kb_key_led"].ToString()))
+                        if (!comboBoxEx5.Items.Contains(profileJO["kb_key_led"].ToString()))
                         {
                             p_Data = String.Format("&openid={0}&areg={1}&line={2}",
                                 AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, profileJO["kb_key_led"]);
@@ -282,14 +279,14 @@ namespace DeviceManage
                                     if (FileHelper.IsExistFile(filePath))
                                         File.Delete(filePath);
                                     File.WriteAllText(filePath, fileJO["rawdata"].ToString());
-                                    ukgp3mALY0.Items.Add(profileJO["kb_key_led"]);
+                                    comboBoxEx5.Items.Add(profileJO["kb_key_led"]);
                                 }
                             }
                         }
-                        ukgp3mALY0.Text = profileJO["kb_key_led"].ToString();
+                        comboBoxEx5.Text = profileJO["kb_key_led"].ToString();
                     }
                     else if (profileJO["kb_light"].ToString() == "1")
-                        JpTZTB4GDT.Checked = true;
+                        radioButtonEx9.Checked = true;
                     Cursor = Cursors.Default;
                 }
             }

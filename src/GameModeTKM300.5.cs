@@ -20,19 +20,19 @@ namespace DeviceManage
             // The button caption selects the action: "删 除" deletes, "修 改" binds the macro to the
             // current slot, "保 存" sends it to the device list. The captions must match these
             // literals exactly, including the inner space.
-            switch (lVJZG8j9V6.ButtonText)
+            switch (btn_OK.ButtonText)
             {
                 case "删 除":
                     #region 删除宏键
                     if (DialogResult.OK != AppData.CustomMessageBox.ShowDialog(AppData.CustomMessageBoxTitle, "确认要删除该宏命令么?", MessageBoxButtons.OKCancel))
                         return;
 
-                    if (xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag == null || xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag.ToString().Length == 0)
+                    if (colorList[_curSlotIndex].pbModulePicture.Tag == null || colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Length == 0)
                         return;
                     // The tag of the current slot's picture holds comma-separated macro data. The
                     // delete branch reads the id from element 0, while the save branch reads it
                     // from element 1 of a tag shaped like "macro,<id>".
-                    macro_data = xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag.ToString().Split(',');
+                    macro_data = colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Split(',');
                     if (macro_data.Length == 0)
                         return;
 
@@ -62,51 +62,51 @@ namespace DeviceManage
                     // Every key read below (key, id, serial, fix, type, join, the light flags)
                     // must be present in the reply, or the indexer lookup fails partway through
                     // and leaves the form half filled.
-                    this.SRAZxepsJS.Text = jsonDelMacro["key"].ToString();
-                    this.zcnZdNFDRn.Text = jsonDelMacro["id"].ToString();
+                    this.label1.Text = jsonDelMacro["key"].ToString();
+                    this.label2.Text = jsonDelMacro["id"].ToString();
 
                     // The id label is placed right after the key label, so it has to move whenever
                     // the key text changes its width.
-                    this.zcnZdNFDRn.Location = new System.Drawing.Point(this.SRAZxepsJS.Location.X + this.SRAZxepsJS.Width, this.zcnZdNFDRn.Location.Y);
+                    this.label2.Location = new System.Drawing.Point(this.label1.Location.X + this.label1.Width, this.label2.Location.Y);
                     // For example, a serial of 50 is shown as "50%".
-                    this.zDLZuT830O.Text = jsonDelMacro["serial"].ToString() + "%";
-                    p92p9inKsj.Text = zDLZuT830O.Text;
+                    this.label4.Text = jsonDelMacro["serial"].ToString() + "%";
+                    comboBoxEx1.Text = label4.Text;
 
-                    this.G3iZfDWsbS.Text = jsonDelMacro["fix"].ToString();
-                    Ti3pRpBnur.Text = G3iZfDWsbS.Text;
+                    this.label5.Text = jsonDelMacro["fix"].ToString();
+                    comboBoxEx2.Text = label5.Text;
                     // Only type values "0" and "2" check a radio button. Any other value leaves
                     // the previous choice as it was.
                     if (jsonDelMacro["type"].ToString() == @"0")
                     {
-                        WuaZSHtnaT.Checked = true;
+                        radDefault.Checked = true;
                     }
                     else if (jsonDelMacro["type"].ToString() == @"2")
                     {
-                        M0BZv9Qqdh.Checked = true;
+                        radCustom.Checked = true;
                     }
 
                     // All four join boxes are cleared first, so that only the values listed in the
                     // reply stay checked. Values other than "0", "2", "Ctrl" and "Shift" are
                     // ignored.
-                    fEWZauFrAY.Checked = false;
-                    ID6ZOtjY1q.Checked = false;
-                    gGgZr9wrej.Checked = false;
-                    CRDZNyaclq.Checked = false;
+                    checkBoxEx1.Checked = false;
+                    checkBoxEx2.Checked = false;
+                    checkBoxEx3.Checked = false;
+                    checkBoxEx4.Checked = false;
                     foreach (string k in jsonDelMacro["join"].ToString().Split(','))
                     {
                         switch (k)
                         {
                             case "0":
-                                fEWZauFrAY.Checked = true;
+                                checkBoxEx1.Checked = true;
                                 break;
                             case "2":
-                                ID6ZOtjY1q.Checked = true;
+                                checkBoxEx2.Checked = true;
                                 break;
                             case "Ctrl":
-                                gGgZr9wrej.Checked = true;
+                                checkBoxEx3.Checked = true;
                                 break;
                             case "Shift":
-                                CRDZNyaclq.Checked = true;
+                                checkBoxEx4.Checked = true;
                                 break;
                         }
                     }
@@ -116,50 +116,50 @@ namespace DeviceManage
                     // option. Zone 3 has no cycle period text.
                     if (jsonDelMacro["light1flag"].ToString() == @"1")
                     {
-                        R5xZLEtYiT.Checked = true;
+                        radioButtonEx1.Checked = true;
                         // For example, light1 = 5 gives the caption "循环5秒". The bare number is
                         // also kept in Tag for later reads.
-                        R5xZLEtYiT.Text = @"循环" + jsonDelMacro["light1"] + @"秒";
-                        R5xZLEtYiT.Tag = jsonDelMacro["light1"].ToString();
+                        radioButtonEx1.Text = @"循环" + jsonDelMacro["light1"] + @"秒";
+                        radioButtonEx1.Tag = jsonDelMacro["light1"].ToString();
                     }
                     else if (jsonDelMacro["light1flag"].ToString() == @"0")
                     {
-                        p14ZHtNT53.Checked = true;
-                        i4wpcPBBB5.Text = jsonDelMacro["light1"].ToString();
+                        radioButtonEx2.Checked = true;
+                        comboBoxEx3.Text = jsonDelMacro["light1"].ToString();
                     }
                     else if (jsonDelMacro["light1flag"].ToString() == @"2")
                     {
-                        GnMZgeNJkd.Checked = true;
+                        radioButtonEx3.Checked = true;
                     }
 
                     if (jsonDelMacro["light2flag"].ToString() == @"1")
                     {
-                        FVkZFKiKls.Checked = true;
-                        FVkZFKiKls.Text = @"循环" + jsonDelMacro["light2"] + @"秒";
-                        FVkZFKiKls.Tag = jsonDelMacro["light2"].ToString();
+                        radioButtonEx4.Checked = true;
+                        radioButtonEx4.Text = @"循环" + jsonDelMacro["light2"] + @"秒";
+                        radioButtonEx4.Tag = jsonDelMacro["light2"].ToString();
                     }
                     else if (jsonDelMacro["light2flag"].ToString() == @"0")
                     {
-                        Pj6ZYP0VTo.Checked = true;
-                        j7opekjo5r.Text = jsonDelMacro["light2"].ToString();
+                        radioButtonEx5.Checked = true;
+                        comboBoxEx4.Text = jsonDelMacro["light2"].ToString();
                     }
                     else if (jsonDelMacro["light2flag"].ToString() == @"2")
                     {
-                        PDYZ5HLhos.Checked = true;
+                        radioButtonEx6.Checked = true;
                     }
 
                     if (jsonDelMacro["light3flag"].ToString() == @"1")
                     {
-                        FkNZVx49LL.Checked = true;
+                        radioButtonEx7.Checked = true;
                     }
                     else if (jsonDelMacro["light3flag"].ToString() == @"0")
                     {
-                        j4qZ8htV3w.Checked = true;
-                        ukgp3mALY0.Text = jsonDelMacro["light3"].ToString();
+                        radioButtonEx8.Checked = true;
+                        comboBoxEx5.Text = jsonDelMacro["light3"].ToString();
                     }
                     else if (jsonDelMacro["light3flag"].ToString() == @"2")
                     {
-                        JpTZTB4GDT.Checked = true;
+                        radioButtonEx9.Checked = true;
                     }
                     #endregion
                     break;
@@ -172,34 +172,34 @@ namespace DeviceManage
                         return;
 
                     bool bNotFound = true;
-                    foreach (Control con in Rl1paX2IEw.Controls)
+                    foreach (Control con in panel1.Controls)
                     {
                         // The link whose text equals the shown id marks the macro being edited.
                         // Only a link in the highlight colour, on a slot still tagged "add", gets
                         // the macro bound to it.
-                        if ((con is LinkLabel) && con.Text == zcnZdNFDRn.Text.Trim())
+                        if ((con is LinkLabel) && con.Text == label2.Text.Trim())
                         {
                             bNotFound = false;
-                            if (((LinkLabel)con).LinkColor == AppData.LABEL_ENTER_COLOR && xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag != null && xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag.ToString() == @"add")
+                            if (((LinkLabel)con).LinkColor == AppData.LABEL_ENTER_COLOR && colorList[_curSlotIndex].pbModulePicture.Tag != null && colorList[_curSlotIndex].pbModulePicture.Tag.ToString() == @"add")
                             {
-                                xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Image = DeviceManage.Properties.Resources.GAME_logo;
+                                colorList[_curSlotIndex].pbModulePicture.Image = DeviceManage.Properties.Resources.GAME_logo;
                                 // This writes the "macro,<idx>" format that the save branch later
                                 // parses, with the id taken from element 1.
-                                xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag = @"macro," + idx;
+                                colorList[_curSlotIndex].pbModulePicture.Tag = @"macro," + idx;
 
-                                xq3ZDaUYxr[eaAZ26YGRw].tbTextShows.Text = SRAZxepsJS.Text;
+                                colorList[_curSlotIndex].tbTextShows.Text = label1.Text;
 
                                 // The next slot becomes the new "add" placeholder, unless the
                                 // current slot is the last one.
-                                if (eaAZ26YGRw < xq3ZDaUYxr.Count - 1)
+                                if (_curSlotIndex < colorList.Count - 1)
                                 {
-                                    xq3ZDaUYxr[eaAZ26YGRw + 1].pbModulePicture.Image = DeviceManage.Properties.Resources.add_btn;
-                                    xq3ZDaUYxr[eaAZ26YGRw + 1].pbModulePicture.Tag = @"add";
-                                    xq3ZDaUYxr[eaAZ26YGRw + 1].tbTextShows.Text = "";
+                                    colorList[_curSlotIndex + 1].pbModulePicture.Image = DeviceManage.Properties.Resources.add_btn;
+                                    colorList[_curSlotIndex + 1].pbModulePicture.Tag = @"add";
+                                    colorList[_curSlotIndex + 1].tbTextShows.Text = "";
                                 }
 
                                 // Changing the caption sends the next click to the save branch.
-                                lVJZG8j9V6.ButtonText = @"保 存";
+                                btn_OK.ButtonText = @"保 存";
                             }
 
                             break;
@@ -209,18 +209,18 @@ namespace DeviceManage
                     // If no link matches the id, the link list is rebuilt, but the success message
                     // is still shown.
                     if (bNotFound)
-                        ReloadMacroKeyLinks();
+                        Clear();
 
                     AppData.CustomMessageBox.ShowDialog(AppData.CustomMessageBoxTitle, @"操作成功！");
-                    InitMacroKeyPanelControls(xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture, null);
+                    picGuide_Click(colorList[_curSlotIndex].pbModulePicture, null);
                     #endregion
                     break;
                 case "保 存":
                     #region 保存宏键
-                    if (xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag == null || xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag.ToString().Length == 0)
+                    if (colorList[_curSlotIndex].pbModulePicture.Tag == null || colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Length == 0)
                         return;
 
-                    macro_data = xq3ZDaUYxr[eaAZ26YGRw].pbModulePicture.Tag.ToString().Split(',');
+                    macro_data = colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Split(',');
                     // A slot still tagged "add", or one without a positive id in element 1, has
                     // not been bound yet.
                     if (macro_data.Length < 2 || Common.Utils.ConvertToInt(macro_data[1]) <= 0)
@@ -249,38 +249,43 @@ namespace DeviceManage
                     bool bNoMorePicture = false;
                     // After a successful save, the saved slot is removed by shifting every later
                     // slot up by one, and the last slot is emptied.
-                    for (int i = eaAZ26YGRw; i < xq3ZDaUYxr.Count; i++)
+                    for (int i = _curSlotIndex; i < colorList.Count; i++)
                     {
-                        if (i + 1 < xq3ZDaUYxr.Count)
+                        if (i + 1 < colorList.Count)
                         {
-                            xq3ZDaUYxr[i].pbModulePicture.Image = xq3ZDaUYxr[i + 1].pbModulePicture.Image;
-                            xq3ZDaUYxr[i].pbModulePicture.Tag = xq3ZDaUYxr[i + 1].pbModulePicture.Tag;
-                            xq3ZDaUYxr[i].tbTextShows.Text = xq3ZDaUYxr[i + 1].tbTextShows.Text;
+                            colorList[i].pbModulePicture.Image = colorList[i + 1].pbModulePicture.Image;
+                            colorList[i].pbModulePicture.Tag = colorList[i + 1].pbModulePicture.Tag;
+                            colorList[i].tbTextShows.Text = colorList[i + 1].tbTextShows.Text;
                             // If an "add" placeholder was shifted into place, the list already
                             // ends with one, so no extra placeholder is needed.
-                            if (xq3ZDaUYxr[i + 1].pbModulePicture.Tag != null && xq3ZDaUYxr[i + 1].pbModulePicture.Tag.ToString() == @"add")
+                            if (colorList[i + 1].pbModulePicture.Tag != null && colorList[i + 1].pbModulePicture.Tag.ToString() == @"add")
                             {
                                 bNoMorePicture = true;
                             }
                         }
-                        else if (i + 1 == xq3ZDaUYxr.Count)
+                        else if (i + 1 == colorList.Count)
                         {
-                            xq3ZDaUYxr[i].pbModulePicture.Image = null;
-                            xq3ZDaUYxr[i].pbModulePicture.Tag = null;
-                            xq3ZDaUYxr[i].tbTextShows.Text = "";
+                            colorList[i].pbModulePicture.Image = null;
+                            colorList[i].pbModulePicture.Tag = null;
+                            colorList[i].tbTextShows.Text = "";
                         }
                     }
                     if (!bNoMorePicture)
                     {
                         // When no placeholder was moved, the last slot is turned into one, so the
                         // user can always add another macro.
-                        xq3ZDaUYxr[xq3ZDaUYxr.Count - 1].pbModulePicture.Image = DeviceManage.Properties.Resources.add_btn;
-                        xq3ZDaUYxr[xq3ZDaUYxr.Count - 1].pbModulePicture.Tag = @"add";
-                        xq3ZDaUYxr[xq3ZDaUYxr.Count - 1].tbTextShows.Text = "";
+                        colorList[colorList.Count - 1].pbModulePicture.Image = DeviceManage.Properties.Resources.add_btn;
+                        colorList[colorList.Count - 1].pbModulePicture.Tag = @"add";
+                        colorList[colorList.Count - 1].tbTextShows.Text = "";
                     }
 
-                    InitMacroKeyPanelControls(yRLpkYs34P, null);
+                    picGuide_Click(PictureBox3, null);
                     #endregion
+                    break;
+                default:
+                    // The captions set by picGuide_Click save the game config.
+                    if (imagecount() > 0)
+                        AppData.CustomMessageBox.ShowDialog(AppData.CustomMessageBoxTitle, @"操作成功！");
                     break;
             }
 
@@ -298,20 +303,20 @@ namespace DeviceManage
             // being checked is handled.
             if (rb == null || rb.Checked == false) return;
 
-            if (rb == WuaZSHtnaT)
+            if (rb == radDefault)
             {
-                p92p9inKsj.Text = "循环周期";
+                comboBoxEx1.Text = "循环周期";
                 // The cycle type shows fixed caption text and locks the field against editing.
-                p92p9inKsj.Enabled = false;
-                zDLZuT830O.Text = p92p9inKsj.Text;
+                comboBoxEx1.Enabled = false;
+                label4.Text = comboBoxEx1.Text;
                 return;
             }
 
-            if (rb == M0BZv9Qqdh)
+            if (rb == radCustom)
             {
-                p92p9inKsj.Text = "正在使用中…";
-                p92p9inKsj.Enabled = true;
-                zDLZuT830O.Text = p92p9inKsj.Text;
+                comboBoxEx1.Text = "正在使用中…";
+                comboBoxEx1.Enabled = true;
+                label4.Text = comboBoxEx1.Text;
             }
 
         }
@@ -319,18 +324,18 @@ namespace DeviceManage
         //背光模式选择事件
         private void cmbModulation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            zcnZdNFDRn.Text = NwMpthxHIE.Text;
+            label2.Text = label3.Text;
         }
 
         //修改固定文本事件
         private void cmbModulationFix_SelectedIndexChanged(object sender, EventArgs e)
         {
-            zcnZdNFDRn.Text = NwMpthxHIE.Text;
+            label2.Text = label3.Text;
         }
 
         private void txtMacroKeyFixText_TextChanged(object sender, EventArgs e)
         {
-            SRAZxepsJS.Text = A43pAtunXL.Text;
+            label1.Text = commonRedTextBox1.Text;
         }
 
 
@@ -343,22 +348,22 @@ namespace DeviceManage
 
             // Choosing the cycle or the third option turns off the zone's mode combo box. Only the
             // fixed option turns it back on.
-            if (rb == R5xZLEtYiT || rb == GnMZgeNJkd)
+            if (rb == radioButtonEx1 || rb == radioButtonEx3)
             {
                 if (rb.Checked)
                 {
-                    i4wpcPBBB5.Enabled = false;
+                    comboBoxEx3.Enabled = false;
                     return;
                 }
             }
 
-            if (rb == p14ZHtNT53 && rb.Checked)
+            if (rb == radioButtonEx2 && rb.Checked)
             {
-                i4wpcPBBB5.Enabled = true;
+                comboBoxEx3.Enabled = true;
                 // With no item selected, a default mode name is filled in, so the fixed choice
                 // never stays blank.
-                if (i4wpcPBBB5.SelectedIndex < 0)
-                    i4wpcPBBB5.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                if (comboBoxEx3.SelectedIndex < 0)
+                    comboBoxEx3.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
             }
         }
 
@@ -367,20 +372,20 @@ namespace DeviceManage
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null) return;
 
-            if (rb == FVkZFKiKls || rb == PDYZ5HLhos)
+            if (rb == radioButtonEx4 || rb == radioButtonEx6)
             {
                 if (rb.Checked)
                 {
-                    j7opekjo5r.Enabled = false;
+                    comboBoxEx4.Enabled = false;
                     return;
                 }
             }
 
-            if (rb == Pj6ZYP0VTo && rb.Checked)
+            if (rb == radioButtonEx5 && rb.Checked)
             {
-                j7opekjo5r.Enabled = true;
-                if (j7opekjo5r.SelectedIndex < 0)
-                    j7opekjo5r.Text = KeyLedModeEnum.全亮.ToString();
+                comboBoxEx4.Enabled = true;
+                if (comboBoxEx4.SelectedIndex < 0)
+                    comboBoxEx4.Text = KeyLedModeEnum.全亮.ToString();
             }
         }
 
@@ -389,21 +394,21 @@ namespace DeviceManage
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null) return;
 
-            if (rb == FkNZVx49LL || rb == JpTZTB4GDT)
+            if (rb == radioButtonEx7 || rb == radioButtonEx9)
             {
                 if (rb.Checked)
                 {
-                    ukgp3mALY0.Enabled = false;
+                    comboBoxEx5.Enabled = false;
                     return;
                 }
             }
 
-            if (rb == j4qZ8htV3w && rb.Checked)
+            if (rb == radioButtonEx8 && rb.Checked)
             {
-                ukgp3mALY0.Enabled = true;
+                comboBoxEx5.Enabled = true;
                 // Zone 3 falls back to the first item, and only when the list has any items.
-                if (ukgp3mALY0.SelectedIndex < 0 && ukgp3mALY0.Items.Count > 0)
-                    ukgp3mALY0.SelectedIndex = 0;
+                if (comboBoxEx5.SelectedIndex < 0 && comboBoxEx5.Items.Count > 0)
+                    comboBoxEx5.SelectedIndex = 0;
             }
         }
         #endregion 
@@ -412,9 +417,9 @@ namespace DeviceManage
         {
             // Disposes of this field together with the form, before the base class releases its
             // own controls.
-            if (disposing && (ij5Z1djXEU != null))
+            if (disposing && (components != null))
             {
-                ij5Z1djXEU.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using NetServ.Net.Json;
 using System.Drawing.Imaging;
-using WowDragonUI;
 using System.Media;
 using SkinForm;
 

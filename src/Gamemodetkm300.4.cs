@@ -13,46 +13,46 @@ namespace DeviceManage
 		/// </summary>
 		private int imagecount()
 		{
-			PictureBox pictureBox = this.xq3ZDaUYxr[this.eaAZ26YGRw].ImageBox();
+			PictureBox pictureBox = this.colorList[this._curSlotIndex].ImageBox();
 			// No selected image tag or no logged-in user returns 0 without showing a message,
 			// unlike the checks below.
 			if (pictureBox == null || pictureBox.Tag == null || string.IsNullOrEmpty(AppData.LoginOpenID))
 			{
 				return 0;
 			}
-			if (string.IsNullOrEmpty(this.SRAZxepsJS.Text.Trim()))
+			if (string.IsNullOrEmpty(this.label1.Text.Trim()))
 			{
 				AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 22928.DecryptString());
 				return 0;
 			}
-			if (!Common.IsInt(this.SRAZxepsJS.Text.Trim()))
+			if (!Common.IsInt(this.label1.Text.Trim()))
 			{
 				AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 22952.DecryptString());
 				return 0;
 			}
-			if (this.NwMpthxHIE.Visible && string.IsNullOrEmpty(this.NwMpthxHIE.Text.Trim()))
+			if (this.label3.Visible && string.IsNullOrEmpty(this.label3.Text.Trim()))
 			{
 				AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 22980.DecryptString());
 				return 0;
 			}
-			if (this.p92p9inKsj.SelectedIndex < 0)
+			if (this.comboBoxEx1.SelectedIndex < 0)
 			{
 				AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 23000.DecryptString());
 				return 0;
 			}
-			if (this.Ti3pRpBnur.SelectedIndex < 0)
+			if (this.comboBoxEx2.SelectedIndex < 0)
 			{
 				AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 23018.DecryptString());
 				return 0;
 			}
-			// When ogDpJDC3TG holds text, the value in zcnZdNFDRn must match the text of a
-			// LinkLabel inside Rl1paX2IEw, or the request is refused.
-			if (this.ogDpJDC3TG.Text.Length > 0)
+			// When label6 holds text, the value in label2 must match the text of a
+			// LinkLabel inside panel1, or the request is refused.
+			if (this.label6.Text.Length > 0)
 			{
 				bool flag = false;
-				foreach (Control control in this.Rl1paX2IEw.Controls)
+				foreach (Control control in this.panel1.Controls)
 				{
-					if (control is LinkLabel && control.Text == this.zcnZdNFDRn.Text.Trim())
+					if (control is LinkLabel && control.Text == this.label2.Text.Trim())
 					{
 						flag = true;
 						break;
@@ -81,24 +81,24 @@ namespace DeviceManage
 				num2 = Common.ToInt(array[1]);
 			}
 			string text = 5014.DecryptString();
-			if (this.M0BZv9Qqdh.Checked)
+			if (this.radCustom.Checked)
 			{
 				text = 10904.DecryptString();
 			}
 			string str = "";
-			if (this.fEWZauFrAY.Checked)
+			if (this.checkBoxEx1.Checked)
 			{
 				str += 23086.DecryptString();
 			}
-			if (this.ID6ZOtjY1q.Checked)
+			if (this.checkBoxEx2.Checked)
 			{
 				str += 23094.DecryptString();
 			}
-			if (this.gGgZr9wrej.Checked)
+			if (this.checkBoxEx3.Checked)
 			{
 				str += 23102.DecryptString();
 			}
-			if (this.CRDZNyaclq.Checked)
+			if (this.checkBoxEx4.Checked)
 			{
 				str += 23110.DecryptString();
 			}
@@ -113,76 +113,76 @@ namespace DeviceManage
 			string text4 = "";
 			// Only the first checked option of each group is used, so at most one branch sets
 			// text2 and text3.
-			if (this.R5xZLEtYiT.Checked)
+			if (this.radioButtonEx1.Checked)
 			{
 				text2 = 4164.DecryptString();
-				text3 = this.R5xZLEtYiT.Text.Replace(21556.DecryptString(), "");
+				text3 = this.radioButtonEx1.Text.Replace(21556.DecryptString(), "");
 				// Strips the removed prefix's closing parenthesis, so a label of the form
 				// "prefix(value)" leaves only the value.
 				text3 = text3.TrimEnd(new char[]
 				{
 					')'
 				});
-				text4 = ((this.R5xZLEtYiT.Tag == null) ? "" : this.R5xZLEtYiT.Tag.ToString());
+				text4 = ((this.radioButtonEx1.Tag == null) ? "" : this.radioButtonEx1.Tag.ToString());
 			}
-			else if (this.p14ZHtNT53.Checked)
+			else if (this.radioButtonEx2.Checked)
 			{
 				text2 = 5014.DecryptString();
-				text3 = this.i4wpcPBBB5.Text;
+				text3 = this.comboBoxEx3.Text;
 				if (string.IsNullOrEmpty(text3))
 				{
 					AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 23118.DecryptString());
 					return 0;
 				}
 			}
-			else if (this.GnMZgeNJkd.Checked)
+			else if (this.radioButtonEx3.Checked)
 			{
 				text2 = 10904.DecryptString();
 			}
 			string text5 = "";
 			string text6 = "";
 			string text7 = "";
-			if (this.FVkZFKiKls.Checked)
+			if (this.radioButtonEx4.Checked)
 			{
 				text5 = 4164.DecryptString();
-				text6 = this.FVkZFKiKls.Text.Replace(21556.DecryptString(), "");
+				text6 = this.radioButtonEx4.Text.Replace(21556.DecryptString(), "");
 				text6 = text6.TrimEnd(new char[]
 				{
 					')'
 				});
-				text7 = ((this.FVkZFKiKls.Tag == null) ? "" : this.FVkZFKiKls.Tag.ToString());
+				text7 = ((this.radioButtonEx4.Tag == null) ? "" : this.radioButtonEx4.Tag.ToString());
 			}
-			else if (this.Pj6ZYP0VTo.Checked)
+			else if (this.radioButtonEx5.Checked)
 			{
 				text5 = 5014.DecryptString();
-				text6 = this.j7opekjo5r.Text;
+				text6 = this.comboBoxEx4.Text;
 				if (string.IsNullOrEmpty(text6))
 				{
 					AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 23138.DecryptString());
 					return 0;
 				}
 			}
-			else if (this.PDYZ5HLhos.Checked)
+			else if (this.radioButtonEx6.Checked)
 			{
 				text5 = 10904.DecryptString();
 			}
 			string text8 = "";
 			string text9 = "";
-			if (this.FkNZVx49LL.Checked)
+			if (this.radioButtonEx7.Checked)
 			{
 				text8 = 4164.DecryptString();
 			}
-			else if (this.j4qZ8htV3w.Checked)
+			else if (this.radioButtonEx8.Checked)
 			{
 				text8 = 5014.DecryptString();
-				text9 = this.ukgp3mALY0.Text;
+				text9 = this.comboBoxEx5.Text;
 				if (string.IsNullOrEmpty(text9))
 				{
 					AppData.CustomMessageBox.ShowDialog(5366.DecryptString(), 23160.DecryptString());
 					return 0;
 				}
 			}
-			else if (this.JpTZTB4GDT.Checked)
+			else if (this.radioButtonEx9.Checked)
 			{
 				text8 = 10904.DecryptString();
 			}
@@ -194,18 +194,18 @@ namespace DeviceManage
 				AppData.KBConfigTab[AppData.CurKBIndex].name,
 				num,
 				num2,
-				this.SRAZxepsJS.Text,
-				this.zDLZuT830O.Text.ToUpper().Replace(21470.DecryptString(), ""),
-				this.G3iZfDWsbS.Text,
+				this.label1.Text,
+				this.label4.Text.ToUpper().Replace(21470.DecryptString(), ""),
+				this.label5.Text,
 				text,
 				text2,
 				text5,
 				text8
 			});
 			// Optional fields are appended only when non-empty, so blank values are never sent.
-			if (!string.IsNullOrEmpty(this.zcnZdNFDRn.Text.Trim()))
+			if (!string.IsNullOrEmpty(this.label2.Text.Trim()))
 			{
-				text10 = text10 + 23604.DecryptString() + this.zcnZdNFDRn.Text.Trim();
+				text10 = text10 + 23604.DecryptString() + this.label2.Text.Trim();
 			}
 			if (!string.IsNullOrEmpty(str))
 			{
@@ -262,12 +262,12 @@ namespace DeviceManage
 
 		private void RBMode4_CheckedChanged(object sender, EventArgs e)
 		{
-			this.zDLZuT830O.Text = this.p92p9inKsj.Text;
+			this.label4.Text = this.comboBoxEx1.Text;
 		}
 
 		private void RBModeS_CheckedChanged(object sender, EventArgs e)
 		{
-			this.G3iZfDWsbS.Text = this.Ti3pRpBnur.Text;
+			this.label5.Text = this.comboBoxEx2.Text;
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DataHelper;
 using HID_COM;
 namespace DeviceManage
 {

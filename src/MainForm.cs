@@ -158,6 +158,7 @@ namespace DeviceManage
             RemoveUsbWatcher();
             StopKeyboardTimer();
             AppData.Td_mouse.CloseDevice();
+            AppData.TD_T300Lib.CloseDevice();
             notifyIcon1.Visible = false;
         }
 
@@ -338,10 +339,31 @@ namespace DeviceManage
                 if (AppData.TD_KBLib.GetDeviceInfo(ref info))
                     index = Array.FindIndex(AppData.KBConfigTab, c => c.vid == info.vid && c.pid == info.pid);
             }
+            int t300 = CheckT300();
+            if (index < 0) index = t300;
             if (index == AppData.CurKBIndex) return;
             ActionLog.WriteActionLog((index >= 0 ? ActionLog.设备连接 : ActionLog.设备断开).FormatString(AppData.KBConfigTab[index >= 0 ? index : AppData.CurKBIndex].name));
             AppData.CurKBIndex = index;
             OnDeviceChanged(ProductTypeEnum.Keyboard, index >= 0);
+        }
+
+        /// <summary>
+        /// TKM300 在 HID 上插着时打开 TD_T300Lib，拔下时关闭；返回它在 KBConfigTab 中的下标，没插时为 -1。
+        /// 键盘驱动库同时报告键盘时 CheckKeyboard 取驱动库的键盘
+        /// </summary>
+        private int CheckT300()
+        {
+            int index = (int)KeyboardModel.TKM300;
+            KeyboardConfig cfg = AppData.KBConfigTab[index];
+            if (FindHidDevice(new[] { cfg }, c => c.vid, c => c.pid) < 0)
+            {
+                AppData.TD_T300Lib.CloseDevice();
+                return -1;
+            }
+            string sn = null;
+            if (!AppData.TD_T300Lib.IsDeviceOpened() && !AppData.TD_T300Lib.OpenDevice(cfg.vid, cfg.pid, ref sn)) return -1;
+            if (sn != null) cfg.serialNumber = sn;
+            return index;
         }
 
         /// <summary>

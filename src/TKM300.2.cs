@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Management;
 using System.Windows.Forms;
-using NSKeyboardHook;
-using SkinForm.Properties;
 using System.Timers;
 using HID_COM;
 

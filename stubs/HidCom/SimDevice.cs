@@ -35,6 +35,7 @@ namespace HID_COM
         {
             // Each device class adds its models here.
             SimMouse.AddModels();
+            SimTkm300.AddModels();
         }
 
         /// <summary>

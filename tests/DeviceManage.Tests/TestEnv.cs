@@ -78,6 +78,13 @@ namespace DeviceManage.Tests
                         NameValueCollection settings = ConfigurationManager.AppSettings;
                         typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
                         settings.Set("serverUrl", "http://127.0.0.1:" + port + "/");
+                        if (CommonUtil.GetAppSetting("serverUrl") != settings["serverUrl"])
+                        {
+                            // Mono builds AppSettings afresh on each read: change the section it is built from.
+                            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(system);
+                            config.AppSettings.Settings["serverUrl"].Value = settings["serverUrl"];
+                        }
                     }
                     string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
                     _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);

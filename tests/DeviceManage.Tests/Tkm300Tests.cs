@@ -1,0 +1,233 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using HID_COM;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DeviceManage.Tests
+{
+    /// <summary>
+    /// The TKM300: its HID protocol against the simulated keyboard, its detection, the key-change page
+    /// with its dialog, and the game mode page against the stand-in server.
+    /// </summary>
+    public class Tkm300Tests
+    {
+        private static readonly KeyboardConfig Config = AppData.KBConfigTab[(int)KeyboardModel.TKM300];
+
+        private static HidComT300 OpenT300()
+        {
+            Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+            HidComT300 lib = new HidComT300();
+            string sn = null;
+            Assert.True(lib.OpenDevice(Config.vid, Config.pid, ref sn));
+            return lib;
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        private static void Call(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        [Fact]
+        public void SettingsKeyFunctionsAndMacrosReadBack()
+        {
+            HidComT300 lib = OpenT300();
+            try
+            {
+                Assert.Equal(1.05f, lib.GetVersion());
+                Assert.True(lib.SetReturnRate(2));
+                Assert.True(lib.SetRepeatSpeed(3));
+                Assert.True(lib.SetNoRushMode(0));
+                Assert.True(lib.SetCombineKeyDisable(0x05));
+                Assert.True(lib.SetLockWin(1));
+                Assert.True(lib.SetArLedMode((byte)ArroundLedModeEnumT300.彩虹流动));
+                Assert.True(lib.SetArLedColor(Color.FromArgb(0x12, 0x34, 0x56)));
+                Assert.True(lib.SetKeycapLedMode(6));
+                Assert.Equal(new[] { 2, 3, 0, 5, 1, (int)ArroundLedModeEnumT300.彩虹流动, 6 }, new[]
+                {
+                    HidComT300.Cmd.GetReturnRate, HidComT300.Cmd.GetRepeatSpeed, HidComT300.Cmd.GetNoRushMode, HidComT300.Cmd.GetCombineKeyDisable,
+                    HidComT300.Cmd.GetLockWin, HidComT300.Cmd.GetArLedMode, HidComT300.Cmd.GetKeycapLedMode,
+                }.Select(lib.GetSetting));
+                Color color;
+                Assert.True(lib.GetArLedColor(out color));
+                Assert.Equal(Color.FromArgb(0x12, 0x34, 0x56).ToArgb(), color.ToArgb());
+
+                byte[] leds = Enumerable.Range(0, HidComT300.CustomKeyLedSize).Select(i => (byte)(i * 7)).ToArray();
+                Assert.True(lib.SetAllCustomKeyLed(leds));
+                Assert.Equal(leds, lib.GetAllCustomKeyLed());
+
+                Assert.True(lib.SetKeyToRekey(KeyLocationT300.A, KeyLocationT300.B));
+                Assert.True(lib.SetKeyToMousekey(KeyLocationT300.F1, MouseFuncT300.右键));
+                Assert.True(lib.SetKeyToMediakey(KeyLocationT300.F2, MediaFuncT300.下一曲));
+                Assert.True(lib.SetKeyToSystemFunc(KeyLocationT300.F3, SystemFuncT300.计算器));
+                Assert.True(lib.SetKeyToHotkey(KeyLocationT300.F4, HotkeyFuncT300.刷新));
+                Assert.True(lib.SetKeyDisable(KeyLocationT300.LWin));
+                byte[] name = Encoding.UTF8.GetBytes("连发");
+                byte[] content = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+                Assert.True(lib.SetMacro(KeyLocationT300.Space, 3, name, content));
+                var expected = new[]
+                {
+                    Tuple.Create(KeyLocationT300.A, KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B),
+                    Tuple.Create(KeyLocationT300.F1, KeyFunctionT300.MouseFunc, (byte)MouseFuncT300.右键),
+                    Tuple.Create(KeyLocationT300.F2, KeyFunctionT300.MediaFunc, (byte)MediaFuncT300.下一曲),
+                    Tuple.Create(KeyLocationT300.F3, KeyFunctionT300.SystemFunc, (byte)SystemFuncT300.计算器),
+                    Tuple.Create(KeyLocationT300.F4, KeyFunctionT300.HotkeyFunc, (byte)HotkeyFuncT300.刷新),
+                    Tuple.Create(KeyLocationT300.LWin, KeyFunctionT300.Disable, (byte)0),
+                    Tuple.Create(KeyLocationT300.Space, KeyFunctionT300.MacroFunc, (byte)3),
+                };
+                foreach (var item in expected)
+                {
+                    KeyFunctionT300 func;
+                    byte value;
+                    Assert.True(lib.GetKeyFunc(item.Item1, out func, out value));
+                    Assert.Equal(Tuple.Create(item.Item2, item.Item3), Tuple.Create(func, value));
+                }
+                byte[] nameBack, contentBack;
+                Assert.True(lib.GetMacro(3, out nameBack, out contentBack));
+                Assert.Equal(name, nameBack);
+                Assert.Equal(content, contentBack);
+
+                foreach (var item in expected)
+                    Assert.True(lib.SetKeyDefaultFunc(item.Item1));
+                KeyFunctionT300 reset;
+                byte resetValue;
+                Assert.True(lib.GetKeyFunc(KeyLocationT300.Space, out reset, out resetValue));
+                Assert.Equal(KeyFunctionT300.Default, reset);
+            }
+            finally
+            {
+                lib.CloseDevice();
+            }
+        }
+
+        [Fact]
+        public void RefusedValuesKeepTheStoredOnesAndAnUnpluggedKeyboardAnswersNothing()
+        {
+            HidComT300 lib = OpenT300();
+            try
+            {
+                Assert.True(lib.SetReturnRate(1));
+                Assert.False(lib.SetReturnRate(4));
+                Assert.Equal(1, lib.GetSetting(HidComT300.Cmd.GetReturnRate));
+                Assert.False(lib.SetKeyToRekey(KeyLocationT300.A, KeyLocationT300.KeyLocationNull));
+                Assert.False(lib.SetMacro(KeyLocationT300.A, HidComT300.MacroCount, new byte[1], new byte[4]));
+                Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[HidComT300.MacroNameMax + 1], new byte[4]));
+                Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[1], new byte[HidComT300.MacroContentMax + 4]));
+                Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[1], new byte[6]));
+                Assert.False(lib.SetAllCustomKeyLed(new byte[HidComT300.CustomKeyLedSize + 1]));
+                KeyFunctionT300 func;
+                byte value;
+                Assert.True(lib.GetKeyFunc(KeyLocationT300.A, out func, out value));
+                Assert.Equal(KeyFunctionT300.Default, func);
+
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
+                Assert.False(lib.IsDeviceOpened());
+                Assert.False(lib.SetLockWin(0));
+                Assert.Equal(0f, lib.GetVersion());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                lib.CloseDevice();
+            }
+        }
+
+        [Fact]
+        public void MainFormOpensTheTkm300WhenNoDriverKeyboardIsPlugged()
+        {
+            Ui.Run(() =>
+            {
+                AppData.CurMouseIndex = AppData.CurKBIndex = -1;
+                Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TKM300");
+                try
+                {
+                    MainForm form = new MainForm();
+                    form.Show();
+                    Assert.Equal((int)KeyboardModel.TKM300, AppData.CurKBIndex);
+                    Assert.True(AppData.TD_T300Lib.IsDeviceOpened());
+                    Assert.Equal(1.05f, AppData.TD_T300Lib.GetVersion());
+
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
+                    Assert.True(Ui.Until(() => AppData.CurKBIndex == -1, 5000));
+                    Assert.False(AppData.TD_T300Lib.IsDeviceOpened());
+                    form.CloseForm = true;
+                    form.Close();
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                }
+            });
+        }
+
+        [Fact]
+        public void GameModeListsTheProfilesAndOpensAGameConfig()
+        {
+            StubServer.Server server = TestServer.Instance;
+            string openId = StubServer.Server.OpenIdOf("tkm300-gamer");
+            server.Store.Add("profiles", new JObject { ["openid"] = openId, ["ProfileName"] = "竞技", ["ProfileContent"] = "11" });
+            server.Store.Add("gameConfigs", new JObject
+            {
+                ["openid"] = openId, ["gind"] = "2", ["sind"] = "3", ["img_name"] = "7", ["name"] = "竞技", ["game_file"] = "LOL",
+                ["img_file"] = "lol.png", ["game_type"] = "1", ["special"] = "0,3", ["open_file_type"] = "exe", ["open_mode"] = "0",
+                ["open_key_led"] = "夜光", ["close_file_type"] = "bat", ["close_mode"] = "200", ["close_key_led"] = "",
+                ["kb_light"] = "1", ["kb_key_led"] = "",
+            });
+            server.Store.Add("deviceConfig", new JObject
+            {
+                ["open_id"] = openId, ["device_type"] = "2", ["device_model"] = Config.name, ["config_type"] = "3",
+                ["config_name"] = "夜光", ["config_content"] = "A1B2C3",
+            });
+            string kledPath = AppData.KLedFilePath;
+            AppData.KLedFilePath = Path.Combine(Path.GetTempPath(), "dm-tkm300-" + Guid.NewGuid().ToString("N"), "KLed");
+            string ledFile = AppData.KLedFilePath + Config.name + "\\" + "夜光.txt";
+            Ui.Run(() =>
+            {
+                AppData.LoginOpenID = openId;
+                AppData.CurKBIndex = (int)KeyboardModel.TKM300;
+                try
+                {
+                    GameModeTKM300 page = new GameModeTKM300();
+                    page.Show();
+                    Assert.Equal("竞技", Field<LinkLabel>(page, "lnk_tkm300_Selected").Text);
+                    Assert.Contains("竞技", Field<CSharpWin.ComboBoxEx>(page, "cbx_lightPresets").Items.Cast<object>());
+
+                    // A slot as the profile's game list fills it: game index 3, guide index 2.
+                    PictureBox slot = Field<PictureBox>(page, "PictureBox4");
+                    slot.Image = new Bitmap(4, 4);
+                    slot.Tag = "3,2";
+                    Call(page, "picGuide_Click", slot, EventArgs.Empty);
+                    Assert.Equal(1, Field<int>(page, "_curSlotIndex"));
+                    Assert.Equal("7", Field<Label>(page, "label1").Text);
+                    Assert.Equal("lol.png", Field<Label>(page, "label5").Text);
+                    Assert.True(Field<RadioButtonEx>(page, "radCustom").Checked);
+                    Assert.True(Field<CheckBoxEx>(page, "checkBoxEx1").Checked && Field<CheckBoxEx>(page, "checkBoxEx4").Checked);
+                    Assert.False(Field<CheckBoxEx>(page, "checkBoxEx2").Checked);
+                    Assert.Equal("夜光", Field<CSharpWin.ComboBoxEx>(page, "comboBoxEx3").Text);
+                    Assert.Equal("A1B2C3", File.ReadAllText(ledFile));
+                    Assert.True(Field<RadioButtonEx>(page, "radioButtonEx4").Checked);
+                    Assert.Equal("Open【bat】", Field<RadioButtonEx>(page, "radioButtonEx4").Text);
+                    Assert.True(Field<RadioButtonEx>(page, "radioButtonEx9").Checked);
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    AppData.CurKBIndex = -1;
+                    AppData.KLedFilePath = kledPath;
+                }
+            });
+        }
+    }
+}
