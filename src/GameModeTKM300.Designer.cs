@@ -106,7 +106,7 @@ namespace DeviceManage
 
             // 所选图块的配置
             panel2.Location = new Point(220, 200);
-            panel2.Size = new Size(540, 310);
+            panel2.Size = new Size(540, 360);
             panel2.Enter += frm_Performance_Enter;
             label8.Text = "游戏配置";
             label8.Location = new Point(8, 4);
@@ -154,22 +154,22 @@ namespace DeviceManage
 
             // 三组灯光：开启时的灯带、关闭时的键帽灯、键盘灯；每组第二行的“Open”项隐藏时下面的组上移 27
             Zone(panel8, 184, label12, "灯带", radioButtonEx1 = new RadioButtonEx(), radioButtonEx2 = new RadioButtonEx(), comboBoxEx3, radioButtonEx3 = new RadioButtonEx(), chk_AR1Checkbox_Select);
-            Zone(panel9, 222, label13, "键帽灯", radioButtonEx4 = new RadioButtonEx(), radioButtonEx5 = new RadioButtonEx(), comboBoxEx4, radioButtonEx6 = new RadioButtonEx(), chk_AR2Checkbox_Select);
-            Zone(panel10, 260, label14, "键盘灯", radioButtonEx7 = new RadioButtonEx(), radioButtonEx8 = new RadioButtonEx(), comboBoxEx5, radioButtonEx9 = new RadioButtonEx(), chk_AR3Checkbox_Select);
+            Zone(panel9, 242, label13, "键帽灯", radioButtonEx4 = new RadioButtonEx(), radioButtonEx5 = new RadioButtonEx(), comboBoxEx4, radioButtonEx6 = new RadioButtonEx(), chk_AR2Checkbox_Select);
+            Zone(panel10, 300, label14, "键盘灯", radioButtonEx7 = new RadioButtonEx(), radioButtonEx8 = new RadioButtonEx(), comboBoxEx5, radioButtonEx9 = new RadioButtonEx(), chk_AR3Checkbox_Select);
             comboBoxEx3.Items.AddRange(Enum.GetNames(typeof(ArroundLedModeEnum)));
             comboBoxEx4.Items.AddRange(Enum.GetNames(typeof(KeyLedModeEnum)));
             label6.Location = new Point(300, 4);
             label7.Location = new Point(300, 124);
 
             btn_OK.ButtonText = "保存配置文件";
-            btn_OK.Location = new Point(618, 520);
+            btn_OK.Location = new Point(618, 570);
             btn_OK.Size = new Size(142, 36);
             btn_OK.TextNormalColor = AppData.LABEL_NORMAL_COLOR;
             btn_OK.CommonButtonClick += btn_MacroKeySetting_Click;
 
             panel2.Controls.AddRange(new Control[] { label8, label9, label16, label1, label2, label3, commonRedTextBox1, label4, label5, comboBoxEx1, comboBoxEx2, radDefault, radCustom, panel8, panel9, panel10, label6, label7 });
             BackColor = Color.FromArgb(45, 46, 50);
-            ClientSize = new Size(780, 570);
+            ClientSize = new Size(780, 616);
             Controls.AddRange(new Control[] { label10, panel1, label11, cbx_lightPresets, panelShadowEx1, panel2, btn_OK });
             Name = "GameModeTKM300";
             Text = "游戏模式";
