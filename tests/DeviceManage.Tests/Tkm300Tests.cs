@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using HID_COM;
+using Timer = System.Windows.Forms.Timer;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -18,6 +19,61 @@ namespace DeviceManage.Tests
     public class Tkm300Tests
     {
         private static readonly KeyboardConfig Config = AppData.KBConfigTab[(int)KeyboardModel.TKM300];
+
+        public Tkm300Tests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dm-tkm300-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            AppData.MacroFilePath = dir + "Macro" + Path.DirectorySeparatorChar;
+            AppData.KMChangeFilePath = dir + "KMChange" + Path.DirectorySeparatorChar;
+            AppData.KLedFilePath = dir + "KLed" + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>Opens AppData.TD_T300Lib on the simulated keyboard, as the main window does.</summary>
+        private static HidComT300 OpenLib()
+        {
+            Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+            string sn = null;
+            Assert.True(AppData.TD_T300Lib.OpenDevice(Config.vid, Config.pid, ref sn));
+            return AppData.TD_T300Lib;
+        }
+
+        private static Tuple<KeyFunctionT300, byte> KeyFunc(HidComT300 lib, KeyLocationT300 key)
+        {
+            KeyFunctionT300 func;
+            byte value;
+            Assert.True(lib.GetKeyFunc(key, out func, out value));
+            return Tuple.Create(func, value);
+        }
+
+        /// <summary>Closes the next message box (a plain CustomDialog) and hands back its text.</summary>
+        private static Func<string> AnswerMessage()
+        {
+            string shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
+                if (box == null) return;
+                timer.Dispose();
+                shown = Field<Label>(box, "label_msg").Text;
+                box.picOK_Click(null, EventArgs.Empty);
+            };
+            timer.Start();
+            return () => shown;
+        }
+
+        /// <summary>A macro file that types the keys, with the delay after each press.</summary>
+        private static void WriteMacro(string name, double delay, params Keys[] keys)
+        {
+            KeyboardHook.Macro macro = new KeyboardHook.Macro();
+            foreach (Keys k in keys)
+            {
+                macro.AddData(MacroObjectEnum.Keyboard, k, (int)MacroActionEnum.Down, 0);
+                macro.AddData(MacroObjectEnum.Delay, Keys.None, 0, delay);
+                macro.AddData(MacroObjectEnum.Keyboard, k, (int)MacroActionEnum.Up, 0);
+            }
+            Assert.Equal(MacroEngine.S_OK, macro.WriteToFile(name));
+        }
 
         private static HidComT300 OpenT300()
         {
@@ -116,6 +172,7 @@ namespace DeviceManage.Tests
             HidComT300 lib = OpenT300();
             try
             {
+                Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
                 Assert.True(lib.SetReturnRate(1));
                 Assert.False(lib.SetReturnRate(4));
                 Assert.Equal(1, lib.GetSetting(HidComT300.Cmd.GetReturnRate));
@@ -190,8 +247,6 @@ namespace DeviceManage.Tests
                 ["open_id"] = openId, ["device_type"] = "2", ["device_model"] = Config.name, ["config_type"] = "3",
                 ["config_name"] = "夜光", ["config_content"] = "A1B2C3",
             });
-            string kledPath = AppData.KLedFilePath;
-            AppData.KLedFilePath = Path.Combine(Path.GetTempPath(), "dm-tkm300-" + Guid.NewGuid().ToString("N"), "KLed");
             string ledFile = AppData.KLedFilePath + Config.name + "\\" + "夜光.txt";
             Ui.Run(() =>
             {
@@ -225,7 +280,154 @@ namespace DeviceManage.Tests
                 {
                     AppData.LoginOpenID = "";
                     AppData.CurKBIndex = -1;
-                    AppData.KLedFilePath = kledPath;
+                }
+            });
+        }
+    
+        [Fact]
+        public void AClickedKeyIsRemappedToAKeyPressedWhileTheDialogIsOpen()
+        {
+            Ui.Run(() =>
+            {
+                HidComT300 lib = OpenLib();
+                AppData.HookEngine.Start();
+                try
+                {
+                    KeyChangeTKM300.InitKeyDictionary();
+                    Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
+                    KeyChangeTKM300 page = new KeyChangeTKM300();
+                    page.Show();
+                    TKM300 view = Field<TKM300>(page, "keyboardView");
+                    Control keyA = view.GetKeyDictionary()[KeyLocationT300.A].KeyObject;
+                    Ui.Answer<KeyChangeSettingKB300>(d =>
+                    {
+                        Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "按键功能";
+                        Win32API.keybd_event((byte)Keys.B, sendkey.key.MapVirtualKey((uint)Keys.B, 0), 0, 0);
+                        Win32API.keybd_event((byte)Keys.B, sendkey.key.MapVirtualKey((uint)Keys.B, 0), 2, 0);
+                        Assert.True(Ui.Until(() => Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text == "B"));
+                        d.picOK_Click(null, EventArgs.Empty);
+                    });
+                    Call(view, "pbKeyCap_Click", keyA, EventArgs.Empty);
+
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), KeyFunc(lib, KeyLocationT300.A));
+                    Assert.Equal(KeyLocationT300.B, KeyChangeTKM300.DicKeyFunc[KeyLocationT300.A].ReKeyLocation);
+                    Assert.Equal(AppData.LABEL_ENTER_COLOR, keyA.BackColor);
+                    Assert.Equal("A：B", Field<Label>(page, "lblKeyFunc").Text);
+                }
+                finally
+                {
+                    AppData.HookEngine.Stop();
+                    lib.CloseDevice();
+                }
+            });
+        }
+
+        [Fact]
+        public void AMacroChosenInTheDialogIsPackedIntoTheKeyboard()
+        {
+            WriteMacro("连发", 0.5, Keys.A, Keys.VolumeUp);
+            Ui.Run(() =>
+            {
+                HidComT300 lib = OpenLib();
+                try
+                {
+                    KeyChangeTKM300.InitKeyDictionary();
+                    KeyChangeTKM300 page = new KeyChangeTKM300();
+                    page.Show();
+                    TKM300 view = Field<TKM300>(page, "keyboardView");
+                    Ui.Answer<KeyChangeSettingKB300>(d =>
+                    {
+                        Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
+                        Assert.Equal("连发", Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text);
+                        d.picOK_Click(null, EventArgs.Empty);
+                    });
+                    Call(view, "pbKeyCap_Click", view.GetKeyDictionary()[KeyLocationT300.F5].KeyObject, EventArgs.Empty);
+
+                    // A down + 0.5 s, A up, VolumeUp down + 0.5 s, VolumeUp up: 4-byte words, high byte first.
+                    byte up = (byte)MediaKeyT300.VolumeUp;
+                    byte[] packed = { 0x32, 0xA0, 0x02, 0x04, 0x00, 0x20, 0x02, 0x04, 0x32, 0xA0, 0x01, up, 0x00, 0x20, 0x01, up };
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.MacroFunc, (byte)0), KeyFunc(lib, KeyLocationT300.F5));
+                    byte[] name, content;
+                    Assert.True(lib.GetMacro(0, out name, out content));
+                    Assert.Equal("连发", Encoding.UTF8.GetString(name));
+                    Assert.Equal(packed, content);
+                    Assert.Equal("连发", KeyChangeTKM300.DicKeyFunc[KeyLocationT300.F5].MacroName);
+                }
+                finally
+                {
+                    lib.CloseDevice();
+                }
+            });
+        }
+
+        [Fact]
+        public void AMacroOverNinetyThreeStepsOrAnEleventhMacroIsRefused()
+        {
+            WriteMacro("long", 0, Enumerable.Repeat(Keys.A, 47).ToArray());
+            Assert.Equal(94 * 4, KeyChangeSettingKB300.TranslateMacroToKBMode("long").Length);
+            Ui.Run(() =>
+            {
+                HidComT300 lib = OpenLib();
+                try
+                {
+                    KeyChangeTKM300.InitKeyDictionary();
+                    Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.F6));
+                    foreach (var refused in new[] { Tuple.Create(0, "所选宏文件long的容量太大"), Tuple.Create(HidComT300.MacroCount, "超出支持的宏最大数目10个") })
+                    {
+                        KeyChangeSettingKB300 dlg = new KeyChangeSettingKB300 { OriKey = KeyLocationT300.F6, DicKeyFunc = KeyChangeTKM300.DicKeyFunc, MacroNumber = refused.Item1 };
+                        Func<string> shown = null;
+                        Ui.Answer<KeyChangeSettingKB300>(d =>
+                        {
+                            Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
+                            shown = AnswerMessage();
+                            d.picOK_Click(null, EventArgs.Empty);
+                            d.picCancel_Click(null, EventArgs.Empty);
+                        });
+                        Assert.NotEqual(DialogResult.OK, dlg.ShowDialog("", "", MessageBoxButtons.OKCancel));
+                        Assert.Equal(refused.Item2, shown());
+                    }
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(lib, KeyLocationT300.F6));
+                    Assert.Equal(KeyFunctionT300.Default, KeyChangeTKM300.DicKeyFunc[KeyLocationT300.F6].SetFunc);
+                }
+                finally
+                {
+                    lib.CloseDevice();
+                }
+            });
+        }
+
+        [Fact]
+        public void AKeyMapFileIsLoadedIntoTheKeyboardAndResetToDefaults()
+        {
+            WriteMacro("连发", 0.5, Keys.A);
+            string dir = AppData.KMChangeFilePath + Config.name + "\\";
+            Directory.CreateDirectory(dir);
+            byte[] name = Encoding.UTF8.GetBytes("连发");
+            // A -> B, Escape disabled, F1 -> right button, Space -> the macro
+            File.WriteAllText(dir + "比赛.kchg", "04020500 29010000 3A030200 2C07" + name.Length.ToString("X2") + "00" + BitConverter.ToString(name).Replace("-", ""));
+            Ui.Run(() =>
+            {
+                HidComT300 lib = OpenLib();
+                try
+                {
+                    KeyChangeTKM300.InitKeyDictionary();
+                    KeyChangeTKM300 keyChange = new KeyChangeTKM300();
+                    Assert.True(keyChange.LoadKeyChangeFile("比赛"));
+                    KeyLocationT300[] keys = { KeyLocationT300.A, KeyLocationT300.Escape, KeyLocationT300.F1, KeyLocationT300.Space };
+                    Assert.Equal(new[]
+                    {
+                        Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), Tuple.Create(KeyFunctionT300.Disable, (byte)0),
+                        Tuple.Create(KeyFunctionT300.MouseFunc, (byte)MouseFuncT300.右键), Tuple.Create(KeyFunctionT300.MacroFunc, (byte)0),
+                    }, keys.Select(k => KeyFunc(lib, k)));
+                    Assert.Equal("连发", KeyChangeTKM300.DicKeyFunc[KeyLocationT300.Space].MacroName);
+
+                    Assert.True(keyChange.ResetKeyChange());
+                    Assert.All(keys, k => Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(lib, k)));
+                    Assert.All(KeyChangeTKM300.DicKeyFunc.Values, f => Assert.Equal(KeyFunctionT300.Default, f.SetFunc));
+                }
+                finally
+                {
+                    lib.CloseDevice();
                 }
             });
         }
