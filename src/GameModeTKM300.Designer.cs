@@ -77,8 +77,8 @@ namespace DeviceManage
             cbx_lightPresets.SelectedIndexChanged += cmbModulation_SelectedIndexChanged;
 
             // 八个游戏图块：图块 5、6、7 的图片是 PictureBox9、8、7（与 frmColor_Load 的配对一致）
-            panelShadowEx1.Location = new Point(220, 40);
-            panelShadowEx1.Size = new Size(540, 150);
+            panelShadowEx1.Location = new Point(220, 36);
+            panelShadowEx1.Size = new Size(540, 140);
             PanelEx[] slotPanels = { panelColor_1 = new PanelEx(), panelColor_2 = new PanelEx(), panelColor_3 = new PanelEx(), panelColor_4 = new PanelEx(), panelColor_5 = new PanelEx(), panelColor_6 = new PanelEx(), panelColor_7 = new PanelEx(), panelColor_8 = new PanelEx() };
             PictureBox[] slotPictures = { PictureBox3 = new PictureBox(), PictureBox4 = new PictureBox(), PictureBox5 = new PictureBox(), PictureBox6 = new PictureBox(), PictureBox9 = new PictureBox(), PictureBox8 = new PictureBox(), PictureBox7 = new PictureBox(), PictureBox10 = new PictureBox() };
             Label[] slotLabels = { label22 = new Label(), label28 = new Label(), label34 = new Label(), label40 = new Label(), label44 = new Label(), label47 = new Label(), label51 = new Label(), label53 = new Label() };
@@ -86,7 +86,7 @@ namespace DeviceManage
             for (int i = 0; i < slotPanels.Length; i++)
             {
                 slotPanels[i].Name = "panelColor_" + (i + 1);
-                slotPanels[i].Location = new Point(10 + (i % 4) * 132, 8 + (i / 4) * 72);
+                slotPanels[i].Location = new Point(10 + (i % 4) * 132, 4 + (i / 4) * 68);
                 slotPanels[i].Size = new Size(124, 64);
                 slotPanels[i].BorderColor = AppData.LABEL_ENTER_COLOR;
                 slotPictures[i].Name = pictureNames[i];
@@ -105,8 +105,8 @@ namespace DeviceManage
             }
 
             // 所选图块的配置
-            panel2.Location = new Point(220, 200);
-            panel2.Size = new Size(540, 360);
+            panel2.Location = new Point(220, 182);
+            panel2.Size = new Size(540, 296);
             panel2.Enter += frm_Performance_Enter;
             label8.Text = "游戏配置";
             label8.Location = new Point(8, 4);
@@ -114,31 +114,31 @@ namespace DeviceManage
             label9.Location = new Point(8, 4);
             label9.Visible = false;
             label16.Text = "名称";
-            label16.Location = new Point(8, 34);
-            label1.Location = new Point(60, 34);
-            label2.Location = new Point(120, 34);
-            label3.Location = new Point(300, 34);
-            commonRedTextBox1.Location = new Point(60, 58);
+            label16.Location = new Point(8, 22);
+            label1.Location = new Point(60, 22);
+            label2.Location = new Point(120, 22);
+            label3.Location = new Point(300, 22);
+            commonRedTextBox1.Location = new Point(60, 44);
             commonRedTextBox1.Size = new Size(150, 26);
             commonRedTextBox1.TextBoxChanged += txtMacroKeyFixText_TextChanged;
-            label4.Location = new Point(60, 96);
-            label5.Location = new Point(300, 96);
-            comboBoxEx1.Location = new Point(60, 92);
+            label4.Location = new Point(60, 80);
+            label5.Location = new Point(300, 80);
+            comboBoxEx1.Location = new Point(60, 76);
             comboBoxEx1.Size = new Size(200, 25);
             comboBoxEx1.Visible = false;
             comboBoxEx1.SelectedIndexChanged += RBMode4_CheckedChanged;
-            comboBoxEx2.Location = new Point(300, 92);
+            comboBoxEx2.Location = new Point(300, 76);
             comboBoxEx2.Size = new Size(200, 25);
             comboBoxEx2.Visible = false;
             comboBoxEx2.SelectedIndexChanged += RBModeS_CheckedChanged;
             comboBoxEx2.DropDown += comboBoxEx2_DropDown;
             radDefault.Text = "默认";
-            radDefault.Location = new Point(8, 124);
+            radDefault.Location = new Point(300, 44);
             radDefault.Size = new Size(90, 24);
             radDefault.CheckedChanged += radDefault_CheckedChanged;
             radDefault.CheckedChanged += rb_MacroKeyLed_Select;
             radCustom.Text = "自定义";
-            radCustom.Location = new Point(100, 124);
+            radCustom.Location = new Point(392, 44);
             radCustom.Size = new Size(90, 24);
             radCustom.CheckedChanged += rb_MacroKeyLed_Select;
             CheckBoxEx[] checks = { checkBoxEx1 = new CheckBoxEx(), checkBoxEx2 = new CheckBoxEx(), checkBoxEx3 = new CheckBoxEx(), checkBoxEx4 = new CheckBoxEx() };
@@ -146,30 +146,30 @@ namespace DeviceManage
             for (int i = 0; i < checks.Length; i++)
             {
                 checks[i].Text = checkTexts[i];
-                checks[i].Location = new Point(8 + i * 90, 152);
+                checks[i].Location = new Point(8 + i * 90, 104);
                 checks[i].Size = new Size(86, 24);
                 checks[i].Click += changeKeyEventOption_Click;
                 panel2.Controls.Add(checks[i]);
             }
 
             // 三组灯光：开启时的灯带、关闭时的键帽灯、键盘灯；每组第二行的“Open”项隐藏时下面的组上移 27
-            Zone(panel8, 184, label12, "灯带", radioButtonEx1 = new RadioButtonEx(), radioButtonEx2 = new RadioButtonEx(), comboBoxEx3, radioButtonEx3 = new RadioButtonEx(), chk_AR1Checkbox_Select);
-            Zone(panel9, 242, label13, "键帽灯", radioButtonEx4 = new RadioButtonEx(), radioButtonEx5 = new RadioButtonEx(), comboBoxEx4, radioButtonEx6 = new RadioButtonEx(), chk_AR2Checkbox_Select);
-            Zone(panel10, 300, label14, "键盘灯", radioButtonEx7 = new RadioButtonEx(), radioButtonEx8 = new RadioButtonEx(), comboBoxEx5, radioButtonEx9 = new RadioButtonEx(), chk_AR3Checkbox_Select);
+            Zone(panel8, 132, label12, "灯带", radioButtonEx1 = new RadioButtonEx(), radioButtonEx2 = new RadioButtonEx(), comboBoxEx3, radioButtonEx3 = new RadioButtonEx(), chk_AR1Checkbox_Select);
+            Zone(panel9, 186, label13, "键帽灯", radioButtonEx4 = new RadioButtonEx(), radioButtonEx5 = new RadioButtonEx(), comboBoxEx4, radioButtonEx6 = new RadioButtonEx(), chk_AR2Checkbox_Select);
+            Zone(panel10, 240, label14, "键盘灯", radioButtonEx7 = new RadioButtonEx(), radioButtonEx8 = new RadioButtonEx(), comboBoxEx5, radioButtonEx9 = new RadioButtonEx(), chk_AR3Checkbox_Select);
             comboBoxEx3.Items.AddRange(Enum.GetNames(typeof(ArroundLedModeEnum)));
             comboBoxEx4.Items.AddRange(Enum.GetNames(typeof(KeyLedModeEnum)));
             label6.Location = new Point(300, 4);
-            label7.Location = new Point(300, 124);
+            label7.Location = new Point(300, 104);
 
             btn_OK.ButtonText = "保存配置文件";
-            btn_OK.Location = new Point(618, 570);
+            btn_OK.Location = new Point(20, 440);
             btn_OK.Size = new Size(142, 36);
             btn_OK.TextNormalColor = AppData.LABEL_NORMAL_COLOR;
             btn_OK.CommonButtonClick += btn_MacroKeySetting_Click;
 
             panel2.Controls.AddRange(new Control[] { label8, label9, label16, label1, label2, label3, commonRedTextBox1, label4, label5, comboBoxEx1, comboBoxEx2, radDefault, radCustom, panel8, panel9, panel10, label6, label7 });
             BackColor = Color.FromArgb(45, 46, 50);
-            ClientSize = new Size(780, 616);
+            ClientSize = new Size(780, 490);
             Controls.AddRange(new Control[] { label10, panel1, label11, cbx_lightPresets, panelShadowEx1, panel2, btn_OK });
             Name = "GameModeTKM300";
             Text = "游戏模式";

@@ -29,6 +29,7 @@ namespace DeviceManage
             // so it has to run before the table is built. Otherwise every KeyObject would receive
             // a null reference.
             InitializeComponent();
+            _layoutSize = Size;
             // The control paints itself into an off-screen buffer and skips the separate
             // background erase, so many keys can be redrawn without flicker.
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);

@@ -12,16 +12,16 @@ namespace DeviceManage
     public partial class TKM300 : UserControl
     {
         /// <summary>
-        /// 设计时的控件大小，键帽位置按它摆放
+        /// 键帽按这个控件大小摆放（InitializeComponent 按字体缩放之后的大小）
         /// </summary>
-        private static readonly Size DesignSize = new Size(730, 284);
+        private Size _layoutSize;
 
         private void TKM300_Load(object sender, EventArgs e)
         {
             // 控件放大或缩小时键帽随背景图一起缩放
-            if (Size == DesignSize) return;
-            float sx = (float)Width / DesignSize.Width;
-            float sy = (float)Height / DesignSize.Height;
+            if (Size == _layoutSize) return;
+            float sx = (float)Width / _layoutSize.Width;
+            float sy = (float)Height / _layoutSize.Height;
             foreach (KeyControlTKM300 key in _dicKeyObject.Values)
             {
                 Rectangle r = key.KeyObject.Bounds;

@@ -289,14 +289,18 @@ namespace DeviceManage.Tests
         {
             Ui.Run(() =>
             {
-                HidComT300 lib = OpenLib();
-                AppData.HookEngine.Start();
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                MainForm form = new MainForm();
+                form.Show();
                 try
                 {
-                    KeyChangeTKM300.InitKeyDictionary();
+                    HidComT300 lib = AppData.TD_T300Lib;
+                    Assert.True(lib.IsDeviceOpened() && AppData.HookEngine.HookStarted());
                     Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
-                    KeyChangeTKM300 page = new KeyChangeTKM300();
-                    page.Show();
+                    KeyChangeTKM300.InitKeyDictionary();
+                    Drive drive = Assert.IsType<Drive>(form.GetForm(0));
+                    KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(2));
+                    Assert.IsType<GameModeTKM300>(drive.GetForm(3));
                     TKM300 view = Field<TKM300>(page, "keyboardView");
                     Control keyA = view.GetKeyDictionary()[KeyLocationT300.A].KeyObject;
                     Ui.Answer<KeyChangeSettingKB300>(d =>
@@ -316,8 +320,8 @@ namespace DeviceManage.Tests
                 }
                 finally
                 {
-                    AppData.HookEngine.Stop();
-                    lib.CloseDevice();
+                    form.CloseForm = true;
+                    form.Close();
                 }
             });
         }
