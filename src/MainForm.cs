@@ -358,6 +358,7 @@ namespace DeviceManage
             ui = new UIControl();
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();
         }

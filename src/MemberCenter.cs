@@ -6,7 +6,7 @@ namespace DeviceManage
 {
     public class MemberCenter : FormBase
     {
-        private ComboBoxEx.CompentFactory compent;
+        private UIControl compent;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -26,7 +26,7 @@ namespace DeviceManage
             // The factory must exist before InitComponent runs, because the designer code wires
             // label events whose handlers forward to it; the Load handler that registers pages
             // runs only after construction finishes.
-            compent = new ComboBoxEx.CompentFactory();
+            compent = new UIControl();
             InitComponent();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -36,16 +36,16 @@ namespace DeviceManage
             // shared host panel, all using the same right-border image. Registration order is the
             // order the factory sees, so IndexSelectedIndex below depends on the order of these
             // three calls.
-            compent.CreateSubPage(pnlVoltages, new MyMessage(), null, lblMyMessage, picMyMessage, null, null, Properties.Resources.右边框);
-            compent.CreateSubPage(pnlVoltages, new UpdatePersonProfile(), null, lblModifyPersonProfile, picModifyPersonProfile, null, null, Properties.Resources.右边框);
-            compent.CreateSubPage(pnlVoltages, new UpdatePassword(), null, lblPasswordChange, picPasswordChange, null, null, Properties.Resources.右边框);
+            compent.AddChildUIObject(pnlVoltages, new MyMessage(), null, lblMyMessage, picMyMessage, null, null, Properties.Resources.右边框);
+            compent.AddChildUIObject(pnlVoltages, new UpdatePersonProfile(), null, lblModifyPersonProfile, picModifyPersonProfile, null, null, Properties.Resources.右边框);
+            compent.AddChildUIObject(pnlVoltages, new UpdatePassword(), null, lblPasswordChange, picPasswordChange, null, null, Properties.Resources.右边框);
             // The first colour matches the labels' normal ForeColor set in InitComponent, and the
             // second is the hover or selected colour; changing the designer ForeColor without
             // changing this pair would make entries shift colour on the first hover.
-            this.compent.SetButtonMouseColor(Color.FromArgb(86, 89, 101), Color.FromArgb(248, 37, 70));
+            this.compent.SetLabelColor(Color.FromArgb(86, 89, 101), Color.FromArgb(248, 37, 70));
             // Runs only after all three pages are registered and the colours set, so whichever
             // page it selects is already known to the factory and is drawn with the right colours.
-            this.compent.IndexSelectedIndex();
+            this.compent.initialise();
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -53,7 +53,7 @@ namespace DeviceManage
         {
             // Closes the pages the factory opened inside the host panel when the window closes;
             // the Dispose override below releases only the components container, not these pages.
-            this.compent.CloseSubPage();
+            this.compent.Dispose();
         }
 
         #region 按钮动作
@@ -63,7 +63,7 @@ namespace DeviceManage
         {
             // All three menu labels share this handler, and the factory tells them apart by the
             // sender, so a new menu entry needs only a CreateSubPage call and this subscription.
-            this.compent.ButtonClick(sender, e);
+            this.compent.MouseClick(sender, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -71,36 +71,36 @@ namespace DeviceManage
         {
             // Hover is reported against the picture box, not the label, because the label fills
             // the picture box and the factory registered each entry by its picture box.
-            this.compent.MouseEnter(picMyMessage, null);
+            this.compent.MouseEnterPicture(picMyMessage, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblMyMessage_MouseLeave(object sender, EventArgs e)
         {
-            this.compent.MouseLeave(picMyMessage, null);
+            this.compent.MouseLeavePicture(picMyMessage, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblMofidyPersonProfile_MouseEnter(object sender, EventArgs e)
         {
-            this.compent.MouseEnter(picModifyPersonProfile, null);
+            this.compent.MouseEnterPicture(picModifyPersonProfile, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblMofidyPersonProfile_MouseLeave(object sender, EventArgs e)
         {
-            this.compent.MouseLeave(picModifyPersonProfile, null);
+            this.compent.MouseLeavePicture(picModifyPersonProfile, null);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblPasswordEdit_MouseEnter(object sender, EventArgs e)
         {
-            this.compent.MouseEnter(picPasswordChange, null);
+            this.compent.MouseEnterPicture(picPasswordChange, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblPasswordEdit_MouseLeave(object sender, EventArgs e)
         {
-            this.compent.MouseLeave(picPasswordChange, null);
+            this.compent.MouseLeavePicture(picPasswordChange, null);
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -95,6 +96,42 @@ namespace DeviceManage.Tests
                     Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
                 }
                 Assert.True(Ui.Until(() => AppData.CurMouseIndex >= 0 && AppData.CurKBIndex >= 0, 5000));
+                form.CloseForm = true;
+                form.Close();
+            });
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static Label FindLabel(Control root, string text)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is Label && c.Text == text) return (Label)c;
+                Label found = FindLabel(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void MemberCenterOpensFromTheNavigationAndSwitchesItsSubPages()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Click(FindLabel(form, "会员中心"));
+                MemberCenter center = Assert.IsType<MemberCenter>(form.GetForm(1));
+                Assert.True(Ui.Until(() => center.Visible));
+                Assert.True(Ui.Until(() => center.Controls.Find("pnlVoltages", true)[0].Controls.OfType<MyMessage>().Single().Visible));
+                Click(FindLabel(center, "信息修改"));
+                Panel host = (Panel)center.Controls.Find("pnlVoltages", true)[0];
+                Assert.True(host.Controls.OfType<UpdatePersonProfile>().Single().Visible);
+                Assert.False(host.Controls.OfType<MyMessage>().Single().Visible);
                 form.CloseForm = true;
                 form.Close();
             });
