@@ -46,7 +46,9 @@ namespace DeviceManage.Tests
             typeof(MainForm).GetMethod("AddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page, "reply", null, null });
             form.Show();
             object ui = typeof(MainForm).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
+            int index = 0;
+            while (form.GetForm(index) != page) index++;
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { index });
             return page;
         }
 
