@@ -36,6 +36,7 @@ namespace HID_COM
             // Each device class adds its models here.
             SimMouse.AddModels();
             SimPcFan.AddModels();
+            SimTkm300.AddModels();
         }
 
         /// <summary>

@@ -51,7 +51,9 @@ namespace DeviceManage.Tests
             typeof(MainForm).GetMethod("AddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { page, "fan", null, null });
             form.Show();
             object ui = typeof(MainForm).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
+            int index = 0;
+            while (form.GetForm(index) != page) index++;
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { index });
             Assert.Equal((int)PcModel.TPC300, AppData.CurPcIndex);
             Assert.True(AppData.Td_PcFan.IsDeviceOpened());
             return page;
