@@ -210,5 +210,13 @@ namespace DeviceManage
             }
             return KeyLocationEnum.None;
         }
+
+        /// <summary>
+        /// 训练开始前定下直播悬浮窗四个数据位的数据类型（上次保存的选择）
+        /// </summary>
+        public static void SetTrainingSWData()
+        {
+            AppData.ZhiboData.LoadTypes();
+        }
     }
 }

@@ -785,7 +785,7 @@ namespace DeviceManage
                     if (AppData.MINI_FORM != null)
                     {
                         AppData.MINI_FORM.Show();
-                        (AppData.MINI_FORM as zhuboForm).SetMenuStatus();
+                        (AppData.MINI_FORM as zhiboForm).SetMenuStatus();
                     }
 
                     // The tips dialog is modal, so it appears after the session has already

@@ -21,6 +21,7 @@ namespace DeviceManage
         TSG551,
         TSG101PRO,
         TSG301PLUS,
+        TSG303,
     }
     ///上位机查询协议
     public enum Mouse_Cmd : byte

@@ -133,6 +133,7 @@ namespace DeviceManage
             CheckUsbDevices();
             StartKeyboardTimer();
             AddUSBEventWatcher();
+            InitTraining();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -248,6 +249,7 @@ namespace DeviceManage
         /// </summary>
         public void ResponseMessge(MessageEventArgs e)
         {
+            FeedTrainingEngine(e);
             FormBase page = CurrentPage;
             if (page != null) page.ResponseMessge(e);
         }
@@ -355,6 +357,82 @@ namespace DeviceManage
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
             FormBase page = CurrentPage;
             if (page != null) page.DeviceChanged();
+        }
+    
+
+        // 训练：鼠标每秒数据和键盘按键送进训练引擎，主窗口与悬浮窗互换
+
+        /// <summary>
+        /// 上一个鼠标每秒数据之后键盘按下的次数
+        /// </summary>
+        private int _keyPressCount;
+
+        /// <summary>
+        /// 创建直播悬浮窗，开始数键盘按键
+        /// </summary>
+        private void InitTraining()
+        {
+            AppData.MINI_FORM = new zhiboForm(this);
+            AppData.IS_ZHIBO = true;
+            AppData.HookEngine.KeyDown += HookEngine_KeyDown;
+            Disposed += (s, e) =>
+            {
+                AppData.HookEngine.KeyDown -= HookEngine_KeyDown;
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Dispose();
+                AppData.MINI_FORM = null;
+            };
+        }
+
+        private void HookEngine_KeyDown(object sender, KeyEventArgs e)
+        {
+            _keyPressCount++;
+        }
+
+        /// <summary>
+        /// 鼠标每秒上报的数据：这一秒的点击和按键折成每分钟次数，与心率、加速度、移动一起成为训练引擎的一行
+        /// </summary>
+        private void FeedTrainingEngine(MessageEventArgs e)
+        {
+            if (e.CmdResponse != (byte)TDMouseDrive.UART_CMD.CMD_MANUAL_RETURN_ONESECOND_DATA || e.OneSecondData == null) return;
+            AppData.ReceiveRealTimeData = true;
+            AppData.LastMouseTickCount = Environment.TickCount;
+            TrainingHandle engine = AppData.TrainingEngine;
+            if (engine == null || engine.TrainingStatus == TrainingStatusEnum.Stop) return;
+            int clicks = e.OneSecondData.LeftClicks + e.OneSecondData.RightClicks;
+            int keys = _keyPressCount;
+            _keyPressCount = 0;
+            engine.TotalClickCountK += keys;
+            engine.TotalClickCountM += clicks;
+            engine.TotalClickCountKM += keys + clicks;
+            engine.InstantKeyboardApm = keys * 60;
+            engine.AddRealDataTable(clicks * 60, e.OneSecondData.HeartMaxData, e.OneSecondData.MaxAcceleration, (int)e.OneSecondData.MoveCount, (int)e.OneSecondData.MoveDistance);
+        }
+
+        /// <summary>
+        /// 训练停止或取消后清零按键计数
+        /// </summary>
+        public void ResetApm()
+        {
+            _keyPressCount = 0;
+        }
+
+        /// <summary>
+        /// 主窗口与悬浮窗互换：主窗口显示时把它收起、显示悬浮窗，否则显示主窗口、收起悬浮窗
+        /// </summary>
+        public void ChangeWindowsMode()
+        {
+            if (Visible)
+            {
+                Hide();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Show();
+            }
+            else
+            {
+                Show();
+                WindowState = FormWindowState.Normal;
+                Activate();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Hide();
+            }
         }
     }
 }

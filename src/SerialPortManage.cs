@@ -96,4 +96,64 @@ namespace DeviceManage
         SWNormalTraining
     }
 
+    /// <summary>
+    /// 直播数据显示屏的串口。设置 serialPort 给出串口名（如 COM3、/dev/ttyUSB0）时把帧写到那个串口；
+    /// 没有设置或串口打不开时什么也不发
+    /// </summary>
+    public static class SerialPortManage
+    {
+        private static System.IO.Ports.SerialPort _port;
+
+        public static void SendSerialPortByte(byte[] data)
+        {
+            string name = CommonUtil.GetAppSetting("serialPort");
+            if (data == null || string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            try
+            {
+                if (_port == null || _port.PortName != name)
+                {
+                    if (_port != null)
+                    {
+                        _port.Dispose();
+                    }
+                    _port = new System.IO.Ports.SerialPort(name, 9600);
+                }
+                if (!_port.IsOpen)
+                {
+                    _port.Open();
+                }
+                _port.Write(data, 0, data.Length);
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 显示屏的一帧，与鼠标相同的帧格式：AA LEN HCHK CMD 数据 XOR 55，数据是四个小端 16 位数
+        /// </summary>
+        public static byte[] GetPinCode(int cmd, int value1, int value2, int value3, int value4)
+        {
+            int[] values = { value1, value2, value3, value4 };
+            byte[] frame = new byte[4 + values.Length * 2 + 2];
+            frame[0] = 0xAA;
+            frame[1] = (byte)(values.Length * 2 + 1);
+            frame[2] = (byte)(0xAA + frame[1]);
+            frame[3] = (byte)cmd;
+            for (int i = 0; i < values.Length; i++)
+            {
+                frame[4 + i * 2] = (byte)values[i];
+                frame[5 + i * 2] = (byte)(values[i] >> 8);
+            }
+            for (int i = 0; i < frame.Length - 2; i++)
+            {
+                frame[frame.Length - 2] ^= frame[i];
+            }
+            frame[frame.Length - 1] = 0x55;
+            return frame;
+        }
+    }
 }

@@ -76,7 +76,7 @@ namespace DeviceManage
         /// Each row of this table is one folded minute. A final partial row is added when the tail
         /// is at least 30 seconds long.
         /// </summary>
-        private DataTable _dtChartData                   = null;                        // 每分钟的数据具体结构: APM, 心率, 加速度, 移动次数, 移动距离
+        private DataTable _dtChartData                   = null;                        // 每分钟的数据具体结构: APM, 鼠标APM, 键盘APM, 心率, 加速度, 移动次数, 移动距离
 
         private long _totalClickCountKM                  = 0;                           // 键盘 + 鼠标总计次数
         private long _totalClickCountK                   = 0;                           // 键盘总计次数
@@ -103,6 +103,8 @@ namespace DeviceManage
 
             _dtChartData = new DataTable();
             _dtChartData.Columns.Add("APM", typeof(ushort));               // APM 
+            _dtChartData.Columns.Add("MOUSEAPM", typeof(ushort));          // 鼠标APM
+            _dtChartData.Columns.Add("KEYBOARDAPM", typeof(ushort));       // 键盘APM
             _dtChartData.Columns.Add("HEARTRATE", typeof(ushort));         // 心率           
             _dtChartData.Columns.Add("ACCELERATION", typeof(ushort));      // 加速度
             _dtChartData.Columns.Add("MOVECOUNT", typeof(int));            // 移动次数
@@ -714,6 +716,8 @@ namespace DeviceManage
                         // minute. For example, means of 40 and 70 give 110. Each mean is converted
                         // to int on its own before adding, so the rounding applies per part.
                         row["APM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(MOUSEAPM)", "")) + CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(KEYBOARDAPM)", ""));
+                        row["MOUSEAPM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(MOUSEAPM)", ""));
+                        row["KEYBOARDAPM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(KEYBOARDAPM)", ""));
                         // Seconds with a heart rate of 0 are left out of the mean, so gaps in the
                         // sensor do not drag the figure down. If every second is 0, Compute
                         // returns DBNull, and the result depends on how CommonUtil.ConvertToInt
@@ -743,6 +747,8 @@ namespace DeviceManage
             {
                 DataRow row = _dtChartData.NewRow();
                 row["APM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(MOUSEAPM)", "")) + CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(KEYBOARDAPM)", ""));
+                row["MOUSEAPM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(MOUSEAPM)", ""));
+                row["KEYBOARDAPM"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(KEYBOARDAPM)", ""));
                 row["HEARTRATE"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(HEARTRATE)", "HEARTRATE>0"));
                 row["ACCELERATION"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Avg(ACCELERATION)", ""));
                 row["MOVECOUNT"] = CommonUtil.ConvertToInt(_dtRealData.Compute("Sum(MOVECOUNT)", ""));

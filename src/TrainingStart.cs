@@ -111,7 +111,7 @@ namespace DeviceManage
         }
         else if (rbRdoDefine.Checked)
         {
-          AppData.TrainingEngine.TrainingTime = Act.Common.PubFun.ParseInt(txtTimeDefine.Text);
+          AppData.TrainingEngine.TrainingTime = PubFun.ParseInt(txtTimeDefine.Text);
           if (AppData.TrainingEngine.TrainingTime <= 0)
           {
             AppData.CustomMessageBox.ShowDialog("提示", "请设置正确的训练时间！");

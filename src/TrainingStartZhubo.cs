@@ -248,7 +248,7 @@ namespace DeviceManage
 				if (AppData.MINI_FORM != null)
 				{
 					AppData.MINI_FORM.Show();
-					((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+					((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 				}
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(47610)) != q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5014))
 				{
@@ -293,12 +293,12 @@ namespace DeviceManage
 				{
 					if (this.tickCounter != 0)
 					{
-						((zhuboForm)AppData.MINI_FORM).UpdateUI(this.tickCounter);
+						((zhiboForm)AppData.MINI_FORM).UpdateUI(this.tickCounter);
 					}
 					else
 					{
 						AppData.ZhiboData.RefreshZhiboData();
-						((zhuboForm)AppData.MINI_FORM).UpdateUI(AppData.ZhiboData.ZhiboData1, AppData.ZhiboData.ZhiboData2, AppData.ZhiboData.ZhiboData3, AppData.ZhiboData.ZhiboData4, this.tickCounter);
+						((zhiboForm)AppData.MINI_FORM).UpdateUI(AppData.ZhiboData.ZhiboData1, AppData.ZhiboData.ZhiboData2, AppData.ZhiboData.ZhiboData3, AppData.ZhiboData.ZhiboData4, this.tickCounter);
 						AppData.TrainingEngine.ClearInstantData();
 					}
 				}
@@ -480,9 +480,9 @@ namespace DeviceManage
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
-					((zhuboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
+					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
 				}
-				((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+				((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 			}
 			this.tickCounter = 0;
 			AppData.MAIN_FORM.ResetApm();
@@ -738,9 +738,9 @@ namespace DeviceManage
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
-					((zhuboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
+					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
 				}
-				((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+				((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 			}
 			this.tickCounter = 0;
 			AppData.MAIN_FORM.ResetApm();

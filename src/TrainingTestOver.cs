@@ -108,7 +108,7 @@ namespace DeviceManage
                 AppData.TrainingEngine.RealTrainingTime.Minutes.ToString("00"),
                 AppData.TrainingEngine.RealTrainingTime.Seconds.ToString("00"));
             // Maxima are set before values because ProgressBar.Value throws outside Minimum to
-            // Maximum. Each average below must not exceed its maximum.
+            // Maximum. The APM average spans mouse and keyboard, so its bars are capped at their maxima.
             prbMsClick.Maximum = AppData.TrainingEngine.MaxMouseApm;
             prbKbHit.Maximum = AppData.TrainingEngine.MaxKeyboardApm;
             prbHr.Maximum = AppData.TrainingEngine.MaxHeartRate;
@@ -118,9 +118,9 @@ namespace DeviceManage
             // down by 100000.
             prbMtDis.Maximum = (int)AppData.TrainingEngine.TotalMoveDistance;
             lblAvgMouseApm.Text = AppData.TrainingEngine.AvgApm.ToString();
-            prbMsClick.Value = AppData.TrainingEngine.AvgApm;
+            prbMsClick.Value = Math.Min(AppData.TrainingEngine.AvgApm, prbMsClick.Maximum);
             lblAvgKbApm.Text = AppData.TrainingEngine.AvgApm.ToString();
-            prbKbHit.Value = AppData.TrainingEngine.AvgApm;
+            prbKbHit.Value = Math.Min(AppData.TrainingEngine.AvgApm, prbKbHit.Maximum);
 
             lblAvgHr.Text = AppData.TrainingEngine.AvgHeartRate.ToString();
             prbHr.Value = AppData.TrainingEngine.AvgHeartRate;
@@ -174,7 +174,7 @@ namespace DeviceManage
                     Value = Strings.NewTrainingTestName24,
                 },
                 MinVAlue = 0,
-                Interval = ((int)Math.Ceiling(AppData.TrainingEngine.RealData.Rows.Count / 60d)) / (double)10,
+                Interval = AppData.TrainingEngine.ChartData.Rows.Count / (double)10,
                 IntervalType = InervalType.Auto,
                 Grid =
                 {
@@ -312,15 +312,15 @@ namespace DeviceManage
 
             // With no recorded rows the table keeps its columns but has no rows, so the charts
             // bind to an empty source.
-            if (AppData.TrainingEngine.RealData == null || AppData.TrainingEngine.RealData.Rows.Count <= 0) return;
+            if (AppData.TrainingEngine.ChartData == null || AppData.TrainingEngine.ChartData.Rows.Count <= 0) return;
             //最多200个点
-            double minoteLength = AppData.TrainingEngine.RealData.Rows.Count / 200d;
+            double minoteLength = AppData.TrainingEngine.ChartData.Rows.Count / 200d;
             int startIndex = 0;
             int endIndex = 0;
             for (int i = 0; i < 200; i++)
             {
                 DataRow dr = _dtDynamic.NewRow();
-                dr["minute"] = Math.Round(minoteLength * i / 60d, 2);
+                dr["minute"] = Math.Round(minoteLength * i, 2);
                 #region 计算平均APM
                 // With fewer than 200 rows minoteLength is below 1, so several buckets floor to
                 // the same end. Example: with 50 rows (0.25 each), i = 0 takes row 0, i = 1..2 end
@@ -329,9 +329,9 @@ namespace DeviceManage
                 endIndex = (int)Math.Floor(minoteLength * (i + 1));
                 // Clamps the last bucket to the final row so floating-point rounding of
                 // minoteLength * 200 cannot index past the table.
-                if (endIndex >= AppData.TrainingEngine.RealData.Rows.Count)
+                if (endIndex >= AppData.TrainingEngine.ChartData.Rows.Count)
                 {
-                    endIndex = AppData.TrainingEngine.RealData.Rows.Count - 1;
+                    endIndex = AppData.TrainingEngine.ChartData.Rows.Count - 1;
                 }
                 // Skips a bucket that would hold no new rows. startIndex only moves forward, so
                 // each source row is counted once.
@@ -346,10 +346,10 @@ namespace DeviceManage
                         // Cells are read through Act.IntTryParse. The average below divides by the
                         // full bucket size, so a cell that does not parse still counts in the
                         // divisor.
-                        mouseApm += Act.IntTryParse(AppData.TrainingEngine.RealData.Rows[j]["msClick"]);
-                        kbApm += Act.IntTryParse(AppData.TrainingEngine.RealData.Rows[j]["kbHit"]);
-                        heartRate += Act.IntTryParse(AppData.TrainingEngine.RealData.Rows[j]["heartRate"]);
-                        acceleration += Act.IntTryParse(AppData.TrainingEngine.RealData.Rows[j]["acceleration"]);
+                        mouseApm += Act.IntTryParse(AppData.TrainingEngine.ChartData.Rows[j]["MOUSEAPM"]);
+                        kbApm += Act.IntTryParse(AppData.TrainingEngine.ChartData.Rows[j]["KEYBOARDAPM"]);
+                        heartRate += Act.IntTryParse(AppData.TrainingEngine.ChartData.Rows[j]["heartRate"]);
+                        acceleration += Act.IntTryParse(AppData.TrainingEngine.ChartData.Rows[j]["acceleration"]);
                     }
                     // This is integer division, so the average truncates. Example: sums of 7 over
                     // 2 rows store 3.
@@ -468,7 +468,7 @@ namespace DeviceManage
                 }
                 else if (seconds_x < AppData.TrainingEngine.RealData.Rows.Count)
                 {
-                    fromChart = AppData.TrainingEngine.RealData.Rows[seconds_x]["kbHit"].ToString();
+                    fromChart = AppData.TrainingEngine.RealData.Rows[seconds_x]["KEYBOARDAPM"].ToString();
                 }
                 if (!string.IsNullOrEmpty(fromChart))
                 {
@@ -588,7 +588,7 @@ namespace DeviceManage
                 }
                 else if (seconds_x < AppData.TrainingEngine.RealData.Rows.Count)
                 {
-                    fromChart = AppData.TrainingEngine.RealData.Rows[seconds_x]["msClick"].ToString();
+                    fromChart = AppData.TrainingEngine.RealData.Rows[seconds_x]["MOUSEAPM"].ToString();
                 }
                 if (!string.IsNullOrEmpty(fromChart))
                 {

@@ -53,7 +53,7 @@ namespace DeviceManage
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetMenuStatus()
         {
-            if ((AppData.TrainingEngine == null) || (AppData.TrainingEngine.TrainingStatus != TrainingStatusEnum.Start))
+            if ((AppData.TrainingEngine == null) || (AppData.TrainingEngine.TrainingStatus != TrainingStatusEnum.Normal))
             {
                 this.start_gamemenu.Enabled = false;
                 this.停止ToolStripMenuItem.Enabled = true;
@@ -79,8 +79,8 @@ namespace DeviceManage
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void zhiboForm_Load(object sender, EventArgs e)
         {
-            string s = IniHelper.Read("LocationPosition", "LocationX");
-            string str2 = IniHelper.Read("LocationPosition", "LocationY");
+            string s = IniHelper.Read("LocationPosition", "mini_x");
+            string str2 = IniHelper.Read("LocationPosition", "mini_y");
             // The saved position is used if either coordinate is positive. Otherwise the overlay
             // is placed at an offset of 200, 270 from the main window, with each axis clamped at
             // 0. For example, a main window at (-300, 10) gives (0, 280).
@@ -200,9 +200,9 @@ namespace DeviceManage
                     Graphics graphics = Graphics.FromImage(this.backgroundimage);
                     graphics.SmoothingMode = SmoothingMode.AntiAlias;
                     graphics.DrawImage(Resources.bk_zhibo, 0, 0, Resources.bk_zhibo.Width, Resources.bk_zhibo.Height);
-                    // The numbers are drawn only while training is in Start. In any other
+                    // The numbers are drawn only while training runs (Normal). In any other
                     // non-stopped state, only the plain background is shown.
-                    if (AppData.TrainingEngine.TrainingStatus == TrainingStatusEnum.Start)
+                    if (AppData.TrainingEngine.TrainingStatus == TrainingStatusEnum.Normal)
                     {
                         if (this.font == null)
                         {
@@ -505,6 +505,8 @@ namespace DeviceManage
             this.menu_exit = new ToolStripMenuItem();
             this.contextMenuStrip1.SuspendLayout();
             base.SuspendLayout();
+            this.userGifImages = new AnimateImage((Image) manager.GetObject("userGifImages.Image"));
+            this.userGifImages.FrameChanged += new EventHandler(this.pictureBox1_MouseMove);
             this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
             this.notifyIcon1.Icon = (Icon) manager.GetObject("notifyIcon1.Icon");
             this.notifyIcon1.Text = "远程服务控制模块";

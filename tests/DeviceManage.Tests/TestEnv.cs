@@ -78,6 +78,10 @@ namespace DeviceManage.Tests
                         NameValueCollection settings = ConfigurationManager.AppSettings;
                         typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
                         settings.Set("serverUrl", "http://127.0.0.1:" + port + "/");
+                        // Mono makes a new collection on every read, from the configuration it loaded: set it there.
+                        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                        PropertyInfo loaded = system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (loaded != null) ((Configuration)loaded.GetValue(system)).AppSettings.Settings["serverUrl"].Value = "http://127.0.0.1:" + port + "/";
                     }
                     string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
                     _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);

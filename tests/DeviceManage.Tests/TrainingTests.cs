@@ -1,0 +1,277 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ultra.OpenChart;
+using Xunit;
+
+namespace DeviceManage.Tests
+{
+    /// <summary>
+    /// Training: the statistics engine fed by the main window from the simulated mouse and the key hook,
+    /// the training pages, the overlay and the result pages.
+    /// </summary>
+    public class TrainingTests
+    {
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>A click on a control, as the user's click raises it.</summary>
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The main window with a page in its page area.</summary>
+        private static MainForm ShowMain(FormBase page)
+        {
+            MainForm main = new MainForm();
+            page.TopLevel = false;
+            page.Dock = DockStyle.Fill;
+            Field<Panel>(main, "pnMain").Controls.Add(page);
+            main.Show();
+            page.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static void Close(MainForm main)
+        {
+            main.CloseForm = true;
+            main.Close();
+        }
+
+        /// <summary>Rows as the main window adds them: one a second, APM per minute.</summary>
+        private static void Feed(TrainingHandle engine, int seconds, int heart)
+        {
+            for (int s = 0; s < seconds; s++)
+            {
+                engine.InstantKeyboardApm = 60 * (s % 3);
+                engine.AddRealDataTable(120 + 60 * (s / 60), heart, 100 + s % 10, 20, 800);
+            }
+        }
+
+        [Fact]
+        public void TrainingStartSessionCountsMouseFramesAndKeyPresses()
+        {
+            Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TSG600");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Training training = new Training();
+                    MainForm main = ShowMain(training);
+                    TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
+                    Assert.True(start.Enabled);
+
+                    Click(Field<PictureBox>(start, "picStart"));
+                    TrainingHandle engine = AppData.TrainingEngine;
+                    Assert.Equal(TrainingStatusEnum.Normal, engine.TrainingStatus);
+                    Assert.False(main.Visible);
+                    Assert.True(AppData.MINI_FORM.Visible);
+
+                    Ui.Until(() => engine.RealData.Rows.Count > 0);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Win32API.keybd_event((byte)Keys.ShiftKey, 0, 0, 0);
+                        Win32API.keybd_event((byte)Keys.ShiftKey, 0, 2, 0);
+                    }
+                    // Each second's presses become that second's keyboard APM.
+                    Assert.True(Ui.Until(() => engine.RealData.Rows.Cast<System.Data.DataRow>().Sum(r => Convert.ToInt32(r["KEYBOARDAPM"])) == 3 * 60, 5000));
+                    Assert.True(engine.RealData.Rows.Cast<System.Data.DataRow>().All(r => Convert.ToInt32(r["MOUSEAPM"]) >= 120));
+                    Assert.Equal(3, engine.TotalClickCountK);
+                    Assert.True(engine.TotalClickCountM > 0);
+
+                    Click(Field<PictureBox>(start, "picStart"));
+                    Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
+                    Assert.False(AppData.MINI_FORM.Visible);
+                    int rows = engine.RealData.Rows.Count;
+                    Ui.Until(() => false, 1500);
+                    Assert.Equal(rows, engine.RealData.Rows.Count);
+                    Close(main);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+            }
+        }
+
+        [Fact]
+        public void SettlementFoldsMinutesAveragesAndDetails()
+        {
+            TrainingHandle engine = new TrainingHandle();
+            engine.StartTraining();
+            Feed(engine, 150, 70);
+            engine.StopTraining();
+
+            // 60 + 60 seconds fold into two minutes; the 30-second tail makes a third.
+            Assert.Equal(3, engine.ChartData.Rows.Count);
+            Assert.Equal("180,240,300", engine.ApmDetail);
+            Assert.Equal(240, engine.AvgApm);
+            Assert.Equal("70,70,70", engine.HeartDetail);
+            Assert.Equal(70, engine.AvgHeartRate);
+            Assert.Equal(109, engine.MaxAcceleration);
+            Assert.Equal(240, engine.MaxMouseApm);
+            Assert.Equal(240 + 120, engine.MaxApm);
+            Assert.Equal(150 * 20, engine.TotalMoveCount);
+            Assert.Equal("1200,1200,600", engine.MoveCountDetail);
+            Assert.Equal("48000,48000,24000", engine.MoveDistanceDetail);
+        }
+
+        [Fact]
+        public void SettlementDropsShortTailAndHeartRateUnderAMinute()
+        {
+            TrainingHandle engine = new TrainingHandle();
+            engine.StartTraining();
+            Feed(engine, 29, 80);
+            Feed(engine, 60, 0);
+            engine.StopTraining();
+
+            // 29 readings of 80: too few for a valid heart rate; the last 29 seconds are under 30.
+            Assert.Equal(1, engine.ChartData.Rows.Count);
+            Assert.Equal("0", engine.HeartDetail);
+            Assert.Equal(0, engine.AvgHeartRate);
+            Assert.Equal(0, engine.MaxHeartRate);
+        }
+
+        [Fact]
+        public void TestResultShowsSummaryAndCurvesThenReturnsToStart()
+        {
+            Ui.Run(() =>
+            {
+                Training training = new Training();
+                MainForm main = ShowMain(training);
+                AppData.TrainingEngine = new TrainingHandle();
+                AppData.TrainingEngine.StartTraining();
+                Feed(AppData.TrainingEngine, 180, 75);
+                AppData.TrainingEngine.StopTraining();
+
+                training.ShowTrainingTest();
+                TrainingTestOver over = training.Controls.OfType<TrainingTestOver>().Single(f => !f.IsDisposed);
+                Assert.True(Ui.Until(() => Field<Chart>(over, "lbChart").ChartArea.Data != null));
+                Assert.Equal("240", Field<Label>(over, "lblAvgMouseApm").Text);
+                Assert.Equal("75", Field<Label>(over, "lblAvgHr").Text);
+                System.Data.DataTable curve = Field<Chart>(over, "lbChart").ChartArea.Data;
+                Assert.Equal(new[] { 120, 180, 240 }, curve.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["mouseApm"]));
+                Assert.Equal(new[] { 60, 60, 60 }, curve.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["kbApm"]));
+                Assert.Equal(new[] { 0d, 1d, 2d }, curve.Rows.Cast<System.Data.DataRow>().Select(r => Math.Round((double)r["minute"])));
+
+                Click(Field<Button>(over, "btnConfirm"));
+                Assert.Null(AppData.TrainingEngine);
+                Assert.True(Ui.Until(() => training.Controls.OfType<TrainingStart>().Any(f => f.Visible)));
+                Close(main);
+            });
+        }
+
+        [Fact]
+        public void OverlayShowsLiveValuesAndSwapsWithMainWindow()
+        {
+            TestServer.Instance.ToString();
+            Ui.Run(() =>
+            {
+                TrainingStartZhubo zhubo = new TrainingStartZhubo();
+                MainForm main = ShowMain(zhubo);
+                zhiboForm overlay = (zhiboForm)AppData.MINI_FORM;
+                Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
+                Click(Field<PictureBox>(zhubo, "picStart"));
+                Assert.True(overlay.Visible);
+                Assert.True(Ui.Until(() => Field<int>(overlay, "heartrate") > 0 && Field<int>(overlay, "macal") >= 120, 6000));
+
+                main.ChangeWindowsMode();
+                Assert.False(main.Visible);
+                Assert.True(overlay.Visible);
+                main.ChangeWindowsMode();
+                Assert.True(main.Visible);
+                Assert.False(overlay.Visible);
+
+                // The tray menu's stop item ends the session and hides the overlay.
+                overlay.Show();
+                Field<ContextMenuStrip>(overlay, "contextMenuStrip1").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "停止(&T)").PerformClick();
+                Assert.Equal(TrainingStatusEnum.Stop, AppData.TrainingEngine.TrainingStatus);
+                Assert.False(overlay.Visible);
+                Close(main);
+            });
+        }
+
+        [Fact]
+        public void StreamerStopUnderThreeMinutesDiscardsTheRun()
+        {
+            Ui.Run(() =>
+            {
+                TrainingStartZhubo zhubo = new TrainingStartZhubo();
+                MainForm main = ShowMain(zhubo);
+                Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
+                Click(Field<PictureBox>(zhubo, "picStart"));
+                TrainingHandle engine = AppData.TrainingEngine;
+                Assert.True(Ui.Until(() => engine.TotalClickCountM > 0, 4000));
+
+                Ui.Answer<CustomDialog>(d => d.picOK_Click(null, null));
+                Click(Field<Control>(zhubo, "panelStop"));
+                Assert.NotSame(engine, AppData.TrainingEngine);
+                Assert.Equal(TrainingStatusEnum.Stop, AppData.TrainingEngine.TrainingStatus);
+                Assert.Equal(engine.TotalClickCountM, AppData.TrainingEngine.TotalClickCountM);
+                Assert.True(Field<Panel>(zhubo, "panelStart").Visible);
+                Close(main);
+            });
+        }
+
+        [Fact]
+        public void StreamerStopAfterThreeMinutesSettlesAndReturnsWhenUploadFails()
+        {
+            TestServer.Instance.ToString();
+            Ui.Run(() =>
+            {
+                AppData.LoginOpenID = "";
+                TrainingStartZhubo zhubo = new TrainingStartZhubo();
+                MainForm main = ShowMain(zhubo);
+                Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
+                Click(Field<PictureBox>(zhubo, "picStart"));
+                TrainingHandle engine = AppData.TrainingEngine;
+                Feed(engine, 120, 70);
+                typeof(TrainingStartZhubo).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(zhubo, DateTime.Now.AddSeconds(-200));
+                Ui.Until(() => engine.RealTrainingTime.TotalSeconds >= 180);
+
+                // No login yet: the page asks for one, then uploads through its hidden route, which
+                // fails, so no score is shown and the page goes back to its start.
+                Ui.Answer<CustomDialog>(d =>
+                {
+                    Ui.Answer<InputName>(i => { i.FullName = "trainer"; i.picOK_Click(null, null); });
+                    d.picOK_Click(null, null);
+                });
+                Click(Field<Control>(zhubo, "panelStop"));
+                Assert.Equal(StubServer.Server.OpenIdOf("trainer"), AppData.LoginOpenID);
+                Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
+                Assert.Equal(2, engine.ChartData.Rows.Count);
+                Assert.True(Ui.Until(() => AppData.TrainingEngine != engine && Field<Panel>(zhubo, "panelStart").Visible, 10000));
+                Assert.False(Field<Panel>(zhubo, "panelResult").Visible);
+                Close(main);
+            });
+        }
+
+        [Fact]
+        public void OverlayOpensWhereTheLastOneWas()
+        {
+            Ui.Run(() =>
+            {
+                Training training = new Training();
+                MainForm main = ShowMain(training);
+                TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
+                Click(Field<Label>(start, "lblMiniTraining"));
+                Assert.IsType<MiniForm>(AppData.MINI_FORM);
+                AppData.MINI_FORM.Show();
+                AppData.MINI_FORM.Location = new Point(321, 234);
+
+                Click(Field<Label>(start, "lblRsvTraining"));
+                Assert.IsType<zhiboForm>(AppData.MINI_FORM);
+                AppData.MINI_FORM.Show();
+                Application.DoEvents();
+                Assert.Equal(new Point(321, 234), AppData.MINI_FORM.Location);
+                Close(main);
+            });
+        }
+    }
+}
