@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -5,7 +6,7 @@ using System.Text;
 namespace DeviceManage
 {
     /// <summary>
-    /// 程序目录下 config.ini 的读写：[节] 下的 键=值
+    /// 程序目录下 config.ini 的读写：[节] 下的 键=值，读取用 OperateIniFile
     /// </summary>
     public static class IniHelper
     {
@@ -23,62 +24,43 @@ namespace DeviceManage
         {
             lock (Locker)
             {
-                List<string> lines = Load();
-                int index = Find(lines, section, key);
-                return index < 0 ? null : lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
+                return OperateIniFile.ReadIniData(section, key, null, FilePath);
             }
         }
 
+        /// <summary>
+        /// 写入一个值：改掉节中已有的这一项，没有时加在节末（没有这一节时加在文件末）
+        /// </summary>
         public static void Write(string section, string key, string value)
         {
             lock (Locker)
             {
-                List<string> lines = Load();
-                int index = Find(lines, section, key);
+                List<string> lines = File.Exists(FilePath) ? new List<string>(File.ReadAllLines(FilePath, Encoding.Default)) : new List<string>();
+                int head = lines.FindIndex(l => IsSection(l, section));
+                if (head < 0)
+                {
+                    lines.Add("[" + section + "]");
+                    head = lines.Count - 1;
+                }
+                int end = head + 1;
+                while (end < lines.Count && !lines[end].Trim().StartsWith("[")) end++;
+                int index = lines.FindIndex(head + 1, end - head - 1, l => l.Contains("=") && string.Equals(l.Substring(0, l.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase));
                 if (index >= 0)
                 {
                     lines[index] = key + "=" + value;
                 }
                 else
                 {
-                    int head = lines.FindIndex(l => l.Trim() == "[" + section + "]");
-                    if (head < 0)
-                    {
-                        lines.Add("[" + section + "]");
-                        head = lines.Count - 1;
-                    }
-                    int end = head + 1;
-                    while (end < lines.Count && !lines[end].TrimStart().StartsWith("[")) end++;
                     lines.Insert(end, key + "=" + value);
                 }
-                File.WriteAllLines(FilePath, lines.ToArray(), Encoding.UTF8);
+                File.WriteAllLines(FilePath, lines.ToArray(), Encoding.Default);
             }
         }
 
-        private static List<string> Load()
+        private static bool IsSection(string line, string section)
         {
-            return File.Exists(FilePath) ? new List<string>(File.ReadAllLines(FilePath, Encoding.UTF8)) : new List<string>();
-        }
-
-        /// <summary>
-        /// 节 section 中键 key 所在的行号，没有时为 -1
-        /// </summary>
-        private static int Find(List<string> lines, string section, string key)
-        {
-            bool inSection = false;
-            for (int i = 0; i < lines.Count; i++)
-            {
-                string line = lines[i].Trim();
-                if (line.StartsWith("["))
-                {
-                    inSection = line == "[" + section + "]";
-                }
-                else if (inSection && line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim() == key)
-                {
-                    return i;
-                }
-            }
-            return -1;
+            line = line.Trim();
+            return line.StartsWith("[") && line.EndsWith("]") && string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
         }
     }
 
