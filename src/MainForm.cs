@@ -57,6 +57,7 @@ namespace DeviceManage
             AppData.MAIN_FORM = this;
             InitializeComponent();
             CreateHandle();
+            InitNavigation();
             ModifyLoginMenuText();
         }
 
@@ -159,6 +160,7 @@ namespace DeviceManage
             RemoveUsbWatcher();
             StopKeyboardTimer();
             AppData.Td_mouse.CloseDevice();
+            AppData.TD_T300Lib.CloseDevice();
             notifyIcon1.Visible = false;
         }
 
@@ -237,21 +239,12 @@ namespace DeviceManage
         }
 
         /// <summary>
-        /// 当前显示的页面
-        /// </summary>
-        private FormBase CurrentPage
-        {
-            get { return pnMain.Controls.OfType<FormBase>().FirstOrDefault(f => f.Visible); }
-        }
-
-        /// <summary>
         /// 鼠标应答转给当前页面
         /// </summary>
         public void ResponseMessge(MessageEventArgs e)
         {
             FeedTrainingEngine(e);
-            FormBase page = CurrentPage;
-            if (page != null) page.ResponseMessge(e);
+            ui.GetMouseResponse(e);
         }
 
         /// <summary>
@@ -259,8 +252,7 @@ namespace DeviceManage
         /// </summary>
         public void ResponsePcFanMessge(PcFanEventArgs e)
         {
-            FormBase page = CurrentPage;
-            if (page != null) page.ResponsePcFanMessge(e);
+            ui.GetPcFanResponse(e);
         }
 
         /// <summary>
@@ -340,10 +332,31 @@ namespace DeviceManage
                 if (AppData.TD_KBLib.GetDeviceInfo(ref info))
                     index = Array.FindIndex(AppData.KBConfigTab, c => c.vid == info.vid && c.pid == info.pid);
             }
+            int t300 = CheckT300();
+            if (index < 0) index = t300;
             if (index == AppData.CurKBIndex) return;
             ActionLog.WriteActionLog((index >= 0 ? ActionLog.设备连接 : ActionLog.设备断开).FormatString(AppData.KBConfigTab[index >= 0 ? index : AppData.CurKBIndex].name));
             AppData.CurKBIndex = index;
             OnDeviceChanged(ProductTypeEnum.Keyboard, index >= 0);
+        }
+
+        /// <summary>
+        /// TKM300 在 HID 上插着时打开 TD_T300Lib，拔下时关闭；返回它在 KBConfigTab 中的下标，没插时为 -1。
+        /// 键盘驱动库同时报告键盘时 CheckKeyboard 取驱动库的键盘
+        /// </summary>
+        private int CheckT300()
+        {
+            int index = (int)KeyboardModel.TKM300;
+            KeyboardConfig cfg = AppData.KBConfigTab[index];
+            if (FindHidDevice(new[] { cfg }, c => c.vid, c => c.pid) < 0)
+            {
+                AppData.TD_T300Lib.CloseDevice();
+                return -1;
+            }
+            string sn = null;
+            if (!AppData.TD_T300Lib.IsDeviceOpened() && !AppData.TD_T300Lib.OpenDevice(cfg.vid, cfg.pid, ref sn)) return -1;
+            if (sn != null) cfg.serialNumber = sn;
+            return index;
         }
 
         /// <summary>
@@ -355,12 +368,83 @@ namespace DeviceManage
                 AppData.CurProductType = type;
             else if (AppData.CurProductType == type)
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
-            FormBase page = CurrentPage;
-            if (page != null) page.DeviceChanged();
+            DeviceChanged();
         }
-    
 
-        // 训练：鼠标每秒数据和键盘按键送进训练引擎，主窗口与悬浮窗互换
+        #region 导航
+        private UIControl ui;
+
+        /// <summary>
+        /// 左侧导航栏：每个顶层页面一个页签，第一个为设备页
+        /// </summary>
+        private void InitNavigation()
+        {
+            ui = new UIControl();
+            ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
+            AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new Training(), "训练", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new TrainingStartZhubo(), "直播训练", Resources.key_icon_white, Resources.key_icon_red);
+            ui.initialise();
+            FormClosed += (s, e) => ui.Dispose();
+        }
+
+        /// <summary>
+        /// 在左侧导航栏加一个页签（图标、文字），页面放在页面区
+        /// </summary>
+        private void AddPage(FormBase page, string text, Image normalImage, Image enterImage)
+        {
+            Panel tile = new Panel();
+            tile.Size = new Size(pnNav.Width, 50);
+            tile.Location = new Point(0, pnNav.Controls.Count * tile.Height);
+            tile.BackgroundImageLayout = ImageLayout.Stretch;
+            PictureBox pic = new PictureBox();
+            pic.Location = new Point(30, 13);
+            pic.Size = new Size(24, 24);
+            pic.SizeMode = PictureBoxSizeMode.StretchImage;
+            Label lbl = new Label();
+            lbl.Text = text;
+            lbl.Font = new Font(Font.FontFamily, 12f);
+            lbl.TextAlign = ContentAlignment.MiddleLeft;
+            lbl.Location = new Point(64, 0);
+            lbl.Size = new Size(tile.Width - 64, tile.Height);
+            tile.Controls.Add(pic);
+            tile.Controls.Add(lbl);
+            pnNav.Controls.Add(tile);
+            ui.AddChildUIObject(pnMain, page, tile, lbl, pic, Resources.标签页, normalImage, enterImage);
+            page.Dock = DockStyle.Fill;
+            pic.MouseEnter += ui.MouseEnterPicture;
+            pic.MouseLeave += ui.MouseLeavePicture;
+            tile.MouseEnter += ui.MouseEnterPanel;
+            tile.MouseLeave += ui.MouseLeavePanel;
+            pic.Click += ui.MouseClick;
+            lbl.Click += ui.MouseClick;
+            tile.Click += ui.MouseClick;
+        }
+
+        public Form GetForm(int iIndex)
+        {
+            return ui.GetForm(iIndex);
+        }
+
+        /// <summary>
+        /// 设备插拔转给当前页面
+        /// </summary>
+        public void DeviceChanged()
+        {
+            ui.DeviceChanged();
+        }
+
+        /// <summary>
+        /// 键盘 Fn 组合键消息转给当前页面
+        /// </summary>
+        public void FnKeyMessage(int lParam)
+        {
+            ui.FnKeyMessage(lParam);
+        }
+        #endregion
+
+        #region 训练：鼠标每秒数据和键盘按键送进训练引擎，主窗口与悬浮窗互换
 
         /// <summary>
         /// 上一个鼠标每秒数据之后键盘按下的次数
@@ -434,5 +518,6 @@ namespace DeviceManage
                 if (AppData.MINI_FORM != null) AppData.MINI_FORM.Hide();
             }
         }
+        #endregion
     }
 }

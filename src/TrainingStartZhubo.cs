@@ -1228,7 +1228,7 @@ namespace DeviceManage
 			this.switchTimeLimit.Size = new Size(42, 20);
 			this.switchTimeLimit.Switch = false;
 			this.switchTimeLimit.TabIndex = 85;
-			this.switchTimeLimit.Click1 += new CommonSwitch.SwitchChanged(this.switchTimeLimit_Click);
+			this.switchTimeLimit.Click1 += new EventHandler(this.switchTimeLimit_Click);
 			this.lblTimeLimit.AutoSize = true;
 			this.lblTimeLimit.Font = new Font(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(7602), 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.lblTimeLimit.ForeColor = Color.FromArgb(204, 204, 204);
@@ -1421,7 +1421,7 @@ namespace DeviceManage
 			this.btnBack.Size = new Size(81, 27);
 			this.btnBack.TabIndex = 1;
 			this.btnBack.TextSize = 9f;
-			this.btnBack.CommonButtonClick += new ButtonEx.CButtonClick(this.btnBack_Click);
+			this.btnBack.CommonButtonClick += new EventHandler(this.btnBack_Click);
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			this.BackgroundImage = Properties.Resources.背景_102;

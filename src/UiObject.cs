@@ -181,13 +181,10 @@ namespace DeviceManage
                         {
                             listUIObject[index].FormObject.FirstShown = false;
                         }
-                        else
+                        if ((AppData.HookEngine != null) && !AppData.HookEngine.HookStarted())
                         {
-                            if ((AppData.HookEngine != null) && !AppData.HookEngine.HookStarted())
-                            {
-                                AppData.HookEngine.Start();
-                            }
-                        }                        
+                            AppData.HookEngine.Start();
+                        }
                     }
 
                     if (listUIObject[index].LabelObject != null)

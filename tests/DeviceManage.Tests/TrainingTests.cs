@@ -25,17 +25,17 @@ namespace DeviceManage.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>The main window with a page in its page area.</summary>
-        private static MainForm ShowMain(FormBase page)
+        /// <summary>The main window with its navigation's page of type T made the current page.</summary>
+        private static T ShowMain<T>(out MainForm main) where T : Form
         {
-            MainForm main = new MainForm();
-            page.TopLevel = false;
-            page.Dock = DockStyle.Fill;
-            Field<Panel>(main, "pnMain").Controls.Add(page);
+            main = new MainForm();
             main.Show();
-            page.Show();
+            int index = 0;
+            while (!(main.GetForm(index) is T)) index++;
+            object ui = Field<object>(main, "ui");
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { index });
             Application.DoEvents();
-            return main;
+            return (T)main.GetForm(index);
         }
 
         private static void Close(MainForm main)
@@ -62,8 +62,8 @@ namespace DeviceManage.Tests
             {
                 Ui.Run(() =>
                 {
-                    Training training = new Training();
-                    MainForm main = ShowMain(training);
+                    MainForm main;
+                    Training training = ShowMain<Training>(out main);
                     TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
                     Assert.True(start.Enabled);
 
@@ -143,8 +143,8 @@ namespace DeviceManage.Tests
         {
             Ui.Run(() =>
             {
-                Training training = new Training();
-                MainForm main = ShowMain(training);
+                MainForm main;
+                Training training = ShowMain<Training>(out main);
                 AppData.TrainingEngine = new TrainingHandle();
                 AppData.TrainingEngine.StartTraining();
                 Feed(AppData.TrainingEngine, 180, 75);
@@ -173,8 +173,8 @@ namespace DeviceManage.Tests
             TestServer.Instance.ToString();
             Ui.Run(() =>
             {
-                TrainingStartZhubo zhubo = new TrainingStartZhubo();
-                MainForm main = ShowMain(zhubo);
+                MainForm main;
+                TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 zhiboForm overlay = (zhiboForm)AppData.MINI_FORM;
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
                 Click(Field<PictureBox>(zhubo, "picStart"));
@@ -202,8 +202,8 @@ namespace DeviceManage.Tests
         {
             Ui.Run(() =>
             {
-                TrainingStartZhubo zhubo = new TrainingStartZhubo();
-                MainForm main = ShowMain(zhubo);
+                MainForm main;
+                TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
                 Click(Field<PictureBox>(zhubo, "picStart"));
                 TrainingHandle engine = AppData.TrainingEngine;
@@ -226,8 +226,8 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 AppData.LoginOpenID = "";
-                TrainingStartZhubo zhubo = new TrainingStartZhubo();
-                MainForm main = ShowMain(zhubo);
+                MainForm main;
+                TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
                 Click(Field<PictureBox>(zhubo, "picStart"));
                 TrainingHandle engine = AppData.TrainingEngine;
@@ -257,8 +257,8 @@ namespace DeviceManage.Tests
         {
             Ui.Run(() =>
             {
-                Training training = new Training();
-                MainForm main = ShowMain(training);
+                MainForm main;
+                Training training = ShowMain<Training>(out main);
                 TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
                 Click(Field<Label>(start, "lblMiniTraining"));
                 Assert.IsType<MiniForm>(AppData.MINI_FORM);
