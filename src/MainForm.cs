@@ -305,7 +305,8 @@ namespace DeviceManage
         /// </summary>
         private void CheckUsbDevices()
         {
-            int index = FindHidDevice(AppData.MouseConfigTab, c => c.vid, c => c.pid);
+            if (_choosingMouse) return;
+            int index = ChooseMouse();
             if (index == AppData.CurMouseIndex) return;
             if (AppData.CurMouseIndex >= 0)
             {
@@ -355,6 +356,40 @@ namespace DeviceManage
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
             FormBase page = CurrentPage;
             if (page != null) page.DeviceChanged();
+        }
+
+        /// <summary>
+        /// MouseTypeSelect 打开期间计时器不再查询鼠标
+        /// </summary>
+        private bool _choosingMouse;
+
+        /// <summary>
+        /// 插着的鼠标在 MouseConfigTab 中的下标，没有时为 -1：仍插着的当前鼠标不变；
+        /// 另插着几只时用 MouseTypeSelect 选一只，取消时取第一只
+        /// </summary>
+        private int ChooseMouse()
+        {
+            List<string> paths = new List<string>();
+            HidCom.GetHidDeviceList(ref paths);
+            int[] found = Enumerable.Range(0, AppData.MouseConfigTab.Length).Where(i => paths.Any(p => p.Contains(string.Format("vid_{0:x4}&pid_{1:x4}", AppData.MouseConfigTab[i].vid, AppData.MouseConfigTab[i].pid)))).ToArray();
+            if (found.Contains(AppData.CurMouseIndex)) return AppData.CurMouseIndex;
+            if (found.Length < 2) return found.Length == 0 ? -1 : found[0];
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("MouseName");
+            table.Columns.Add("MouseValue");
+            foreach (int i in found) table.Rows.Add(AppData.MouseConfigTab[i].name, i);
+            _choosingMouse = true;
+            try
+            {
+                using (MouseTypeSelect select = new MouseTypeSelect { MouseTable = table })
+                {
+                    return select.ShowDialog(this) == DialogResult.OK && found.Contains(select.MouseIndex) ? select.MouseIndex : found[0];
+                }
+            }
+            finally
+            {
+                _choosingMouse = false;
+            }
         }
     }
 }

@@ -649,20 +649,14 @@ namespace DeviceManage
                             case 125:
                                 rbReRate125.Checked = true;
                                 rbReRate125.TextColor = AppData.LABEL_ENTER_COLOR;
-                                // The handler is detached at this point, so it is called directly.
-                                // This colours the option and also sends the reported rate back to
-                                // the device through SetReturnRate, and logs it.
-                                rbReRate_CheckedChanged(rbReRate125, null);
                                 break;
                             case 500:
                                 rbReRate500.Checked = true;
                                 rbReRate500.TextColor = AppData.LABEL_ENTER_COLOR;
-                                rbReRate_CheckedChanged(rbReRate500, null);
                                 break;
                             case 1000:
                                 rbReRate1000.Checked = true;
                                 rbReRate1000.TextColor = AppData.LABEL_ENTER_COLOR;
-                                rbReRate_CheckedChanged(rbReRate1000, null);
                                 break;
                             default:
                                 break;
@@ -696,7 +690,7 @@ namespace DeviceManage
                     AppData.Td_mouse.SetReturnRate(p_Value);
                     chk.TextColor = AppData.LABEL_ENTER_COLOR;
 
-                    ActionLog.WriteActionLog(string.Format(ActionLog.鼠标_回报率, p_Value.ToString()));
+                    ActionLog.WriteActionLog(ActionLog.鼠标_回报率.FormatString(p_Value.ToString()));
                 }
                 else
                 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using NetServ.Net.Json;
+using SkinForm;
 
 
 namespace DeviceManage

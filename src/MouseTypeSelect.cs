@@ -3,10 +3,8 @@ using SkinForm;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
-using DSAPI.数据类型扩展;
 using DSAPI.控件相关;
 using NetServ.Net.Json;
-using DSAPI.常用类;
 using System.Data;
 
 namespace DeviceManage

@@ -74,6 +74,12 @@ namespace HID_COM
         {
             _modelName = model;
             _hasHeartRate = model == "TSG660";
+            // These models keep each gear as a position (from 1) in the program's table
+            // 250, 500, 750, 1000, 1250, 1500, 1750, 2000, 2500, 3000, 3500, 4000; here 500, 1000, 2000, 3000.
+            if (Array.IndexOf(new[] { "TSG301", "TSG100", "TSG101", "TSG301PLUS" }, model) >= 0)
+            {
+                _dpiGears = new ushort[] { 0, 2, 4, 8, 10 };
+            }
             byte[] buttons = { 0x01, 0x02, 0x04, 0x08, 0x10, 0x00 };
             for (int key = 0; key < KeyCount; key++)
             {

@@ -7,9 +7,10 @@
  *   procedure with the WM_* message and a KBDLLHOOKSTRUCT / MSLLHOOKSTRUCT, X keys turned into
  *   virtual-key codes and flags (extended, injected, Alt down, up). CallNextHookEx and
  *   UnhookWindowsHookEx go with it. MapVirtualKey maps virtual-key codes to scan codes by table.
- * - The window calls (FindWindow, ShowWindowAsync, SetForegroundWindow, SystemParametersInfo,
- *   ReleaseCapture, SendMessage, GetDesktopWindow, GetDCEx, RedrawWindow, InvalidateRect) find no
- *   window, change nothing and answer a failure or neutral value.
+ * - The window calls (FindWindow, ShowWindowAsync, SetForegroundWindow, ReleaseCapture,
+ *   SendMessage, GetDesktopWindow, GetDCEx, RedrawWindow, InvalidateRect) find no window, change
+ *   nothing and answer a failure or neutral value. SystemParametersInfo answers the wheel's lines
+ *   per notch (SPI_GETWHEELSCROLLLINES, Windows' default 3) and fails for any other action.
  */
 #include <X11/Xlib.h>
 #include <X11/Xproto.h>
@@ -375,8 +376,15 @@ void mouse_event(unsigned int dwFlags, int dx, int dy, int dwData, uintptr_t dwE
 void *FindWindow(const void *lpClassName, const void *lpWindowName) { (void)lpClassName; (void)lpWindowName; return NULL; }
 int ShowWindowAsync(void *hWnd, int nCmdShow) { (void)hWnd; (void)nCmdShow; return 0; }
 int SetForegroundWindow(void *hWnd) { (void)hWnd; return 0; }
+/* SPI_GETWHEELSCROLLLINES (0x68) answers the wheel's lines per notch of a Windows left at its default (3) */
+static unsigned int wheel_scroll_lines = 3;
 int SystemParametersInfo(int uiAction, unsigned int uiParam, void *pvParam, unsigned int fWinIni)
-{ (void)uiAction; (void)uiParam; (void)pvParam; (void)fWinIni; return 0; }
+{
+	(void)uiParam; (void)fWinIni;
+	if (uiAction != 0x68 || pvParam == NULL) return 0;
+	*(unsigned int *)pvParam = wheel_scroll_lines;
+	return 1;
+}
 int ReleaseCapture(void) { return 0; }
 intptr_t SendMessage(void *hWnd, int msg, intptr_t wParam, intptr_t lParam) { (void)hWnd; (void)msg; (void)wParam; (void)lParam; return 0; }
 void *GetDesktopWindow(void) { return NULL; }
