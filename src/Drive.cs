@@ -29,6 +29,7 @@ namespace DeviceManage
             // 设备页，按页签顺序
             AddPage(new LEDSettingTKM600(), "灯光");
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
+            AddPage(new MouseSensitivity(), "灵敏度");
             FormClosing += (s, e) => ui.Dispose();
         }
 

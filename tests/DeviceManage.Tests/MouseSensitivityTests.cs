@@ -12,69 +12,95 @@ using Xunit;
 namespace DeviceManage.Tests
 {
     /// <summary>
-    /// The mouse sensitivity page in the main window's page area, driving the simulated mouse that the
+    /// The mouse sensitivity page as MainForm hosts it (设备 → 灵敏度), driving the simulated mouse that the
     /// main window finds and opens; the mouse-type dialog the main window asks with when several are plugged.
     /// </summary>
     public class MouseSensitivityTests
     {
-        /// <summary>The page, noting the reply codes it is given.</summary>
-        private class Page : MouseSensitivity
-        {
-            public readonly List<byte> Replies = new List<byte>();
+        /// <summary>The reply codes the mouse sent, noted after the page has handled each.</summary>
+        private static readonly List<byte> Replies = new List<byte>();
 
-            public override void ResponseMessge(MessageEventArgs e)
-            {
-                Replies.Add(e.CmdResponse);
-                base.ResponseMessge(e);
-            }
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
-        private static T F<T>(Page page, string name)
-        {
-            return (T)typeof(MouseSensitivity).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-        }
-
-        private static string Text(Page page, string label)
+        private static string Text(MouseSensitivity page, string label)
         {
             return F<Control>(page, label).Text;
         }
 
-        private static bool Checked(Page page, string option)
+        private static bool Checked(MouseSensitivity page, string option)
         {
             return F<CheckBoxX>(page, option).Checked;
         }
 
-        /// <summary>Waits for the reads the page sends when it is shown: the straight-line reply comes last, then the current level in default mode.</summary>
-        private static void WaitRead(Page page)
+        private static string[] Levels(MouseSensitivity page)
         {
-            Assert.True(Ui.Until(() => page.Replies.Contains(0x9D)), "the page read nothing");
-            Ui.Until(() => page.Replies.Contains(0x93), 500);
+            return new[] { "lblCaptain01Value", "lblCaptain02Value", "lblCaptain03Value", "lblCaptain04Value" }.Select(l => Text(page, l)).ToArray();
         }
 
-        /// <summary>The main window finds and opens the mouse named by devices; the page is shown in its page area.</summary>
-        private static Page ShowPage(string devices = null, Action<TDMouseDrive> before = null)
+        /// <summary>Notes the replies the driver's frame thread hands on (it is made anew each time the mouse is opened).</summary>
+        private static void Listen()
+        {
+            object thread = F<object>(AppData.Td_mouse, "_mouseResponseThread");
+            EventInfo send = thread.GetType().GetEvent("MessageSend");
+            send.AddEventHandler(thread, Delegate.CreateDelegate(send.EventHandlerType, typeof(MouseSensitivityTests).GetMethod("OnReply", BindingFlags.Static | BindingFlags.NonPublic)));
+        }
+
+        private static void OnReply(object sender, MessageEventArgs e)
+        {
+            lock (Replies) Replies.Add(e.CmdResponse);
+        }
+
+        private static bool Replied(byte code, int times = 1)
+        {
+            lock (Replies) return Replies.Count(r => r == code) >= times;
+        }
+
+        /// <summary>
+        /// Waits for all the replies to the reads the page sends when it is shown (the driver takes one frame a
+        /// poll), then for the current level, which the page asks for in default mode.
+        /// </summary>
+        private static void WaitRead()
+        {
+            Assert.True(Ui.Until(() => Replied(0x91, 4) && new byte[] { 0x99, 0x9B, 0x97, 0x83, 0x95, 0x9D }.All(c => Replied(c))), "the page read nothing");
+            Ui.Until(() => Replied(0x93), 500);
+        }
+
+        /// <summary>Clicks the tab of the device page with this caption, as the user does.</summary>
+        private static void ClickTab(Drive drive, string caption)
+        {
+            Control tile = F<Panel>(drive, "pnTabs").Controls.Cast<Control>().First(t => t.Controls.OfType<Label>().Any(l => l.Text == caption));
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The main window finds and opens the mouse named by devices; then the 灵敏度 tab is clicked.</summary>
+        private static MouseSensitivity ShowPage(string devices = null, Action<TDMouseDrive> before = null)
         {
             Environment.SetEnvironmentVariable("DM_HID_DEVICES", devices);
             AppData.CurMouseIndex = -1;
             MainForm form = new MainForm();
-            Panel pnMain = (Panel)typeof(MainForm).GetField("pnMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            Page page = new Page { TopLevel = false };
-            pnMain.Controls.Add(page);
             form.Show();
             Assert.True(AppData.CurMouseIndex >= 0);
+            Listen();
             if (before != null) before(AppData.Td_mouse);
-            page.Show();
-            WaitRead(page);
-            return page;
+            lock (Replies) Replies.Clear();
+            Drive drive = (Drive)form.GetForm(0);
+            ClickTab(drive, "灵敏度");
+            WaitRead();
+            return drive.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<MouseSensitivity>()).Single();
         }
 
-        /// <summary>Another page is shown and then this one again, which reads the mouse anew.</summary>
-        private static void SwitchBack(Page page)
+        /// <summary>The lighting tab is shown and then this page again, which reads the mouse anew.</summary>
+        private static void SwitchBack(MouseSensitivity page)
         {
-            page.Hide();
-            page.Replies.Clear();
-            page.Show();
-            WaitRead(page);
+            Drive drive = (Drive)AppData.MAIN_FORM.GetForm(0);
+            ClickTab(drive, "灯光");
+            Assert.False(page.Visible);
+            lock (Replies) Replies.Clear();
+            ClickTab(drive, "灵敏度");
+            WaitRead();
         }
 
         private static void Close()
@@ -92,7 +118,7 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage(null, m =>
+                    MouseSensitivity page = ShowPage(null, m =>
                     {
                         for (byte gear = 1; gear <= 4; gear++) m.SetDpiGearValue(gear, (ushort)(gear * 450));
                         m.SetDpiMode(0);
@@ -101,7 +127,7 @@ namespace DeviceManage.Tests
                         m.SetRaiseHeight(14);
                         m.SetStraightLineAdjust(1);
                     });
-                    Assert.Equal(new[] { "450", "900", "1350", "1800" }, new[] { Text(page, "lblCaptain01Value"), Text(page, "lblCaptain02Value"), Text(page, "lblCaptain03Value"), Text(page, "lblCaptain04Value") });
+                    Assert.Equal(new[] { "450", "900", "1350", "1800" }, Levels(page));
                     Assert.True(Checked(page, "rbCaptain03"));
                     Assert.Equal(1350, F<ColorSlider>(page, "trackBarDPI").Value);
                     Assert.True(Checked(page, "rbReRate500"));
@@ -111,7 +137,7 @@ namespace DeviceManage.Tests
                     Assert.Equal("3", F<DomainUpDown>(page, "udScrollLines").SelectedItem);
                     Assert.True(page.Enabled);
                     // Showing the rate read sends no rate back to the mouse (no 0x82 acknowledgement after it).
-                    Assert.False(Ui.Until(() => page.Replies.Skip(page.Replies.IndexOf(0x83)).Contains((byte)0x82), 500));
+                    Assert.False(Ui.Until(() => { lock (Replies) return Replies.Skip(Replies.IndexOf(0x83)).Contains((byte)0x82); }, 500));
                 }
                 finally
                 {
@@ -127,7 +153,7 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage(null, m => { m.SetDpiGearValue(2, 800); m.SetDpiMode(1); });
+                    MouseSensitivity page = ShowPage(null, m => { m.SetDpiGearValue(2, 800); m.SetDpiMode(1); });
                     Assert.False(F<ColorSlider>(page, "trackBarDPI").Enabled);
 
                     F<CheckBoxX>(page, "rbCaptain02").Checked = true;
@@ -155,7 +181,7 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage(null, m => m.SetDpiMode(0));
+                    MouseSensitivity page = ShowPage(null, m => m.SetDpiMode(0));
                     JsonArray stars = (JsonArray)JsonParser.Parse("[{\"nick\":\"player\",\"dpi\":\"1750\",\"star_type\":\"fps\"}]");
                     typeof(MouseSensitivity).GetField("m_StarArray", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, stars);
                     typeof(MouseSensitivity).GetMethod("addStarInfoToPanel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
@@ -182,7 +208,7 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage(null, m => { m.SetReturnRate(1000); m.SetRaiseHeight(10); });
+                    MouseSensitivity page = ShowPage(null, m => { m.SetReturnRate(1000); m.SetRaiseHeight(10); });
                     F<CheckBoxX>(page, "rbReRate125").Checked = true;
                     F<CheckBoxX>(page, "rbRaiseHigh").Checked = true;
 
@@ -213,11 +239,11 @@ namespace DeviceManage.Tests
                 {
                     AppData.LoginOpenID = openId;
                     Ui.Answer<CustomDialog>(d => d.picOK_Click(null, null));
-                    Page page = ShowPage(null, m => { for (byte gear = 1; gear <= 4; gear++) m.SetDpiGearValue(gear, 1000); });
+                    MouseSensitivity page = ShowPage(null, m => { for (byte gear = 1; gear <= 4; gear++) m.SetDpiGearValue(gear, 1000); });
                     Assert.True(Ui.Until(() => F<Control>(page, "tbCaptain04Desc").Text == "fast"), "no cloud presets offered");
 
                     SwitchBack(page);
-                    Assert.Equal(new[] { "500", "1000", "1000", "2400" }, new[] { Text(page, "lblCaptain01Value"), Text(page, "lblCaptain02Value"), Text(page, "lblCaptain03Value"), Text(page, "lblCaptain04Value") });
+                    Assert.Equal(new[] { "500", "1000", "1000", "2400" }, Levels(page));
                 }
                 finally
                 {
@@ -234,15 +260,18 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage();
+                    MouseSensitivity page = ShowPage();
                     Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
                     Assert.True(Ui.Until(() => !page.Enabled), "page still enabled");
                     Assert.Equal(-1, AppData.CurMouseIndex);
 
-                    page.Replies.Clear();
+                    // Plugged back, the page is enabled and reads the mouse anew (from a new frame thread).
+                    lock (Replies) Replies.Clear();
                     Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
                     Assert.True(Ui.Until(() => page.Enabled));
-                    WaitRead(page);
+                    Listen();
+                    WaitRead();
+                    Assert.True(Levels(page).All(l => l.Length > 0));
                 }
                 finally
                 {
@@ -258,9 +287,9 @@ namespace DeviceManage.Tests
             {
                 try
                 {
-                    Page page = ShowPage("TSG301", m => { m.SetDpiMode(0); m.SetDpiCurrentGear(1); });
+                    MouseSensitivity page = ShowPage("TSG301", m => { m.SetDpiMode(0); m.SetDpiCurrentGear(1); });
                     Assert.Equal((int)MouseModel.TSG301, AppData.CurMouseIndex);
-                    Assert.Equal(new[] { "500", "1000", "2000", "3000" }, new[] { Text(page, "lblCaptain01Value"), Text(page, "lblCaptain02Value"), Text(page, "lblCaptain03Value"), Text(page, "lblCaptain04Value") });
+                    Assert.Equal(new[] { "500", "1000", "2000", "3000" }, Levels(page));
 
                     // 1600 is not in the table: the level takes 1500, sent as its position 6.
                     F<ColorSlider>(page, "trackBarDPI").Value = 1600;
