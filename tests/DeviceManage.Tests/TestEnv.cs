@@ -21,7 +21,7 @@ namespace DeviceManage.Tests
             Exception error = null;
             Thread t = new Thread(() =>
             {
-                try { body(); }
+                try { UseThisThreadForPosts(); body(); }
                 catch (Exception ex) { error = ex; }
                 finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
             });
@@ -29,6 +29,20 @@ namespace DeviceManage.Tests
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test body did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Mono posts SynchronizationContext callbacks (WebClient's *Async completions) through one control made on
+        /// the first UI thread; each test's thread is a new UI thread, so it gets a control of its own.
+        /// </summary>
+        private static void UseThisThreadForPosts()
+        {
+            FieldInfo post = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            if (post == null) return;
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+            Control control = new Control();
+            control.CreateControl();
+            post.SetValue(null, control);
         }
 
         /// <summary>Pumps messages until done is true or the time runs out.</summary>
