@@ -244,6 +244,7 @@ namespace DeviceManage
         picShowEmotion.Image = null;
         //标准停止
         CsharpToHtml2_0.GetSCData(0, 0, 0, 0, 0);
+        _frmTraining.ShowTrainingTest();
       }
     }
 

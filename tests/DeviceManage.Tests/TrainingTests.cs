@@ -88,6 +88,7 @@ namespace DeviceManage.Tests
                     Click(Field<PictureBox>(start, "picStart"));
                     Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
                     Assert.False(AppData.MINI_FORM.Visible);
+                    Assert.Single(training.Controls.OfType<TrainingTestOver>());
                     int rows = engine.RealData.Rows.Count;
                     Ui.Until(() => false, 1500);
                     Assert.Equal(rows, engine.RealData.Rows.Count);
