@@ -31,6 +31,7 @@ namespace DeviceManage
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
             AddPage(new KeyChangeTKM300(), "TKM300按键");
             AddPage(new GameModeTKM300(), "TKM300游戏");
+            AddPage(new MouseSensitivity(), "灵敏度");
             FormClosing += (s, e) => ui.Dispose();
         }
 

@@ -135,6 +135,7 @@ namespace DeviceManage
             StartKeyboardTimer();
             AddUSBEventWatcher();
             new SocketHost().Start();
+            InitTraining();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -244,6 +245,7 @@ namespace DeviceManage
         /// </summary>
         public void ResponseMessge(MessageEventArgs e)
         {
+            FeedTrainingEngine(e);
             ui.GetMouseResponse(e);
         }
 
@@ -300,7 +302,8 @@ namespace DeviceManage
         private void CheckUsbDevices()
         {
             CheckPcFan();
-            int index = FindHidDevice(AppData.MouseConfigTab, c => c.vid, c => c.pid);
+            if (_choosingMouse) return;
+            int index = ChooseMouse();
             if (index == AppData.CurMouseIndex) return;
             if (AppData.CurMouseIndex >= 0)
             {
@@ -409,6 +412,8 @@ namespace DeviceManage
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new Training(), "训练", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new TrainingStartZhubo(), "直播训练", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();
         }
@@ -467,5 +472,115 @@ namespace DeviceManage
             ui.FnKeyMessage(lParam);
         }
         #endregion
+
+        #region 训练：鼠标每秒数据和键盘按键送进训练引擎，主窗口与悬浮窗互换
+
+        /// <summary>
+        /// 上一个鼠标每秒数据之后键盘按下的次数
+        /// </summary>
+        private int _keyPressCount;
+
+        /// <summary>
+        /// 创建直播悬浮窗，开始数键盘按键
+        /// </summary>
+        private void InitTraining()
+        {
+            AppData.MINI_FORM = new zhiboForm(this);
+            AppData.IS_ZHIBO = true;
+            AppData.HookEngine.KeyDown += HookEngine_KeyDown;
+            Disposed += (s, e) =>
+            {
+                AppData.HookEngine.KeyDown -= HookEngine_KeyDown;
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Dispose();
+                AppData.MINI_FORM = null;
+            };
+        }
+
+        private void HookEngine_KeyDown(object sender, KeyEventArgs e)
+        {
+            _keyPressCount++;
+        }
+
+        /// <summary>
+        /// 鼠标每秒上报的数据：这一秒的点击和按键折成每分钟次数，与心率、加速度、移动一起成为训练引擎的一行
+        /// </summary>
+        private void FeedTrainingEngine(MessageEventArgs e)
+        {
+            if (e.CmdResponse != (byte)TDMouseDrive.UART_CMD.CMD_MANUAL_RETURN_ONESECOND_DATA || e.OneSecondData == null) return;
+            AppData.ReceiveRealTimeData = true;
+            AppData.LastMouseTickCount = Environment.TickCount;
+            TrainingHandle engine = AppData.TrainingEngine;
+            if (engine == null || engine.TrainingStatus == TrainingStatusEnum.Stop) return;
+            int clicks = e.OneSecondData.LeftClicks + e.OneSecondData.RightClicks;
+            int keys = _keyPressCount;
+            _keyPressCount = 0;
+            engine.TotalClickCountK += keys;
+            engine.TotalClickCountM += clicks;
+            engine.TotalClickCountKM += keys + clicks;
+            engine.InstantKeyboardApm = keys * 60;
+            engine.AddRealDataTable(clicks * 60, e.OneSecondData.HeartMaxData, e.OneSecondData.MaxAcceleration, (int)e.OneSecondData.MoveCount, (int)e.OneSecondData.MoveDistance);
+        }
+
+        /// <summary>
+        /// 训练停止或取消后清零按键计数
+        /// </summary>
+        public void ResetApm()
+        {
+            _keyPressCount = 0;
+        }
+
+        /// <summary>
+        /// 主窗口与悬浮窗互换：主窗口显示时把它收起、显示悬浮窗，否则显示主窗口、收起悬浮窗
+        /// </summary>
+        public void ChangeWindowsMode()
+        {
+            if (Visible)
+            {
+                Hide();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Show();
+            }
+            else
+            {
+                Show();
+                WindowState = FormWindowState.Normal;
+                Activate();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Hide();
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// MouseTypeSelect 打开期间计时器不再查询鼠标
+        /// </summary>
+        private bool _choosingMouse;
+
+        /// <summary>
+        /// 插着的鼠标在 MouseConfigTab 中的下标，没有时为 -1：仍插着的当前鼠标不变；
+        /// 另插着几只时用 MouseTypeSelect 选一只，取消时取第一只
+        /// </summary>
+        private int ChooseMouse()
+        {
+            List<string> paths = new List<string>();
+            HidCom.GetHidDeviceList(ref paths);
+            int[] found = Enumerable.Range(0, AppData.MouseConfigTab.Length).Where(i => paths.Any(p => p.Contains(string.Format("vid_{0:x4}&pid_{1:x4}", AppData.MouseConfigTab[i].vid, AppData.MouseConfigTab[i].pid)))).ToArray();
+            if (found.Contains(AppData.CurMouseIndex)) return AppData.CurMouseIndex;
+            if (found.Length < 2) return found.Length == 0 ? -1 : found[0];
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("MouseName");
+            table.Columns.Add("MouseValue");
+            foreach (int i in found) table.Rows.Add(AppData.MouseConfigTab[i].name, i);
+            _choosingMouse = true;
+            try
+            {
+                using (MouseTypeSelect select = new MouseTypeSelect { MouseTable = table })
+                {
+                    return select.ShowDialog(this) == DialogResult.OK && found.Contains(select.MouseIndex) ? select.MouseIndex : found[0];
+                }
+            }
+            finally
+            {
+                _choosingMouse = false;
+            }
+        }
     }
 }
