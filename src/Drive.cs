@@ -32,6 +32,7 @@ namespace DeviceManage
             AddPage(new KeyChangeTKM300(), "TKM300按键");
             AddPage(new GameModeTKM300(), "TKM300游戏");
             AddPage(new MouseSensitivity(), "灵敏度");
+            AddPage(new FirmwareUpdate(), "固件升级");
             FormClosing += (s, e) => ui.Dispose();
         }
 

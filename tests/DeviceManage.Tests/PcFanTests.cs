@@ -40,11 +40,18 @@ namespace DeviceManage.Tests
             }
         }
 
-        /// <summary>Shows the main window, which finds the fan and opens AppData.Td_PcFan, with a page for its replies.</summary>
+        /// <summary>
+        /// Shows the main window, which finds the fan and opens AppData.Td_PcFan (or keeps it open
+        /// as an earlier main window left it), with a page for its replies.
+        /// </summary>
         private static FanPage ShowMainForm()
         {
             Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
-            CloseFan();
+            if (!AppData.Td_PcFan.IsDeviceOpened())
+            {
+                AppData.Td_PcFan.EndResponseThread();
+                AppData.CurPcIndex = -1;
+            }
             MainForm form = new MainForm();
             FanPage page = new FanPage();
             // a page of the main window's navigation, made the current page
@@ -59,13 +66,6 @@ namespace DeviceManage.Tests
             return page;
         }
 
-        private static void CloseFan()
-        {
-            AppData.Td_PcFan.CloseHidCom();
-            AppData.Td_PcFan.EndResponseThread();
-            AppData.CurPcIndex = -1;
-        }
-
         [Fact]
         public void LedAndDutyCycleAreStoredAndReadBack()
         {
@@ -73,31 +73,24 @@ namespace DeviceManage.Tests
             {
                 FanPage page = ShowMainForm();
                 TDPcFanDrive fan = AppData.Td_PcFan;
-                try
-                {
-                    Assert.True(fan.SetLedMode(4));
-                    Assert.False(page.Wait(0x88).IsError);
-                    fan.GetLedMode();
-                    Assert.Equal(4, page.Wait(0x89).LedMode);
+                Assert.True(fan.SetLedMode(4));
+                Assert.False(page.Wait(0x88).IsError);
+                fan.GetLedMode();
+                Assert.Equal(4, page.Wait(0x89).LedMode);
 
-                    fan.SetLedColor(Color.FromArgb(0x12, 0x34, 0x56));
-                    Assert.False(page.Wait(0x8A).IsError);
-                    fan.GetLedColor();
-                    Assert.Equal(0x123456, page.Wait(0x8B).LedColor.ToArgb() & 0xFFFFFF);
+                fan.SetLedColor(Color.FromArgb(0x12, 0x34, 0x56));
+                Assert.False(page.Wait(0x8A).IsError);
+                fan.GetLedColor();
+                Assert.Equal(0x123456, page.Wait(0x8B).LedColor.ToArgb() & 0xFFFFFF);
 
-                    fan.SetFanDutyCycle(2, 30);
-                    PcFanEventArgs set = page.Wait(0xD2);
-                    Assert.False(set.IsError);
-                    Assert.Equal(2, set.FanIndex);
-                    fan.GetFanDutyCycle(2);
-                    PcFanEventArgs duty = page.Wait(0xD3);
-                    Assert.Equal(2, duty.FanIndex);
-                    Assert.Equal(30, duty.FanDutyCycle);
-                }
-                finally
-                {
-                    CloseFan();
-                }
+                fan.SetFanDutyCycle(2, 30);
+                PcFanEventArgs set = page.Wait(0xD2);
+                Assert.False(set.IsError);
+                Assert.Equal(2, set.FanIndex);
+                fan.GetFanDutyCycle(2);
+                PcFanEventArgs duty = page.Wait(0xD3);
+                Assert.Equal(2, duty.FanIndex);
+                Assert.Equal(30, duty.FanDutyCycle);
             });
         }
 
@@ -128,7 +121,6 @@ namespace DeviceManage.Tests
                 finally
                 {
                     fan.SetFanSwitch(1, 1);
-                    CloseFan();
                 }
             });
         }
@@ -140,24 +132,17 @@ namespace DeviceManage.Tests
             {
                 FanPage page = ShowMainForm();
                 TDPcFanDrive fan = AppData.Td_PcFan;
-                try
-                {
-                    fan.SetFanDataSendSwitch(1);
-                    Assert.False(page.Wait(0xD4).IsError);
-                    // Nothing more is asked: the frames come on their own, past the driver's 2 s idle pause.
-                    Assert.True(Ui.Until(() => page.Replies.Count(r => r.CmdResponse == 0xD6) >= 3, 5000));
-                    Assert.True(page.Replies.Last(r => r.CmdResponse == 0xD6).Fan1Speed > 0);
+                fan.SetFanDataSendSwitch(1);
+                Assert.False(page.Wait(0xD4).IsError);
+                // Nothing more is asked: the frames come on their own, past the driver's 2 s idle pause.
+                Assert.True(Ui.Until(() => page.Replies.Count(r => r.CmdResponse == 0xD6) >= 3, 5000));
+                Assert.True(page.Replies.Last(r => r.CmdResponse == 0xD6).Fan1Speed > 0);
 
-                    fan.SetFanDataSendSwitch(0);
-                    page.Wait(0xD4);
-                    page.Replies.Clear();
-                    Ui.Until(() => false, 1500);
-                    Assert.DoesNotContain(page.Replies, r => r.CmdResponse == 0xD6);
-                }
-                finally
-                {
-                    CloseFan();
-                }
+                fan.SetFanDataSendSwitch(0);
+                page.Wait(0xD4);
+                page.Replies.Clear();
+                Ui.Until(() => false, 1500);
+                Assert.DoesNotContain(page.Replies, r => r.CmdResponse == 0xD6);
             });
         }
 
@@ -182,6 +167,7 @@ namespace DeviceManage.Tests
 
         private static List<UpdFirmwareEventArgs> Flash(string path)
         {
+            int current = AppData.CurPcIndex;
             AppData.CurPcIndex = (int)PcModel.TPC300;
             PcFanConfig config = AppData.PCConfigTab[AppData.CurPcIndex];
             TDPcFanDrive fan = new TDPcFanDrive(config.vid, config.pid);
@@ -194,7 +180,7 @@ namespace DeviceManage.Tests
             finally
             {
                 fan.CloseHidCom();
-                AppData.CurPcIndex = -1;
+                AppData.CurPcIndex = current;
             }
             return events;
         }
@@ -284,31 +270,24 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 FanPage page = ShowMainForm();
-                try
+                using (TcpClient client = ConnectToHost())
                 {
-                    using (TcpClient client = ConnectToHost())
-                    {
-                        NetworkStream stream = client.GetStream();
-                        stream.ReadTimeout = 5000;
-                        // A frame whose check byte is wrong is not answered; the next one is.
-                        byte[] bad = HostFrame(0x01, 0x01, 0x10, 0x20, 0x30);
-                        bad[bad.Length - 2] ^= 0x01;
-                        stream.Write(bad, 0, bad.Length);
-                        Ui.Until(() => false, 300);
-                        byte[] frame = HostFrame(0x01, 0x01, 0x0A, 0xB0, 0xC0);
-                        stream.Write(frame, 0, frame.Length);
-                        byte[] reply = new byte[6];
-                        int n = 0;
-                        while (n < reply.Length) n += stream.Read(reply, n, reply.Length - n);
-                        Assert.Equal(HostFrame(0x01, 0x81), reply);
-                    }
-                    AppData.Td_PcFan.GetLedColor();
-                    Assert.Equal(0x0AB0C0, page.Wait(0x8B).LedColor.ToArgb() & 0xFFFFFF);
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 5000;
+                    // A frame whose check byte is wrong is not answered; the next one is.
+                    byte[] bad = HostFrame(0x01, 0x01, 0x10, 0x20, 0x30);
+                    bad[bad.Length - 2] ^= 0x01;
+                    stream.Write(bad, 0, bad.Length);
+                    Ui.Until(() => false, 300);
+                    byte[] frame = HostFrame(0x01, 0x01, 0x0A, 0xB0, 0xC0);
+                    stream.Write(frame, 0, frame.Length);
+                    byte[] reply = new byte[6];
+                    int n = 0;
+                    while (n < reply.Length) n += stream.Read(reply, n, reply.Length - n);
+                    Assert.Equal(HostFrame(0x01, 0x81), reply);
                 }
-                finally
-                {
-                    CloseFan();
-                }
+                AppData.Td_PcFan.GetLedColor();
+                Assert.Equal(0x0AB0C0, page.Wait(0x8B).LedColor.ToArgb() & 0xFFFFFF);
             });
         }
 
@@ -320,7 +299,6 @@ namespace DeviceManage.Tests
                 Ui.Run(() =>
                 {
                     ShowMainForm();
-                    CloseFan();
                 });
                 udp.Client.ReceiveTimeout = 7000;
                 IPEndPoint from = null;
