@@ -9,6 +9,7 @@ using DeviceManage.Controls;
 using DeviceManage.model;
 using DeviceManage.Properties;
 using NetServ.Net.Json;
+using StringProtection;
 
 namespace DeviceManage
 {
@@ -151,10 +152,11 @@ namespace DeviceManage
             picDayTab_Click(null, null);
 
             chartTable = new DataTable();
-            chartTable.Columns.Add(StringTable.Get(7800), Type.GetType(StringTable.Get(15322)));
-            chartTable.Columns.Add(StringTable.Get(7816), Type.GetType(StringTable.Get(15380)));
-            chartTable.Columns.Add(StringTable.Get(42572), Type.GetType(StringTable.Get(15380)));
-            chartTable.Columns.Add(StringTable.Get(42588), Type.GetType(StringTable.Get(15380)));
+            // The column type names are in the hidden string table; a name that resolves to no type leaves its column untyped.
+            chartTable.Columns.Add(StringTable.Get(7800), Type.GetType(StringTable.Get(15322)) ?? typeof(object));
+            chartTable.Columns.Add(StringTable.Get(7816), Type.GetType(StringTable.Get(15380)) ?? typeof(object));
+            chartTable.Columns.Add(StringTable.Get(42572), Type.GetType(StringTable.Get(15380)) ?? typeof(object));
+            chartTable.Columns.Add(StringTable.Get(42588), Type.GetType(StringTable.Get(15380)) ?? typeof(object));
 
             // On a main form wider than 900 px, both calendars get a smaller font and a fixed
             // 250x216 size.

@@ -6,7 +6,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using ToMouse;
 
 namespace DeviceManage
 {
@@ -420,7 +419,7 @@ namespace DeviceManage
             // the try block leaves zeros on screen rather than the previous device's numbers. The
             // exception itself is swallowed. AppData.CurMouseIndex is used as an index here
             // without a range check.
-            if (cmdByte == (byte)Cmd.Summary_Reply)
+            if (cmdByte == (byte)Mouse_ReCmd.ReGetSummaryData)
             {
                 labelSumaryHand.Text = "0";
                 labelInfoHand.Text = "0";
@@ -755,7 +754,7 @@ namespace DeviceManage
                 return;
             }
             SelectDevice formSelect = new SelectDevice();
-            formSelect.Device_Class = MResource.Keyboard_Class;
+            formSelect.Device_Class = MResource.Mouse_Class;
             if (DialogResult.OK != formSelect.ShowDialog(MResource.Mouse_ModifyManage, "", MessageBoxButtons.OKCancel))
             {
                 return;

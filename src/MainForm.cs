@@ -59,6 +59,7 @@ namespace DeviceManage
             CreateHandle();
             InitNavigation();
             ModifyLoginMenuText();
+            InitDataStatistics();
         }
 
         private void InitializeComponent()
@@ -330,6 +331,7 @@ namespace DeviceManage
                     index = Array.FindIndex(AppData.KBConfigTab, c => c.vid == info.vid && c.pid == info.pid);
             }
             if (index == AppData.CurKBIndex) return;
+            if (index >= 0) AppData.KBConfigTab[index].serialNumber = KeyboardSerialNumber();
             ActionLog.WriteActionLog((index >= 0 ? ActionLog.设备连接 : ActionLog.设备断开).FormatString(AppData.KBConfigTab[index >= 0 ? index : AppData.CurKBIndex].name));
             AppData.CurKBIndex = index;
             OnDeviceChanged(ProductTypeEnum.Keyboard, index >= 0);
@@ -358,6 +360,8 @@ namespace DeviceManage
             ui = new UIControl();
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new DataDay(), "日数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new DataDevice(), "设备数据", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();
         }
@@ -414,6 +418,81 @@ namespace DeviceManage
         public void FnKeyMessage(int lParam)
         {
             ui.FnKeyMessage(lParam);
+        }
+        #endregion
+
+        #region 数据统计
+        private const string DataStatisticsUrl = "https://api.vendor-service.example/api_new/website/api.php/v3_1/count/uploadDataStatistics";
+        /// <summary>
+        /// 上次上传以来今天每两小时一格的键盘按键、鼠标点击次数
+        /// </summary>
+        private readonly int[] _keyCounts = new int[12];
+        private readonly int[] _clickCounts = new int[12];
+        private DateTime _countDay = DateTime.Today;
+        private readonly object _countLock = new object();
+
+        private void InitDataStatistics()
+        {
+            KeyEventHandler key = (s, e) => CountInput(_keyCounts);
+            MouseEventHandler click = (s, e) => CountInput(_clickCounts);
+            AppData.HookEngine.KeyDown += key;
+            AppData.HookEngine.MouseDown += click;
+            Disposed += (s, e) =>
+            {
+                AppData.HookEngine.KeyDown -= key;
+                AppData.HookEngine.MouseDown -= click;
+            };
+        }
+
+        private void CountInput(int[] counts)
+        {
+            lock (_countLock)
+            {
+                if (_countDay != DateTime.Today)
+                {
+                    Array.Clear(_keyCounts, 0, _keyCounts.Length);
+                    Array.Clear(_clickCounts, 0, _clickCounts.Length);
+                    _countDay = DateTime.Today;
+                }
+                counts[DateTime.Now.Hour / 2]++;
+            }
+        }
+
+        /// <summary>
+        /// 把上次上传以来的按键、点击次数加到服务器上这一天的统计里；上传成功后才从本地减去
+        /// </summary>
+        public void UploadDataStatistics()
+        {
+            if (string.IsNullOrEmpty(AppData.LoginOpenID)) return;
+            int[] keys, clicks;
+            DateTime day;
+            lock (_countLock)
+            {
+                keys = (int[])_keyCounts.Clone();
+                clicks = (int[])_clickCounts.Clone();
+                day = _countDay;
+            }
+            JsonObject jo = CommonUtil.GetDataFromServer(DataStatisticsUrl, string.Format("open_id={0}&date={1:yyyy-MM-dd}&key_count={2}&click_count={3}",
+                AppData.LoginOpenID, day, string.Join(",", keys), string.Join(",", clicks)));
+            if (jo == null || !jo.ContainsKey("ret_num") || jo["ret_num"].ToString() != "0") return;
+            lock (_countLock)
+            {
+                if (_countDay != day) return;
+                for (int i = 0; i < keys.Length; i++)
+                {
+                    _keyCounts[i] -= keys[i];
+                    _clickCounts[i] -= clicks[i];
+                }
+            }
+        }
+
+        /// <summary>
+        /// 键盘的序列号：键盘驱动报告的蓝牙地址，读不到时为空
+        /// </summary>
+        private static string KeyboardSerialNumber()
+        {
+            MKBLibBase.BTInfo info = new MKBLibBase.BTInfo();
+            return AppData.TD_KBLib.GetBluetoothAddress(ref info) && info.address != null ? BitConverter.ToString(info.address).Replace("-", "") : "";
         }
         #endregion
     }

@@ -32,7 +32,16 @@ namespace DeviceManage
 
         public DataTable ChartData { get; set; }
 
-        public List<Point> ChartPoints { get; set; }
+        private List<Point> _chartPoints;
+
+        /// <summary>
+        /// 各点的像素位置；设为 null 时为空表
+        /// </summary>
+        public List<Point> ChartPoints
+        {
+            get { return _chartPoints; }
+            set { _chartPoints = value ?? new List<Point>(); }
+        }
 
         public Rectangle ChartRect { get; set; }
 

@@ -21,7 +21,7 @@ namespace DeviceManage.Tests
             Exception error = null;
             Thread t = new Thread(() =>
             {
-                try { body(); }
+                try { UseThisThreadForPosts(); body(); }
                 catch (Exception ex) { error = ex; }
                 finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
             });
@@ -29,6 +29,20 @@ namespace DeviceManage.Tests
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test body did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Mono posts SynchronizationContext callbacks (WebClient's *Async completions) through one control made on
+        /// the first UI thread; each test's thread is a new UI thread, so it gets a control of its own.
+        /// </summary>
+        private static void UseThisThreadForPosts()
+        {
+            FieldInfo post = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            if (post == null) return;
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+            Control control = new Control();
+            control.CreateControl();
+            post.SetValue(null, control);
         }
 
         /// <summary>Pumps messages until done is true or the time runs out.</summary>
@@ -78,6 +92,10 @@ namespace DeviceManage.Tests
                         NameValueCollection settings = ConfigurationManager.AppSettings;
                         typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
                         settings.Set("serverUrl", "http://127.0.0.1:" + port + "/");
+                        // Mono makes a new collection on every read, from the configuration it loaded: set it there.
+                        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                        PropertyInfo loaded = system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                        if (loaded != null) ((Configuration)loaded.GetValue(system)).AppSettings.Settings["serverUrl"].Value = "http://127.0.0.1:" + port + "/";
                     }
                     string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
                     _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);
