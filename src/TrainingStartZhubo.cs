@@ -248,7 +248,7 @@ namespace DeviceManage
 				if (AppData.MINI_FORM != null)
 				{
 					AppData.MINI_FORM.Show();
-					((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+					((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 				}
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(47610)) != q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5014))
 				{
@@ -293,12 +293,12 @@ namespace DeviceManage
 				{
 					if (this.tickCounter != 0)
 					{
-						((zhuboForm)AppData.MINI_FORM).UpdateUI(this.tickCounter);
+						((zhiboForm)AppData.MINI_FORM).UpdateUI(this.tickCounter);
 					}
 					else
 					{
 						AppData.ZhiboData.RefreshZhiboData();
-						((zhuboForm)AppData.MINI_FORM).UpdateUI(AppData.ZhiboData.ZhiboData1, AppData.ZhiboData.ZhiboData2, AppData.ZhiboData.ZhiboData3, AppData.ZhiboData.ZhiboData4, this.tickCounter);
+						((zhiboForm)AppData.MINI_FORM).UpdateUI(AppData.ZhiboData.ZhiboData1, AppData.ZhiboData.ZhiboData2, AppData.ZhiboData.ZhiboData3, AppData.ZhiboData.ZhiboData4, this.tickCounter);
 						AppData.TrainingEngine.ClearInstantData();
 					}
 				}
@@ -480,9 +480,9 @@ namespace DeviceManage
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
-					((zhuboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
+					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
 				}
-				((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+				((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 			}
 			this.tickCounter = 0;
 			AppData.MAIN_FORM.ResetApm();
@@ -738,9 +738,9 @@ namespace DeviceManage
 				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
-					((zhuboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
+					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
 				}
-				((zhuboForm)AppData.MINI_FORM).SetMenuStatus();
+				((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 			}
 			this.tickCounter = 0;
 			AppData.MAIN_FORM.ResetApm();
@@ -1228,7 +1228,7 @@ namespace DeviceManage
 			this.switchTimeLimit.Size = new Size(42, 20);
 			this.switchTimeLimit.Switch = false;
 			this.switchTimeLimit.TabIndex = 85;
-			this.switchTimeLimit.Click1 += new CommonSwitch.SwitchChanged(this.switchTimeLimit_Click);
+			this.switchTimeLimit.Click1 += new EventHandler(this.switchTimeLimit_Click);
 			this.lblTimeLimit.AutoSize = true;
 			this.lblTimeLimit.Font = new Font(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(7602), 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.lblTimeLimit.ForeColor = Color.FromArgb(204, 204, 204);
@@ -1421,7 +1421,7 @@ namespace DeviceManage
 			this.btnBack.Size = new Size(81, 27);
 			this.btnBack.TabIndex = 1;
 			this.btnBack.TextSize = 9f;
-			this.btnBack.CommonButtonClick += new ButtonEx.CButtonClick(this.btnBack_Click);
+			this.btnBack.CommonButtonClick += new EventHandler(this.btnBack_Click);
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			this.BackgroundImage = Properties.Resources.背景_102;
