@@ -389,6 +389,7 @@ namespace DeviceManage
             AddPage(new Training(), "训练", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new TrainingStartZhubo(), "直播训练", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new DataDay(), "日数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MyHistory(), "训练历史", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new DataDevice(), "设备数据", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();

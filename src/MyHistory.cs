@@ -374,7 +374,7 @@ namespace DeviceManage
             this.buttonEx1.Size = new Size(0x51, 0x1b);
             this.buttonEx1.TabIndex = 1;
             this.buttonEx1.TextSize = 9f;
-            this.buttonEx1.CommonButtonClick += new ButtonEx.CButtonClick(this.buttonEx1_CommonButtonClick);
+            this.buttonEx1.CommonButtonClick += new EventHandler(this.buttonEx1_CommonButtonClick);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(0x16, 0x17, 0x1b);
@@ -594,10 +594,10 @@ namespace DeviceManage
                                 {
                                     NetServ.Net.Json.JsonObject obj3 = (NetServ.Net.Json.JsonObject) array[i];
                                     DataRow row = this.table.NewRow();
-                                    row["opendID"] = PubInstance.ToInt32(obj3["avg_apm"]);
-                                    row["hardwareModel"] = PubInstance.ToInt32(obj3["avg_heart_rate"]);
-                                    row["totalMoveDistance"] = PubInstance.ToInt32(obj3["avg_accele"]);
-                                    row["totalMoveCount"] = PubInstance.ToInt32(obj3["score"]);
+                                    row["opendID"] = obj3["open_id"].ToString();
+                                    row["hardwareModel"] = obj3["hardware_model"].ToString();
+                                    row["totalMoveDistance"] = PubInstance.ToInt64(obj3["move_distance"]);
+                                    row["totalMoveCount"] = PubInstance.ToInt32(obj3["total_move_count"]);
                                     // Stop time is stored as text in this exact format because
                                     // CellClick parses it back with the same pattern. Both places
                                     // must change together.

@@ -18,6 +18,12 @@ namespace StubServer
             "game_mode", "real_training_time_second"
         };
 
+        /// <summary>The fields of a stored training session that the history list returns.</summary>
+        public static readonly string[] TrainingListFields =
+        {
+            "traning_id", "open_id", "hardware_model", "submit_time", "game_mode", "avg_apm", "avg_heart_rate", "avg_accele", "score", "move_distance", "total_move_count"
+        };
+
         private void RoutesData()
         {
             // Adds the counts since the last upload (12 two-hour slots each) to the account's day.
@@ -96,7 +102,7 @@ namespace StubServer
                     .Skip(index * size).Take(size).ToArray();
                 if (page.Length == 0) return History("002", "no more records");
                 JObject reply = History("000", "ok");
-                reply["my_trains"] = new JArray(page);
+                reply["my_trains"] = new JArray(page.Select(t => new JObject(TrainingListFields.Select(f => new JProperty(f, t[f] ?? "")))));
                 return reply;
             });
             Route("get_train_detail", a =>

@@ -154,5 +154,60 @@ namespace DeviceManage.Tests
                 Close(form);
             });
         }
+
+        /// <summary>A stored training session of the account, as the server keeps it.</summary>
+        private static JObject Session(string openId, int id, int gameMode, DateTime end, int avgApm, int distance, int moves)
+        {
+            return new JObject
+            {
+                ["open_id"] = openId, ["traning_id"] = id.ToString(), ["submit_time"] = end.ToString("yyyy-MM-dd HH:mm:ss"), ["game_mode"] = gameMode.ToString(),
+                ["hardware_model"] = "TSG660", ["avg_apm"] = avgApm.ToString(), ["max_apm"] = (avgApm + 60).ToString(), ["apm_detail"] = "90,120,150",
+                ["avg_heart_rate"] = "82", ["heart_rate"] = "121", ["heart_detail"] = "75,82,90", ["avg_accele"] = "310", ["max_accele"] = "905", ["accele_detail"] = "300,310,320",
+                ["move_distance"] = distance.ToString(), ["move_distance_detail"] = "400,500,600", ["total_move_count"] = moves.ToString(), ["move_count_detail"] = "100,200,300",
+                ["score"] = "88", ["rank"] = "A", ["real_training_time_second"] = "245"
+            };
+        }
+
+        [Fact]
+        public void HistoryListsTheSessionsPagesAndOpensADetail()
+        {
+            StubServer.Server server = TestServer.Instance;
+            string openId = StubServer.Server.OpenIdOf("historian");
+            DateTime day = new DateTime(2026, 11, 3, 20, 0, 0);
+            server.Store.Add("trainings", Session(openId, 7001, 1, day, 130, 1250, 640));
+            server.Store.Add("trainings", Session(openId, 7002, 1, day.AddHours(1), 145, 1480, 702));
+            for (int i = 0; i < 16; i++) server.Store.Add("trainings", Session(openId, 7100 + i, 2, day.AddMinutes(i), 100 + i, 1000, 500));
+            Ui.Run(() =>
+            {
+                MainForm form = SignedIn("historian");
+                MyHistory page = Open<MyHistory>(form, "训练历史");
+                DataGridView grid = F<DataGridView>(page, "dataGridView");
+                Assert.True(Ui.Until(() => grid.Rows.Count == 2));
+                string[] newest = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+                Assert.Equal(new[] { openId, "TSG660", "1480", "702", "2026-11-03 21:00:00", "7002" }, newest);
+                Assert.Equal("1250", grid.Rows[1].Cells["totalMoveDistanceDataGridViewTextBoxColumn"].Value);
+
+                Call(page, "CellClick", grid, new DataGridViewCellEventArgs(0, 1));
+                TrainingHandle detail = F<TrainingOver>(page, "trainingOver1").TrainingData;
+                Assert.True(F<Panel>(page, "panelRecord").Visible);
+                Assert.Equal(new object[] { 130, 190, 1250L, 640, 88, GameModeEnum.RTS, TimeSpan.FromSeconds(245), day },
+                    new object[] { detail.AvgApm, detail.MaxApm, detail.TotalMoveDistance, detail.TotalMoveCount, detail.ProScore, detail.GameMode, detail.RealTrainingTime, detail.StopTime });
+                Call(page, "buttonEx1_CommonButtonClick", null, EventArgs.Empty);
+
+                // The second game mode has 16 sessions: 15 on the first page, one on the second, no third.
+                Click(F<Label>(page, "labelTrain1"));
+                Assert.True(Ui.Until(() => grid.Rows.Count == 15));
+                Click(F<Label>(page, "lblNextPage"));
+                Assert.True(Ui.Until(() => grid.Rows.Count == 1));
+                Assert.Equal("7100", grid.Rows[0].Cells["trainIdDataGridViewTextBoxColumn"].Value);
+                Click(F<Label>(page, "lblNextPage"));
+                Assert.Equal("2", F<Label>(page, "lblPage").Text);
+                Assert.Equal(1, grid.Rows.Count);
+                Click(F<Label>(page, "lblLastPage"));
+                Assert.Equal("1", F<Label>(page, "lblPage").Text);
+                Assert.Equal(15, grid.Rows.Count);
+                Close(form);
+            });
+        }
     }
 }
