@@ -109,6 +109,7 @@ namespace DeviceManage.Tests
                 Close(form);
             });
         }
+
         [Fact]
         public void RenamingTheKeyboardRoundTripsThroughTheServer()
         {
