@@ -84,7 +84,7 @@ namespace DeviceManage
             menuStrip1.Dock = DockStyle.Top;
 
             pnNav.Dock = DockStyle.Left;
-            pnNav.Width = 200;
+            pnNav.Width = 187;
             pnNav.BackColor = Color.FromArgb(24, 25, 29);
 
             pnMain.Dock = DockStyle.Fill;
@@ -108,7 +108,7 @@ namespace DeviceManage
             notifyIcon1.ContextMenuStrip = contextMenuTray;
             notifyIcon1.DoubleClick += (s, e) => { Show(); WindowState = FormWindowState.Normal; Activate(); };
 
-            ClientSize = new Size(1000, 560);
+            ClientSize = new Size(1200, 690);
             Controls.Add(pnMain);
             Controls.Add(pnNav);
             Controls.Add(lblTopMsg);
@@ -385,12 +385,12 @@ namespace DeviceManage
             ui = new UIControl();
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
-            AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new Training(), "训练", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new TrainingStartZhubo(), "直播训练", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new DataDay(), "日数据", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new MyHistory(), "训练历史", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new DataDevice(), "设备数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();
         }

@@ -125,7 +125,9 @@ namespace DeviceManage.Tests
                 MainForm form = new MainForm();
                 form.Show();
                 Click(FindLabel(form, "会员中心"));
-                MemberCenter center = Assert.IsType<MemberCenter>(form.GetForm(1));
+                int index = 0;
+                while (!(form.GetForm(index) is MemberCenter)) index++;
+                MemberCenter center = (MemberCenter)form.GetForm(index);
                 Assert.True(Ui.Until(() => center.Visible));
                 Assert.True(Ui.Until(() => center.Controls.Find("pnlVoltages", true)[0].Controls.OfType<MyMessage>().Single().Visible));
                 Click(FindLabel(center, "信息修改"));
