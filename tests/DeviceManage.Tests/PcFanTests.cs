@@ -67,6 +67,29 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void FanPluggedInLaterLeavesTheMouseOrKeyboardTheCurrentDevice()
+        {
+            Ui.Run(() =>
+            {
+                ShowMainForm();
+                ProductTypeEnum current = AppData.CurProductType;
+                Assert.NotEqual(ProductTypeEnum.PC, current);
+                try
+                {
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TSG660");
+                    Assert.True(Ui.Until(() => AppData.CurPcIndex == -1));
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                    Assert.True(Ui.Until(() => AppData.CurPcIndex == (int)PcModel.TPC300 && AppData.Td_PcFan.IsDeviceOpened()));
+                    Assert.Equal(current, AppData.CurProductType);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                }
+            });
+        }
+
+        [Fact]
         public void LedAndDutyCycleAreStoredAndReadBack()
         {
             Ui.Run(() =>
