@@ -218,5 +218,35 @@ namespace DeviceManage
         {
             AppData.ZhiboData.LoadTypes();
         }
+
+        /// <summary>
+        /// 主窗口找到的鼠标的驱动没开着时打开它
+        /// </summary>
+        public static void ConnectMouse()
+        {
+            if (AppData.CurMouseIndex >= 0 && !AppData.Td_mouse.IsDeviceOpened())
+            {
+                string sn = null;
+                AppData.Td_mouse.OpenHidCom(ref sn);
+            }
+        }
+
+        /// <summary>
+        /// 主窗口找到的键盘的驱动没开着时打开它：TKM300 走 TD_T300Lib，其它走键盘驱动库
+        /// </summary>
+        public static void ConnectKeyboard()
+        {
+            if (AppData.CurKBIndex < 0) return;
+            KeyboardConfig cfg = AppData.KBConfigTab[AppData.CurKBIndex];
+            if (cfg.model == KeyboardModel.TKM300)
+            {
+                string sn = null;
+                if (!AppData.TD_T300Lib.IsDeviceOpened()) AppData.TD_T300Lib.OpenDevice(cfg.vid, cfg.pid, ref sn);
+            }
+            else if (AppData.TD_KBLib == null || !AppData.TD_KBLib.IsDevicePlug())
+            {
+                AppData.MAIN_FORM.InitKBLib();
+            }
+        }
     }
 }

@@ -15,9 +15,7 @@ using DeviceManage.Controls;
 using HID_COM;
 using System.Linq;
 using DevComponents.DotNetBar;
-using DS;
 using System.Drawing.Drawing2D;
-using DeviceManage.UserControls;
 
 namespace DeviceManage
 {

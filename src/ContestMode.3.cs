@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar.Controls;
 using DeviceManage.Controls;
 using HID_COM;
-using HydrateGame;
 using NetServ.Net.Json;
 using System;
 using System.Drawing;
@@ -113,7 +112,8 @@ namespace DeviceManage
             switchMouse.Switch = true;
             switchKeyboard.Switch = true;
             switchPC.Switch = true;
-            cbbPcLed.SelectedIndex = 2;
+            // The PC lighting list is filled only when a PC device was present at load.
+            cbbPcLed.SelectedIndex = cbbPcLed.Items.Count > 2 ? 2 : -1;
             lblProgram1.Text = string.Empty;
             lblProgram2.Text = string.Empty;
             lblProgram3.Text = string.Empty;
@@ -439,7 +439,7 @@ namespace DeviceManage
                         {
                             switch (AppData.KBConfigTab[_curKBIndex].model)
                             {
-                                case KeyboardModel.TKM200:
+                                case KeyboardModel.TKM600:
                                     if (cbbArroundLedPlan.SelectedIndex < EnumExtensions.EnumUtil.GetEnumItemCount(typeof(ArroundLedModeEnum)))
                                     {
                                         cbbArroundLedPlan.Text = EnumExtensions.EnumItemDescriptionAttribute.GetDisplayValue(EnumExtensions.EnumItemDescriptionAttribute.GetEnumFromDesc(typeof(ArroundLedModeEnum), kconfig["lamp_bar_config_name"].ToString()), typeof(ArroundLedModeEnum), Thread.CurrentThread.CurrentUICulture);
@@ -479,7 +479,7 @@ namespace DeviceManage
                         {
                             switch (AppData.KBConfigTab[_curKBIndex].model)
                             {
-                                case KeyboardModel.TKM200:
+                                case KeyboardModel.TKM600:
                                     if (cbbKeycapLedPlan.SelectedIndex < EnumExtensions.EnumUtil.GetEnumItemCount(typeof(KeyLedModeEnum)))
                                     {
                                         cbbKeycapLedPlan.Text = EnumExtensions.EnumItemDescriptionAttribute.GetDisplayValue(EnumExtensions.EnumItemDescriptionAttribute.GetEnumFromDesc(typeof(KeyLedModeEnum), kconfig["keycap_light_config_name"].ToString()), typeof(KeyLedModeEnum), Thread.CurrentThread.CurrentUICulture);

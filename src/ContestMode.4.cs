@@ -1,4 +1,3 @@
-using FrostingKeyboard;
 using NetServ.Net.Json;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Linq;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
-using Win32API;
 
 namespace DeviceManage
 {

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using DeviceManage.Controls;
 using System.IO;
 using KeyboardHook;
-using KeyboardDrive;
 using DSAPI;
 using DeviceManage.Properties;
 using System.Diagnostics;
 using System.ComponentModel;
-using DFShareDrive;
 using NetServ.Net.Json;
 
 namespace DeviceManage
@@ -569,7 +567,7 @@ namespace DeviceManage
                                 string filePath = cbbMouseKeychangePlan.Text;
                                 if (!string.IsNullOrEmpty(filePath) && FileHelper.IsExistFile(AppData.KMChangeFilePath + filePath + ".chg"))
                                 {
-                                    if (!KeyChange.LoadKeyChangeFile(filePath))
+                                    if (!KeyMouseChange.LoadKeyChangeFile(filePath))
                                     {
                                         this.Cursor = Cursors.Default;
                                         return false;

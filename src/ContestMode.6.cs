@@ -1,6 +1,5 @@
 namespace DeviceManage
 {
-    using AppHotKey;
     using DevComponents.DotNetBar.Controls;
     using DeviceManage.Controls;
     using DeviceManage.Properties;
@@ -23,25 +22,25 @@ namespace DeviceManage
         {
             try
             {
-                // These defaults hold whenever rush mode index is not 1. For index 1 the second
-                // argument is raised to 2 and the first one comes from the report-rate choice.
+                // For rush mode index 1 the second argument is raised to 2; the first one comes
+                // from the report-rate choice in either mode.
                 byte byRepeateSpeed = 1, byNoRush = 8;
                 if (cbbRushMode.SelectedIndex == 1)
                 {
                     byRepeateSpeed = 2;
-                    // The report-rate index maps to 8, 4, 2, 1, so each step down the list halves
-                    // the value. An index outside 0 to 3 keeps the default of 8.
-                    switch (cbbKeyRerate.SelectedIndex)
-                    {
-                        case 0:
-                            byNoRush = 8; break;
-                        case 1:
-                            byNoRush = 4; break;
-                        case 2:
-                            byNoRush = 2; break;
-                        case 3:
-                            byNoRush = 1; break;
-                    }
+                }
+                // The report-rate index maps to 8, 4, 2, 1, so each step down the list halves
+                // the value. An index outside 0 to 3 keeps the default of 8.
+                switch (cbbKeyRerate.SelectedIndex)
+                {
+                    case 0:
+                        byNoRush = 8; break;
+                    case 1:
+                        byNoRush = 4; break;
+                    case 2:
+                        byNoRush = 2; break;
+                    case 3:
+                        byNoRush = 1; break;
                 }
                 // The middle argument of 100 is passed unchanged in every case.
                 if (!AppData.TD_KBLib.SetKeyBoardBaseSetting(byNoRush, 100, byRepeateSpeed))
@@ -626,6 +625,8 @@ namespace DeviceManage
 
         private void cbbGameName_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Removing or clearing the selected game raises this with index -1.
+            if (cbbGameName.SelectedIndex < 0) return;
             pbTrainingGameLogo.Image = _lstContestItem[cbbGameName.SelectedIndex].GameLogo;
             pbTraining.Focus();
         }
@@ -780,6 +781,7 @@ namespace DeviceManage
                     pbPause.Image = Resources.pause1;
                     cbbGameName.Enable = false;
                     _dtStartTime = DateTime.Now;
+                    _inTraining = true;
                     ActionLog.WriteActionLog(ActionLog.开始训练.FormatString(cbbGameName.Text));
 
                     if (AppData.MINI_FORM != null)

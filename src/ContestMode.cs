@@ -1,4 +1,3 @@
-using DSKeyBoardAPI;
 using HID_COM;
 using NetServ.Net.Json;
 using SkinForm;
@@ -461,7 +460,7 @@ namespace DeviceManage
 						// files, so built-in modes take the lowest indexes.
 						if (cbbArroundLedPlan.Items.Count <= 0)
 						{
-							if (AppData.KBConfigTab[AppData.CurKBIndex].model == KeyboardModel.TKM400)
+							if (AppData.KBConfigTab[AppData.CurKBIndex].model == KeyboardModel.TKM600)
 							{
 								array2 = EnumExtensions.EnumItemDescriptionAttribute.GetAllDisplayValues(typeof(ArroundLedModeEnum), Thread.CurrentThread.CurrentUICulture);
 							}
@@ -505,7 +504,7 @@ namespace DeviceManage
 						array2 = null;
 						if (cbbKeycapLedPlan.Items.Count <= 0)
 						{
-							if (AppData.KBConfigTab[AppData.CurKBIndex].model == KeyboardModel.TKM400)
+							if (AppData.KBConfigTab[AppData.CurKBIndex].model == KeyboardModel.TKM600)
 							{
 								array2 = EnumExtensions.EnumItemDescriptionAttribute.GetAllDisplayValues(typeof(KeyLedModeEnum), Thread.CurrentThread.CurrentUICulture);
 							}

@@ -418,6 +418,7 @@ namespace DeviceManage
             AddPage(new DataDay(), "日数据", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new MyHistory(), "训练历史", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new DataDevice(), "设备数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new ContestMode(), "竞技模式", Resources.key_icon_white, Resources.key_icon_red);
             AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();

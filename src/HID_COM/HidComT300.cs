@@ -19,7 +19,7 @@ namespace HID_COM
             TestCommu = 0x00,
             /// <summary>应答：版本号 × 100，低字节在前</summary>
             GetVersion = 0x01,
-            /// <summary>0-3：1000/500/250/125 Hz</summary>
+            /// <summary>0-3：125/250/500/1000 Hz（竞技模式回报率列表的下标）</summary>
             SetReturnRate = 0x10,
             GetReturnRate = 0x11,
             /// <summary>0-3</summary>

@@ -869,5 +869,16 @@ namespace KeyboardHook
         }
 
         #endregion
+
+        /// <summary>
+        /// 载入鼠标改键方案 KMChangeFilePath\名称.chg，成为钩子用的改键引擎
+        /// </summary>
+        public static bool LoadKeyChangeFile(string strFileName)
+        {
+            KeyMouseChange engine = new KeyMouseChange();
+            if (!engine.LoadDictionaryFromFile(strFileName)) return false;
+            AppData.KeyMouseChangeEngine = engine;
+            return true;
+        }
     }
 }

@@ -1,0 +1,400 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using Newtonsoft.Json.Linq;
+using SkinForm;
+using Timer = System.Windows.Forms.Timer;
+using Xunit;
+
+namespace DeviceManage.Tests
+{
+    /// <summary>
+    /// The contest mode page as MainForm hosts it (竞技模式), signed in at the stand-in server, on the simulated
+    /// TSG660 mouse, TKM600 keyboard and PC fan.
+    /// </summary>
+    public class ContestModeTests
+    {
+        public ContestModeTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dm-contest-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            AppData.KMChangeFilePath = dir + "KMChange" + Path.DirectorySeparatorChar;
+            AppData.KLedFilePath = dir + "KLed" + Path.DirectorySeparatorChar;
+            Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+            CommonUtil.SetAppSetting("NotShowTrainingTips", "1");
+        }
+
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static void Select(ComboBox c, int index)
+        {
+            c.SelectedIndex = index;
+        }
+
+        /// <summary>Closes the next message box (a plain CustomDialog) with OK and hands back its text.</summary>
+        private static Func<string> AnswerMessage()
+        {
+            string shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
+                if (box == null) return;
+                timer.Dispose();
+                shown = F<Label>(box, "label_msg").Text;
+                box.picOK_Click(null, EventArgs.Empty);
+            };
+            timer.Start();
+            return () => shown;
+        }
+
+        /// <summary>The main window signed in as account with the contest page opened from its navigation and its games listed.</summary>
+        private static ContestMode Open(string account, out MainForm form)
+        {
+            TestServer.Instance.ToString();
+            AppData.LoginOpenID = "";
+            form = new MainForm();
+            form.Show();
+            Ui.Answer<InputName>(d => { d.FullName = account; d.picOK_Click(null, null); });
+            form.注销ToolStripMenuItem_Click(null, EventArgs.Empty);
+            Label tile = F<Panel>(form, "pnNav").Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<Label>()).First(l => l.Text == "竞技模式");
+            Click(tile);
+            ContestMode page = form.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<ContestMode>()).Single();
+            Assert.True(Ui.Until(() => page.Visible && F<Panel>(page, "pnGameItemList").Controls.Count > 0 && !F<System.ComponentModel.BackgroundWorker>(page, "bgwGetAllPlan").IsBusy));
+            return page;
+        }
+
+        private static void Close(MainForm form)
+        {
+            AppData.LoginOpenID = "";
+            form.CloseForm = true;
+            form.Close();
+        }
+
+        private static ContestItem[] Tiles(ContestMode page)
+        {
+            return F<Panel>(page, "pnGameItemList").Controls.OfType<ContestItem>().ToArray();
+        }
+
+        /// <summary>Adds a game from the add tile, its executable picked in the path dialog.</summary>
+        private static void AddGame(ContestMode page, string name)
+        {
+            Ui.Answer<SetGamePath>(d => { d.SelectedPath = "/bin/true"; d.picOK_Click(null, null); });
+            Click(Tiles(page).Single(t => t.cm_id == 0));
+            Assert.True(F<Panel>(page, "pnGameDetail").Visible);
+            F<CommonTextBox>(page, "tbGameName").Text = name;
+        }
+
+        private static JObject Stored(string name)
+        {
+            return TestServer.Instance.Store.Find("contest", c => (string)c["open_id"] == AppData.LoginOpenID && (string)c["game_name"] == name);
+        }
+
+        [Fact]
+        public void AGameIsAddedSavedReopenedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form;
+                ContestMode page = Open("contest-add", out form);
+                AddGame(page, "绝地求生");
+                Select(F<ComboBox>(page, "cbbMouseRerate"), 1);
+                Select(F<ComboBox>(page, "cbbMouseDpi"), 4);
+                Select(F<ComboBox>(page, "cbbRepeatSpeed"), 2);
+                F<CheckBoxX>(page, "cbForbideAltF4").Checked = true;
+                Select(F<ComboBox>(page, "cbbPcLed"), 3);
+                Click(F<ButtonEx>(page, "btSave"));
+
+                JObject game = Stored("绝地求生");
+                Assert.NotNull(game);
+                Assert.Equal("500", (string)game["ms_config_info"]["report_rate"]);
+                Assert.Equal("5", (string)game["ms_config_info"]["dpi"]);
+                Assert.Equal("2", (string)game["kb_config_info"]["repeat_speed"]);
+                Assert.Equal("2", (string)game["kb_config_info"]["ban_keys"]);
+                Assert.Equal("3", (string)game["pc_config_info"]["lamp_effect"]);
+
+                // the assist URL and the program closed when the game starts
+                Click(F<Label>(page, "lblConfig"));
+                F<CommonTextBox>(page, "tbUrl1").Text = "http://127.0.0.1/match?id=1&team=2";
+                Ui.Answer<SetGamePath>(d => { d.SelectedPath = "/usr/bin/voice-chat"; d.picOK_Click(null, null); });
+                Click(F<PictureBox>(page, "pbOpenProgram1"));
+                F<CheckBoxX>(page, "rbCloseProgram1").Checked = true;
+                Click(F<ButtonEx>(page, "btSaveConfig"));
+                game = Stored("绝地求生");
+                Assert.Equal("http://127.0.0.1/match?id=1&team=2", (string)game["assist_url"]["url1"]);
+                Assert.Equal("2", (string)game["assist_tool"]["tool1"]["select"]);
+
+                // reopened from its tile, it shows what the server holds
+                Click(F<PictureBox>(page, "pbBack"));
+                ContestItem tile = Tiles(page).Single(t => t.game_name == "绝地求生");
+                Assert.Equal((int)game["cm_id"], tile.cm_id);
+                F<CommonTextBox>(page, "tbUrl1").Text = "";
+                Click(tile);
+                Assert.True(F<Panel>(page, "pnGameDetail").Visible);
+                Assert.Equal("绝地求生", F<Label>(page, "lblGameName").Text);
+                Assert.Equal("/bin/true", F<Label>(page, "lblGamePath").Text);
+                Assert.Equal("500Hz", F<Label>(page, "lblMouseRerate").Text);
+                Assert.Equal(4, F<ComboBox>(page, "cbbMouseDpi").SelectedIndex);
+                Assert.Equal(2, F<ComboBox>(page, "cbbRepeatSpeed").SelectedIndex);
+                Assert.Equal("Alt+F4", F<Label>(page, "lblForbideKey").Text);
+                Assert.Equal(3, F<ComboBox>(page, "cbbPcLed").SelectedIndex);
+                Assert.Equal("http://127.0.0.1/match?id=1&team=2", F<CommonTextBox>(page, "tbUrl1").Text);
+                Assert.Equal("/usr/bin/voice-chat", F<Label>(page, "lblProgram1").Text);
+                Assert.True(F<CheckBoxX>(page, "rbCloseProgram1").Checked);
+
+                // deleted while it is the game picked for training
+                Click(F<PictureBox>(page, "pbBack"));
+                F<ComboBox>(page, "cbbGameName").SelectedItem = "绝地求生";
+                AnswerMessage();
+                Click(F<PictureBox>(tile, "pbDelete"));
+                Assert.Null(Stored("绝地求生"));
+                Assert.DoesNotContain(tile, Tiles(page));
+                Assert.DoesNotContain("绝地求生", F<ComboBox>(page, "cbbGameName").Items.Cast<string>());
+                Close(form);
+            });
+        }
+
+        [Fact]
+        public void AGameWithAnEmptyNameIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form;
+                ContestMode page = Open("contest-noname", out form);
+                AddGame(page, "   ");
+                Func<string> shown = AnswerMessage();
+                Click(F<ButtonEx>(page, "btSave"));
+                Assert.Equal(new System.Resources.ResourceManager("DeviceManage.Properties.Resources", typeof(MainForm).Assembly).GetString("Msg_请输入游戏名称"), shown());
+                Assert.DoesNotContain(TestServer.Instance.Store.List("contest"), c => (string)c["open_id"] == AppData.LoginOpenID);
+                Assert.Single(Tiles(page));
+                Close(form);
+            });
+        }
+
+        private static object Sim(object device, string field)
+        {
+            return device.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(device);
+        }
+
+        [Fact]
+        public void StartingAGameAppliesItToTheMouseKeyboardFanAndPrograms()
+        {
+            const string account = "contest-apply";
+            // a mouse key plan kept in the cloud, synced to a local plan file when the page opens
+            TestServer.Instance.ToString();
+            Assert.Equal("0", CommonUtil.GetDataFromServer("https://api.devicehub.example/api_new/website/api.php/v3_1/deviceConfig/uploadDeviceConfig",
+                "open_id=" + StubServer.Server.OpenIdOf(account) + "&device_type=1&config_type=1&config_name=fps&config_content=mouse|XButton1|键盘功能|A|")["ret_num"].ToString());
+            Ui.Run(() =>
+            {
+                MainForm form;
+                ContestMode page = Open(account, out form);
+                Assert.True(File.Exists(AppData.KMChangeFilePath + "fps.chg"));
+                Assert.Contains("fps", F<ComboBox>(page, "cbbMouseKeychangePlan").Items.Cast<string>());
+                AddGame(page, "守望先锋");
+                Select(F<ComboBox>(page, "cbbMouseRerate"), 1);
+                Select(F<ComboBox>(page, "cbbMouseDpi"), 4);
+                Select(F<ComboBox>(page, "cbbMouseLed"), 2);
+                Select(F<ComboBox>(page, "cbbMouseKeyChange"), 1);
+                F<ComboBox>(page, "cbbMouseKeychangePlan").SelectedItem = "fps";
+                Select(F<ComboBox>(page, "cbbKeyRerate"), 2);
+                Select(F<ComboBox>(page, "cbbRushMode"), 0);
+                Select(F<ComboBox>(page, "cbbRepeatSpeed"), 3);
+                Select(F<ComboBox>(page, "cbbArroundLed"), 2);
+                Select(F<ComboBox>(page, "cbbkeycapLed"), 2);
+                F<CheckBoxX>(page, "cbForbideWindows").Checked = true;
+                F<CheckBoxX>(page, "cbForbideAltTab").Checked = true;
+                Select(F<ComboBox>(page, "cbbPcLed"), 4);
+                Click(F<ButtonEx>(page, "btSave"));
+
+                // a program to close when the game starts, running now
+                string tool = Path.Combine(Path.GetTempPath(), "dmcontest-tool");
+                File.Copy("/bin/sleep", tool, true);
+                System.Diagnostics.Process running = System.Diagnostics.Process.Start(tool, "60");
+                Click(F<Label>(page, "lblConfig"));
+                Ui.Answer<SetGamePath>(d => { d.SelectedPath = tool; d.picOK_Click(null, null); });
+                Click(F<PictureBox>(page, "pbOpenProgram1"));
+                F<CheckBoxX>(page, "rbCloseProgram1").Checked = true;
+                Click(F<ButtonEx>(page, "btStartGame"));
+                Assert.True(running.WaitForExit(5000));
+
+                MouseConfig mouse = AppData.MouseConfigTab[AppData.CurMouseIndex];
+                object sim = HID_COM.SimDevice.Find(mouse.vid, mouse.pid);
+                Assert.True(Ui.Until(() => (ushort)Sim(sim, "_reportRate") == 500));
+                Assert.Equal((byte)4, Sim(sim, "_currentGear"));
+                Assert.Equal((byte)eMouseLightType.CLOSED_MODE, Sim(sim, "_ledMode"));
+                Assert.Equal(KeyboardFuncEnum.A, AppData.KeyMouseChangeEngine.GetMouseMap(MouseButtons.XButton1).KeyboardFunc);
+
+                // the rate is the keyboard's whatever its rush mode
+                byte polling = 0, brightness = 0, nkey = 0;
+                Assert.True(AppData.TD_KBLib.GetKeyBoardBaseSetting(ref polling, ref brightness, ref nkey));
+                Assert.Equal(new byte[] { 2, 1 }, new[] { polling, nkey });
+                ushort repeat = 0;
+                Assert.True(AppData.TD_KBLib.GetFuncitonSwitch(0x09, ref repeat, null));
+                Assert.Equal(3, repeat);
+                MKBLibBase.FWLed led = new MKBLibBase.FWLed();
+                Assert.True(AppData.TD_KBLib.GetAroundLighting(ref led, false));
+                Assert.Equal(LEDSettingTKM600.m_ArroundLedValue[0], led.byCmd);
+                Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref led));
+                Assert.Equal((byte)FWEffect.Turn_Off, led.ledKey[0].scanCode);
+                byte disabled = 0;
+                Assert.True(AppData.TD_KBLib.GetDisabledKey(ref disabled));
+                Assert.Equal(0x03, disabled);
+
+                PcFanConfig fan = AppData.PCConfigTab[AppData.CurPcIndex];
+                Assert.Equal((byte)4, Sim(HID_COM.SimDevice.Find(fan.vid, fan.pid), "_ledMode"));
+                AppData.KeyMouseChangeEngine = null;
+                Close(form);
+            });
+        }
+
+        [Fact]
+        public void ApplyingAGameSetsTheTkm300()
+        {
+            Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+            Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TKM300");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm form;
+                    ContestMode page = Open("contest-tkm300", out form);
+                    Assert.Equal((int)KeyboardModel.TKM300, AppData.CurKBIndex);
+                    AddGame(page, "星际争霸2");
+                    Select(F<ComboBox>(page, "cbbKeyRerate"), 1);
+                    Select(F<ComboBox>(page, "cbbRepeatSpeed"), 2);
+                    Select(F<ComboBox>(page, "cbbRushMode"), 0);
+                    F<CheckBoxX>(page, "cbForbideAltF4").Checked = true;
+                    F<CheckBoxX>(page, "cbForbideWindows").Checked = true;
+                    Select(F<ComboBox>(page, "cbbArroundLed"), 1);
+                    Select(F<ComboBox>(page, "cbbArroundLedPlan"), 1);
+                    Select(F<ComboBox>(page, "cbbkeycapLed"), 2);
+                    Click(F<ButtonEx>(page, "btSave"));
+                    Assert.Equal("TKM300", (string)Stored("星际争霸2")["kb_config_info"]["model"]);
+                    Click(F<ButtonEx>(page, "btApply"));
+
+                    HID_COM.HidComT300 kb = AppData.TD_T300Lib;
+                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetReturnRate));
+                    Assert.Equal(2, kb.GetSetting(HID_COM.HidComT300.Cmd.GetRepeatSpeed));
+                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetNoRushMode));
+                    Assert.Equal(0x02, kb.GetSetting(HID_COM.HidComT300.Cmd.GetCombineKeyDisable));
+                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetLockWin));
+                    Assert.Equal((int)HID_COM.ArroundLedModeEnumT300.彩虹常亮变色, kb.GetSetting(HID_COM.HidComT300.Cmd.GetArLedMode));
+                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetKeycapLedMode));
+                    Close(form);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+            }
+        }
+
+        [Fact]
+        public void ARecommendedGameIsRestoredToItsSettings()
+        {
+            StubServer.Server server = TestServer.Instance;
+            JObject preset = JObject.Parse(@"{ recommend_cm_id: '71', game_name: '英雄联盟', game_type: 2,
+                ms_config_info: { ms_switch: 'true', report_rate: '1000', dpi: '0', dpi_value: '1600', lamp_bar_light: '0', lamp_bar_content: '00FF00', change_key: '0' },
+                kb_config_info: { kb_switch: 'true', polling_rate: '1000', repeat_speed: '1', conflict_mode: '2', lamp_bar_light: '2', keycap_light: '2', change_key: '0' },
+                pc_config_info: { pc_switch: 'true', lamp_effect: '1' } }");
+            server.Store.Add("contestRecommend", preset);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm form;
+                    ContestMode page = Open("contest-restore", out form);
+                    ContestItem tile = Tiles(page).Single(t => t.recommend_cm_id == 71);
+                    Click(tile);
+                    Assert.True(F<Label>(page, "lblResetSetting").Visible);
+                    Assert.Equal("1600(" + "推荐" + ")", F<ComboBox>(page, "cbbMouseDpi").Text);
+                    Click(F<ButtonEx>(page, "btEdit"));
+                    Select(F<ComboBox>(page, "cbbMouseRerate"), 0);
+                    Select(F<ComboBox>(page, "cbbMouseDpi"), 2);
+                    Click(F<ButtonEx>(page, "btSave"));
+                    Assert.Equal("125", (string)Stored("英雄联盟")["ms_config_info"]["report_rate"]);
+                    Assert.Equal("00FF00", (string)Stored("英雄联盟")["ms_config_info"]["lamp_bar_content"]);
+
+                    AnswerMessage();
+                    Click(F<Label>(page, "lblResetSetting"));
+                    Assert.Equal("1000Hz", F<Label>(page, "lblMouseRerate").Text);
+                    Assert.Equal(0, F<ComboBox>(page, "cbbMouseDpi").SelectedIndex);
+                    JObject game = Stored("英雄联盟");
+                    Assert.Equal("1000", (string)game["ms_config_info"]["report_rate"]);
+                    Assert.Equal("0", (string)game["ms_config_info"]["dpi"]);
+
+                    // applied, the recommended DPI goes to the current gear and the colour to the mouse
+                    Click(F<ButtonEx>(page, "btApply"));
+                    MouseConfig mouse = AppData.MouseConfigTab[AppData.CurMouseIndex];
+                    object sim = HID_COM.SimDevice.Find(mouse.vid, mouse.pid);
+                    byte gear = (byte)Sim(sim, "_currentGear");
+                    Assert.Equal((ushort)1600, ((ushort[])Sim(sim, "_dpiGears"))[gear]);
+                    Assert.Equal(new byte[] { 0, 0xFF, 0 }, (byte[])Sim(sim, "_ledColor"));
+                    Close(form);
+                });
+            }
+            finally
+            {
+                server.Store.Delete("contestRecommend", r => (string)r["recommend_cm_id"] == "71");
+            }
+        }
+
+        [Fact]
+        public void AContestTrainingSessionStartsCountsTimeAndStops()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form;
+                ContestMode page = Open("contest-training", out form);
+                CommonSwitch timeSwitch = F<CommonSwitch>(page, "timeSwitch");
+                Click(timeSwitch);
+                Ui.Answer<InputName>(d => { d.FullName = "5"; d.picOK_Click(null, null); });
+                Click(F<Label>(page, "lblCustomMinutes"));
+                Assert.Equal("5" + "分钟", F<Label>(page, "lblCustomMinutes").Text);
+
+                Click(F<PictureBox>(page, "pbTraining"));
+                TrainingHandle engine = AppData.TrainingEngine;
+                Assert.Equal(TrainingStatusEnum.Normal, engine.TrainingStatus);
+                Assert.Equal(5, engine.TrainingTime);
+                Assert.True(Ui.Until(() => F<Label>(page, "lblElapsedTime").Text == "00:00:01", 3000));
+                Assert.True(engine.RealTrainingTime.TotalSeconds >= 1);
+
+                // paused, the time stands still
+                Click(F<PictureBox>(page, "pbPause"));
+                TimeSpan paused = engine.RealTrainingTime;
+                Ui.Until(() => false, 1200);
+                Assert.Equal(paused, engine.RealTrainingTime);
+                Click(F<PictureBox>(page, "pbPause"));
+
+                // under 3 minutes a stop asks, then drops the session
+                AnswerMessage();
+                Click(F<PictureBox>(page, "pbStop"));
+                Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
+                Assert.NotSame(engine, AppData.TrainingEngine);
+                Assert.True(F<Panel>(page, "pnStartTraining").Visible);
+
+                // a session that reaches its 5 minutes stops by itself and is settled
+                Click(F<PictureBox>(page, "pbTraining"));
+                engine = AppData.TrainingEngine;
+                typeof(ContestMode).GetField("_dtStartTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, DateTime.Now.AddMinutes(-5));
+                Assert.True(Ui.Until(() => engine.TrainingStatus == TrainingStatusEnum.Stop, 2000));
+                Assert.True(engine.RealTrainingTime.TotalMinutes >= 5);
+                Assert.Same(engine, AppData.TrainingEngine);
+                Assert.True(F<Panel>(page, "pnStartTraining").Visible);
+                Assert.False(AppData.MINI_FORM.Visible);
+                Close(form);
+            });
+        }
+    }
+}
