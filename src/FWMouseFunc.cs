@@ -30,6 +30,14 @@ namespace DeviceManage
 		[EnumExtensions.EnumItemDescription("en", "Forward")]
 		[EnumExtensions.EnumItemDescription("zh-Hant", "側鍵前進")]
 		Mouse_Button_5,
+		[EnumExtensions.EnumItemDescription("zh-CN", "侧键6")]
+		[EnumExtensions.EnumItemDescription("en", "Button 6")]
+		[EnumExtensions.EnumItemDescription("zh-Hant", "側鍵6")]
+		Mouse_Button_6,
+		[EnumExtensions.EnumItemDescription("zh-CN", "侧键7")]
+		[EnumExtensions.EnumItemDescription("en", "Button 7")]
+		[EnumExtensions.EnumItemDescription("zh-Hant", "側鍵7")]
+		Mouse_Button_7,
 		/// <summary>
 		/// Explicit eight leaves a gap, so the two scroll directions that follow are nine and ten.
 		/// </summary>

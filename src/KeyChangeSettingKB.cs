@@ -582,7 +582,7 @@ namespace DeviceManage
                         {
                             // Flags are passed as 0 here, unlike the hook path. Keys with no key
                             // location are dropped from the output.
-                            KeyLocationEnum kle = AppData.KeyCodeConverter.VKeyToKeyLocationEx(m.MacroList[i].VKey, 0);
+                            KeyLocationEnum kle = CommonUtil.KeysToKeyLocation(m.MacroList[i].VKey, 0);
                             if (kle == KeyLocationEnum.None)
                                 continue;
                             // Only Action 0 (down) and 2 (up) are encoded. Any other action is
@@ -910,7 +910,7 @@ namespace DeviceManage
         {
             // Unlike TranslateMacroToKBMode, the hook's Flags are passed to VKeyToKeyLocationEx.
             // The same virtual key can then map to a different location depending on those flags.
-            HookKeyDown(AppData.KeyCodeConverter.VKeyToKeyLocationEx(e.KeyCode, AppData.HookEngine.Flags));
+            HookKeyDown(CommonUtil.KeysToKeyLocation(e.KeyCode, AppData.HookEngine.Flags));
         }
     }
 }
