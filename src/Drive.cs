@@ -27,8 +27,10 @@ namespace DeviceManage
             Size = new Size(800, 536);
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             // 设备页，按页签顺序
+            AddPage(new KeyChangeMKB600(), "改键");
             AddPage(new LEDSettingTKM600(), "灯光");
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
+            AddPage(new KBFunctionSetting(), "功能设置");
             FormClosing += (s, e) => ui.Dispose();
         }
 

@@ -15,36 +15,36 @@ namespace DeviceManage
         private void OnMouseEnterHdInvalid(object sender, EventArgs e)
         {
             Cursor = Cursors.Default;
-            if (!this.nc0UhrjH80.Visible)
+            if (!this.panelKeyChange.Visible)
             {
                 return;
             }
-            this.M8RJePGMoA.ForeColor = AppData.LABEL_NORMAL_COLOR;
+            this.labelTab2.ForeColor = AppData.LABEL_NORMAL_COLOR;
         }
         private void OnMouseEnterOputHd(object sender, EventArgs e)
         {
             Cursor = Cursors.Hand;
-            if (!this.afpJCPB9KJ.Visible)
+            if (!this.panelTab2.Visible)
             {
                 return;
             }
-            this.xnnJkf78y6.ForeColor = AppData.LABEL_ENTER_COLOR;
+            this.labelTab1.ForeColor = AppData.LABEL_ENTER_COLOR;
         }
 
         private void OnMouseLeaveOputHd(object sender, EventArgs e)
         {
             Cursor = Cursors.Default;
 
-            if (!this.afpJCPB9KJ.Visible)
+            if (!this.panelTab2.Visible)
             {
                 return;
             }
-            this.xnnJkf78y6.ForeColor = AppData.LABEL_NORMAL_COLOR;
+            this.labelTab1.ForeColor = AppData.LABEL_NORMAL_COLOR;
         }
 
         public override void FnKeyMessage(Int32 lParam)
         {
-            if (this.arkUH4OBd9 == null)
+            if (this.keyChangeSetting == null)
             {
                 return;
             }
@@ -52,13 +52,13 @@ namespace DeviceManage
             {
                 return;
             }
-            this.arkUH4OBd9.HookKeyDown(KeyLocationEnum.App);
+            this.keyChangeSetting.HookKeyDown(KeyLocationEnum.App);
         }
 
         public bool ResetKeyChange()
         {
             //清除键位
-            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.EOaUL92GDi)
+            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.keySetFuncDict)
             {
                 if (item.Value.SetFunc == FWBtnSetFunc.BtnDefault)
                 {
@@ -87,7 +87,7 @@ namespace DeviceManage
             if (this.ResetKeyChange())
             {
                 AppData.CustomMessageBox.ShowDialog("Tip", "Reset key position success!");
-                this.ls7JUlkaqJ.Invalidate(true);
+                this.panelKeyboard.Invalidate(true);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -147,13 +147,13 @@ namespace DeviceManage
                 string strConfig = Utils.Bytes2Hex(bt16Config);
                 if (!string.IsNullOrEmpty(AppData.LoginOpenID))
                 {
-                    foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.EOaUL92GDi)
+                    foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.keySetFuncDict)
                     {
                         if (item.Value.SetFunc != FWBtnSetFunc.MacroFunc && item.Value.SetFunc != FWBtnSetFunc.MacroName)
                         {
                             continue;
                         }
-                        if (item.Value.MacroName.StartsWith("@"))                   
+                        if (item.Value.MacroName.StartsWith(AppData.PathConfig.HotKeyToolFrefix))                   
                         {
                             continue;
                         }
@@ -196,7 +196,7 @@ namespace DeviceManage
         private byte[] BuildCurKeyChangeToBuf()
         {
             List<Byte> lstOut = new List<Byte>();
-            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.EOaUL92GDi)
+            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.keySetFuncDict)
             {
                 if (item.Value.SetFunc == FWBtnSetFunc.BtnDefault)
                 {
@@ -258,7 +258,7 @@ namespace DeviceManage
         private void OnClickInputKeySet(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && sAkUsUqOjr)
+            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && isFirstLoad)
             {
                 Cursor.Current = Cursors.WaitCursor;
                 string pPskData = string.Format("openid={0}&kb={1}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name);
@@ -286,7 +286,7 @@ namespace DeviceManage
                         }
                     }
                 }
-                this.sAkUsUqOjr = false;
+                this.isFirstLoad = false;
                 Cursor.Current = Cursors.Default;
             }
 
@@ -331,7 +331,7 @@ namespace DeviceManage
             {
                 return false;
             }
-            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.EOaUL92GDi)
+            foreach (KeyValuePair<KeyLocationEnum, KeySetFunc> item in this.keySetFuncDict)
             {
                 if (item.Value.SetFunc == FWBtnSetFunc.BtnDefault)
                 {
@@ -359,7 +359,7 @@ namespace DeviceManage
                                 AppData.CustomMessageBox.ShowDialog("Tip", "Import key change set failure.");
                                 return false;
                             }
-                            this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.BtnDisable;
+                            this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.BtnDisable;
                             i += 4;
                             continue;
                         }
@@ -370,8 +370,8 @@ namespace DeviceManage
                                 AppData.CustomMessageBox.ShowDialog("Tip", "Import key change set failure.");
                                 return false;
                             }
-                            this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.ReKeyLocation;
-                            this.EOaUL92GDi[srcKeyLocation].ReKeyLocation = (KeyLocationEnum)bt16Config[i + 2];
+                            this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.ReKeyLocation;
+                            this.keySetFuncDict[srcKeyLocation].ReKeyLocation = (KeyLocationEnum)bt16Config[i + 2];
                             i += 4;
                             continue;
                         }
@@ -382,8 +382,8 @@ namespace DeviceManage
                                 AppData.CustomMessageBox.ShowDialog("Tip", "Import key change set failure.");
                                 return false;
                             }
-                            this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.MouseFunc;
-                            this.EOaUL92GDi[srcKeyLocation].MouseFunc = (FWMouseFunc)bt16Config[i + 2];
+                            this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.MouseFunc;
+                            this.keySetFuncDict[srcKeyLocation].MouseFunc = (FWMouseFunc)bt16Config[i + 2];
                             i += 4;
                             continue;
                         }
@@ -394,8 +394,8 @@ namespace DeviceManage
                                 AppData.CustomMessageBox.ShowDialog("Tip", "Import key change set failure.");
                                 return false;
                             }
-                            this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.MediaFunc;
-                            this.EOaUL92GDi[srcKeyLocation].MediaFunc = (FWMediaFunc)bt16Config[i + 2];
+                            this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.MediaFunc;
+                            this.keySetFuncDict[srcKeyLocation].MediaFunc = (FWMediaFunc)bt16Config[i + 2];
                             i += 4;
                             continue;
                         }
@@ -406,7 +406,7 @@ namespace DeviceManage
                             byte[] datas = new byte[nLen];
                             Array.Copy(bt16Config, i + 4, datas, 0, nLen);
                             string strMacroName = Encoding.UTF8.GetString(datas);
-                            if (strMacroName.StartsWith("@"))
+                            if (strMacroName.StartsWith(AppData.PathConfig.HotKeyToolFrefix))
                             {
                                 if (!KeyChangeSettingKB.SetKeyToHotkey((byte)srcKeyLocation, strMacroName.Substring(1)))
                                 {
@@ -414,8 +414,8 @@ namespace DeviceManage
                                     return false;
                                 }
                                 AppData.TD_KBLib.SetKeyMacroName((byte)srcKeyLocation, datas, nLen);
-                                this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.MacroName;
-                                this.EOaUL92GDi[srcKeyLocation].MacroName = strMacroName;
+                                this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.MacroName;
+                                this.keySetFuncDict[srcKeyLocation].MacroName = strMacroName;
                                 i += 4 + nLen;
                                 continue;
                             }
@@ -467,8 +467,8 @@ namespace DeviceManage
                                 continue;
                             }
                             AppData.TD_KBLib.SetKeyMacroName((byte)srcKeyLocation, datas, nLen);
-                            this.EOaUL92GDi[srcKeyLocation].SetFunc = FWBtnSetFunc.MacroName;
-                            this.EOaUL92GDi[srcKeyLocation].MacroName = strMacroName;
+                            this.keySetFuncDict[srcKeyLocation].SetFunc = FWBtnSetFunc.MacroName;
+                            this.keySetFuncDict[srcKeyLocation].MacroName = strMacroName;
                             i += 4 + nLen;
                             continue;
                         }
@@ -478,23 +478,23 @@ namespace DeviceManage
                         }
                 }
             }
-            this.ls7JUlkaqJ.Invalidate(true);
+            this.panelKeyboard.Invalidate(true);
             return true;
         }
      
         private void OnMouseEnterSelKB(object sender, EventArgs e)
         {
-            this.Es2J06qlQW.Image = DeviceManage.Properties.Resources.btn_on;
+            this.pictureBox1.Image = DeviceManage.Properties.Resources.btn_on;
         }
 
         private void OnMouseLeaveSelKB(object sender, EventArgs e)
         {
-            this.Es2J06qlQW.Image = DeviceManage.Properties.Resources.btn_off;
+            this.pictureBox1.Image = DeviceManage.Properties.Resources.btn_off;
         }
 
         private void OnHidelbl_KeyBoard(object sender, EventArgs e)
         {
-            this.JHUJn5vdls.Visible = false;
+            this.panelEx1.Visible = false;
         }
 
     }

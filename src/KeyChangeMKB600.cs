@@ -12,10 +12,6 @@ using System.Web.UI;
 using DSAPI;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
-using DevComponents.DotNetBar.SuperGrid.Style.Data;
 using Timer = System.Windows.Forms.Timer;
 #endregion
 namespace DeviceManage

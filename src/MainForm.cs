@@ -57,6 +57,8 @@ namespace DeviceManage
             AppData.MAIN_FORM = this;
             InitializeComponent();
             CreateHandle();
+            // 页面加载时就读键盘（改键页），所以先找键盘、打开驱动
+            CheckKeyboard();
             InitNavigation();
             ModifyLoginMenuText();
         }
@@ -405,7 +407,7 @@ namespace DeviceManage
         /// </summary>
         public void DeviceChanged()
         {
-            ui.DeviceChanged();
+            if (ui != null) ui.DeviceChanged();
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace DeviceManage.Tests
 
         private static LEDSettingTKM600 LedPage(MainForm form)
         {
-            return (LEDSettingTKM600)((Drive)form.GetForm(0)).GetForm(0);
+            return (LEDSettingTKM600)((Drive)form.GetForm(0)).GetForm(1);
         }
 
         private static MKBLibBase.FWLed ReadStrip(bool colours)
@@ -93,7 +93,8 @@ namespace DeviceManage.Tests
                 {
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
                     Assert.True(drive.Visible);
-                    Assert.IsType<LEDSettingTKM300>(drive.GetForm(1));
+                    Assert.IsType<KeyChangeMKB600>(drive.GetForm(0));
+                    Assert.IsType<LEDSettingTKM300>(drive.GetForm(2));
                     Assert.True(LedPage(form).Enabled);
                     Assert.Contains("设备", AllLabels(form));
                 }
