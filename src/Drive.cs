@@ -30,6 +30,7 @@ namespace DeviceManage
             AddPage(new KeyChangeMKB600(), "改键");
             AddPage(new LEDSettingTKM600(), "灯光");
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
+            AddPage(new LEDSettingKB600(), "KB600灯光");
             AddPage(new KBFunctionSetting(), "功能设置");
             FormClosing += (s, e) => ui.Dispose();
         }

@@ -101,3 +101,16 @@ namespace nR6YiTpsAfehKOcNI0
         }
     }
 }
+
+namespace DeviceManage
+{
+    /// <summary>
+    /// 加密字符串表的字段（KB600 灯光页）：占位符为字段名
+    /// </summary>
+    public static class ODpyUmPeb
+    {
+        public const string 线宽25 = "线宽25";
+        public const string 个灯光恢复默认值吗 = "个灯光恢复默认值吗";
+        public const string 恢复默认值 = "恢复默认值";
+    }
+}

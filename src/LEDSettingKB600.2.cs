@@ -1,5 +1,5 @@
 using MB.Controls;
-using MKBLibBase;
+using static DeviceManage.MKBLibBase;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,18 +18,18 @@ namespace DeviceManage
         private void AroundTabLabel_MouseEnter(object sender, EventArgs e)
         {
             base.Cursor = Cursors.Hand;
-            if (!sJ4KXMIIr1.Visible)
+            if (!pnlMousePage.Visible)
             {
-                PuAKR3Ks9v.ForeColor = AppData.LABEL_ENTER_COLOR;
+                lblTab1.ForeColor = AppData.LABEL_ENTER_COLOR;
             }
         }
 
         private void AroundTabLabel_MouseLeave(object sender, EventArgs e)
         {
             base.Cursor = Cursors.Default;
-            if (!sJ4KXMIIr1.Visible)
+            if (!pnlMousePage.Visible)
             {
-                PuAKR3Ks9v.ForeColor = AppData.LABEL_NORMAL_COLOR;
+                lblTab1.ForeColor = AppData.LABEL_NORMAL_COLOR;
             }
         }
 
@@ -39,12 +39,12 @@ namespace DeviceManage
         /// </summary>
         private void AroundTabLabel_Click(object sender, EventArgs e)
         {
-            e15K9oshJy.Image = DeviceManage.Properties.Resources.标签页;
-            VOrKA7FvTZ.Image = null;
-            PuAKR3Ks9v.ForeColor = Color.White;
-            ElZKtfmWxp.ForeColor = AppData.LABEL_NORMAL_COLOR;
-            sJ4KXMIIr1.Visible = true;
-            VwGKCR68Lo.Visible = false;
+            picTab1.Image = DeviceManage.Properties.Resources.标签页;
+            picTab2.Image = null;
+            lblTab1.ForeColor = Color.White;
+            lblTab2.ForeColor = AppData.LABEL_NORMAL_COLOR;
+            pnlMousePage.Visible = true;
+            pnlKeyboardPage.Visible = false;
         }
 
         /// <summary>
@@ -58,29 +58,29 @@ namespace DeviceManage
         private void KeyTabLabel_MouseEnter(object sender, EventArgs e)
         {
             base.Cursor = Cursors.Hand;
-            if (!VwGKCR68Lo.Visible)
+            if (!pnlKeyboardPage.Visible)
             {
-                ElZKtfmWxp.ForeColor = AppData.LABEL_ENTER_COLOR;
+                lblTab2.ForeColor = AppData.LABEL_ENTER_COLOR;
             }
         }
 
         private void KeyTabLabel_MouseLeave(object sender, EventArgs e)
         {
             base.Cursor = Cursors.Default;
-            if (!VwGKCR68Lo.Visible)
+            if (!pnlKeyboardPage.Visible)
             {
-                ElZKtfmWxp.ForeColor = AppData.LABEL_NORMAL_COLOR;
+                lblTab2.ForeColor = AppData.LABEL_NORMAL_COLOR;
             }
         }
 
         private void KeyTabLabel_Click(object sender, EventArgs e)
         {
-            e15K9oshJy.Image = null;
-            VOrKA7FvTZ.Image = DeviceManage.Properties.Resources.标签页;
-            PuAKR3Ks9v.ForeColor = AppData.LABEL_NORMAL_COLOR;
-            ElZKtfmWxp.ForeColor = Color.White;
-            sJ4KXMIIr1.Visible = false;
-            VwGKCR68Lo.Visible = true;
+            picTab1.Image = null;
+            picTab2.Image = DeviceManage.Properties.Resources.标签页;
+            lblTab1.ForeColor = AppData.LABEL_NORMAL_COLOR;
+            lblTab2.ForeColor = Color.White;
+            pnlMousePage.Visible = false;
+            pnlKeyboardPage.Visible = true;
         }
 
         /// <summary>
@@ -89,20 +89,20 @@ namespace DeviceManage
         /// </summary>
         private void LedPanel_MouseDown(object sender, MouseEventArgs e)
         {
-            if (pZvKkqYPSZ.Text == ArroundLedModeEnum.自定义.ToString())
+            if (cboMouseMode.Text == ArroundLedModeEnum.自定义.ToString())
             {
-                UIYoTyOfbm = new Rectangle();
-                eB5ouP3qyZ = new Point(e.X, e.Y);
-                pH9oPtovog = new Point(e.X, e.Y);
-                B5dofTt5ys = true;
-                kSJElvPlA3.Location = eB5ouP3qyZ;
-                JwfEwQZOWj.Location = eB5ouP3qyZ;
-                CcUEKXG3fF.Location = eB5ouP3qyZ;
-                i07EEyUyPC.Location = eB5ouP3qyZ;
-                kSJElvPlA3.Visible = true;
-                JwfEwQZOWj.Visible = true;
-                CcUEKXG3fF.Visible = true;
-                i07EEyUyPC.Visible = true;
+                strR = new Rectangle();
+                lengPt = new Point(e.X, e.Y);
+                ledPt = new Point(e.X, e.Y);
+                previewSelfMode = true;
+                lblLampHint1.Location = lengPt;
+                lblLampHint2.Location = lengPt;
+                lblLampHint3.Location = lengPt;
+                lblLampHint4.Location = lengPt;
+                lblLampHint1.Visible = true;
+                lblLampHint2.Visible = true;
+                lblLampHint3.Visible = true;
+                lblLampHint4.Visible = true;
             }
         }
 
@@ -112,38 +112,38 @@ namespace DeviceManage
         /// </summary>
         private void LedPanel_MouseUp(object sender, MouseEventArgs e)
         {
-            if (!B5dofTt5ys)
+            if (!previewSelfMode)
             {
                 return;
             }
-            pH9oPtovog = new Point(e.X, e.Y);
-            B5dofTt5ys = false;
-            sJ4KXMIIr1.Invalidate();
-            kSJElvPlA3.Visible = false;
-            JwfEwQZOWj.Visible = false;
-            CcUEKXG3fF.Visible = false;
-            i07EEyUyPC.Visible = false;
-            kSJElvPlA3.Width = 1;
-            kSJElvPlA3.Height = 1;
-            JwfEwQZOWj.Width = 1;
-            JwfEwQZOWj.Height = 1;
-            CcUEKXG3fF.Width = 1;
-            CcUEKXG3fF.Height = 1;
-            i07EEyUyPC.Width = 1;
-            i07EEyUyPC.Height = 1;
+            ledPt = new Point(e.X, e.Y);
+            previewSelfMode = false;
+            pnlMousePage.Invalidate();
+            lblLampHint1.Visible = false;
+            lblLampHint2.Visible = false;
+            lblLampHint3.Visible = false;
+            lblLampHint4.Visible = false;
+            lblLampHint1.Width = 1;
+            lblLampHint1.Height = 1;
+            lblLampHint2.Width = 1;
+            lblLampHint2.Height = 1;
+            lblLampHint3.Width = 1;
+            lblLampHint3.Height = 1;
+            lblLampHint4.Width = 1;
+            lblLampHint4.Height = 1;
             // An LED is selected only when it strictly overlaps the drag rectangle; touching an
             // edge does not count. A click with no movement leaves the rectangle empty at 0,0, so
             // usually nothing is selected.
             List<int> selected = new List<int>();
-            for (int index = 0; index < GdLoFwlfFo.Length; index++)
+            for (int index = 0; index < picAroundArray.Length; index++)
             {
-                if (UIYoTyOfbm.X < GdLoFwlfFo[index].Location.X + GdLoFwlfFo[index].Width)
+                if (strR.X < picAroundArray[index].Location.X + picAroundArray[index].Width)
                 {
-                    if (UIYoTyOfbm.Y < GdLoFwlfFo[index].Location.Y + GdLoFwlfFo[index].Height)
+                    if (strR.Y < picAroundArray[index].Location.Y + picAroundArray[index].Height)
                     {
-                        if (UIYoTyOfbm.X + UIYoTyOfbm.Width > GdLoFwlfFo[index].Location.X)
+                        if (strR.X + strR.Width > picAroundArray[index].Location.X)
                         {
-                            if (UIYoTyOfbm.Y + UIYoTyOfbm.Height > GdLoFwlfFo[index].Location.Y)
+                            if (strR.Y + strR.Height > picAroundArray[index].Location.Y)
                             {
                                 selected.Add(index);
                             }
@@ -155,15 +155,15 @@ namespace DeviceManage
             // keeps the previous selection.
             if (selected.Count > 0)
             {
-                for (int led = 0; led < GdLoFwlfFo.Length; led++)
+                for (int led = 0; led < picAroundArray.Length; led++)
                 {
-                    GdLoFwlfFo[led].Tag = "";
+                    picAroundArray[led].Tag = "";
                 }
                 for (int item = 0; item < selected.Count; item++)
                 {
-                    GdLoFwlfFo[selected[item]].Tag = ODpyUmPeb.线宽25;
+                    picAroundArray[selected[item]].Tag = ODpyUmPeb.线宽25;
                 }
-                dlEK3o4peV.Invalidate(true);
+                pnlMouseLamp.Invalidate(true);
             }
         }
 
@@ -174,57 +174,57 @@ namespace DeviceManage
         /// </summary>
         private void LedPanel_MouseMove(object sender, MouseEventArgs e)
         {
-            if (B5dofTt5ys)
+            if (previewSelfMode)
             {
-                pH9oPtovog = new Point(e.X, e.Y);
-                if (pH9oPtovog.X < 0)
+                ledPt = new Point(e.X, e.Y);
+                if (ledPt.X < 0)
                 {
-                    pH9oPtovog.X = 0;
+                    ledPt.X = 0;
                 }
-                if (pH9oPtovog.X >= dlEK3o4peV.Width)
+                if (ledPt.X >= pnlMouseLamp.Width)
                 {
-                    pH9oPtovog.X = dlEK3o4peV.Width - 2;
+                    ledPt.X = pnlMouseLamp.Width - 2;
                 }
-                if (pH9oPtovog.Y < 0)
+                if (ledPt.Y < 0)
                 {
-                    pH9oPtovog.Y = 0;
+                    ledPt.Y = 0;
                 }
-                if (pH9oPtovog.Y >= dlEK3o4peV.Height)
+                if (ledPt.Y >= pnlMouseLamp.Height)
                 {
-                    pH9oPtovog.Y = dlEK3o4peV.Height - 2;
+                    ledPt.Y = pnlMouseLamp.Height - 2;
                 }
-                if (pH9oPtovog.X > eB5ouP3qyZ.X)
+                if (ledPt.X > lengPt.X)
                 {
-                    UIYoTyOfbm.X = eB5ouP3qyZ.X;
-                }
-                else
-                {
-                    UIYoTyOfbm.X = pH9oPtovog.X;
-                }
-                if (pH9oPtovog.Y > eB5ouP3qyZ.Y)
-                {
-                    UIYoTyOfbm.Y = eB5ouP3qyZ.Y;
+                    strR.X = lengPt.X;
                 }
                 else
                 {
-                    UIYoTyOfbm.Y = pH9oPtovog.Y;
+                    strR.X = ledPt.X;
                 }
-                UIYoTyOfbm.Width = Math.Abs(pH9oPtovog.X - eB5ouP3qyZ.X);
-                UIYoTyOfbm.Height = Math.Abs(pH9oPtovog.Y - eB5ouP3qyZ.Y);
-                kSJElvPlA3.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y);
-                kSJElvPlA3.Height = UIYoTyOfbm.Height;
-                JwfEwQZOWj.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y);
-                JwfEwQZOWj.Width = UIYoTyOfbm.Width;
-                CcUEKXG3fF.Location = new Point(UIYoTyOfbm.X + UIYoTyOfbm.Width, UIYoTyOfbm.Y);
-                CcUEKXG3fF.Height = UIYoTyOfbm.Height;
-                i07EEyUyPC.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y + UIYoTyOfbm.Height);
-                i07EEyUyPC.Width = UIYoTyOfbm.Width;
+                if (ledPt.Y > lengPt.Y)
+                {
+                    strR.Y = lengPt.Y;
+                }
+                else
+                {
+                    strR.Y = ledPt.Y;
+                }
+                strR.Width = Math.Abs(ledPt.X - lengPt.X);
+                strR.Height = Math.Abs(ledPt.Y - lengPt.Y);
+                lblLampHint1.Location = new Point(strR.X, strR.Y);
+                lblLampHint1.Height = strR.Height;
+                lblLampHint2.Location = new Point(strR.X, strR.Y);
+                lblLampHint2.Width = strR.Width;
+                lblLampHint3.Location = new Point(strR.X + strR.Width, strR.Y);
+                lblLampHint3.Height = strR.Height;
+                lblLampHint4.Location = new Point(strR.X, strR.Y + strR.Height);
+                lblLampHint4.Width = strR.Width;
                 // Only a drag toward the lower right repaints a 10x10 area around the moving
                 // corner.
-                if (pH9oPtovog.X > eB5ouP3qyZ.X && pH9oPtovog.Y > eB5ouP3qyZ.Y)
+                if (ledPt.X > lengPt.X && ledPt.Y > lengPt.Y)
                 {
-                    Rectangle cornerRect = new Rectangle(UIYoTyOfbm.X + UIYoTyOfbm.Width - 5, UIYoTyOfbm.Y + UIYoTyOfbm.Height - 5, 10, 10);
-                    dlEK3o4peV.Invalidate(cornerRect);
+                    Rectangle cornerRect = new Rectangle(strR.X + strR.Width - 5, strR.Y + strR.Height - 5, 10, 10);
+                    pnlMouseLamp.Invalidate(cornerRect);
                 }
             }
         }
@@ -238,7 +238,7 @@ namespace DeviceManage
         /// </summary>
         private void Slider_Changed(object sender, EventArgs e)
         {
-            BgHKjcHeaa.Focus();
+            btnHidden.Focus();
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace DeviceManage
         /// </summary>
         private void Slider_MouseDown(object sender, MouseEventArgs e)
         {
-            BgHKjcHeaa.Focus();
+            btnHidden.Focus();
             Rh9oVsSOZy = ((ColorSlider)sender).Value;
         }
 
@@ -263,52 +263,52 @@ namespace DeviceManage
 
         private void DisableColorControls()
         {
-            FiOKUgNnGC.ForeColor = Color.FromArgb(99, 99, 99);
-            UOMKm8ckSc.ForeColor = Color.FromArgb(99, 99, 99);
-            GKyK2tAP3b.ForeColor = Color.FromArgb(99, 99, 99);
-            ICeEC0QIe8.Enabled = false;
-            KMWEXW9dht.Enabled = false;
+            lblMouseColorTitle.ForeColor = Color.FromArgb(99, 99, 99);
+            lblColor.ForeColor = Color.FromArgb(99, 99, 99);
+            lblBackStyle.ForeColor = Color.FromArgb(99, 99, 99);
+            pnlColorSwatches.Enabled = false;
+            pnlBackStyles.Enabled = false;
         }
 
         private void EnableColorControls()
         {
-            FiOKUgNnGC.ForeColor = Color.FromArgb(248, 37, 70);
-            UOMKm8ckSc.ForeColor = Color.White;
-            GKyK2tAP3b.ForeColor = Color.White;
-            ICeEC0QIe8.Enabled = true;
-            KMWEXW9dht.Enabled = true;
+            lblMouseColorTitle.ForeColor = Color.FromArgb(248, 37, 70);
+            lblColor.ForeColor = Color.White;
+            lblBackStyle.ForeColor = Color.White;
+            pnlColorSwatches.Enabled = true;
+            pnlBackStyles.Enabled = true;
         }
 
         private void DisableSpeedControls()
         {
-            WCpKlaFCIN.ForeColor = Color.FromArgb(99, 99, 99);
-            i0yKNfF4UL.ForeColor = WCpKlaFCIN.ForeColor;
-            YYvKSXeDmL.ForeColor = WCpKlaFCIN.ForeColor;
-            HHvKrVdEcf.Enabled = false;
+            lblMouseSpeed.ForeColor = Color.FromArgb(99, 99, 99);
+            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
+            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
+            sldMouseSpeed.Enabled = false;
         }
 
         private void EnableSpeedControls()
         {
-            WCpKlaFCIN.ForeColor = Color.White;
-            i0yKNfF4UL.ForeColor = WCpKlaFCIN.ForeColor;
-            YYvKSXeDmL.ForeColor = WCpKlaFCIN.ForeColor;
-            HHvKrVdEcf.Enabled = true;
+            lblMouseSpeed.ForeColor = Color.White;
+            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
+            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
+            sldMouseSpeed.Enabled = true;
         }
 
         private void DisableBrightnessControls()
         {
-            gUHKEcY5ry.ForeColor = Color.FromArgb(99, 99, 99);
-            YP4KIBHRjd.ForeColor = gUHKEcY5ry.ForeColor;
-            JomKJEtFB2.ForeColor = gUHKEcY5ry.ForeColor;
-            jBTKvnZV0U.Enabled = false;
+            lblMouseStyle.ForeColor = Color.FromArgb(99, 99, 99);
+            lblMouseStyleMin.ForeColor = lblMouseStyle.ForeColor;
+            lblMouseStyleMax.ForeColor = lblMouseStyle.ForeColor;
+            sldMouseStyle.Enabled = false;
         }
 
         private void EnableBrightnessControls()
         {
-            gUHKEcY5ry.ForeColor = Color.White;
-            YP4KIBHRjd.ForeColor = gUHKEcY5ry.ForeColor;
-            JomKJEtFB2.ForeColor = gUHKEcY5ry.ForeColor;
-            jBTKvnZV0U.Enabled = true;
+            lblMouseStyle.ForeColor = Color.White;
+            lblMouseStyleMin.ForeColor = lblMouseStyle.ForeColor;
+            lblMouseStyleMax.ForeColor = lblMouseStyle.ForeColor;
+            sldMouseStyle.Enabled = true;
         }
 
         /// <summary>
@@ -342,25 +342,25 @@ namespace DeviceManage
         /// </summary>
         private void AroundModeCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            vHfob2cGZD.ClearLedOpSMode();
+            breatheManage.ClearLedOpSMode();
             Thread.Sleep(100);
             // Mode 7 sends command 0 first, then command 7 at full brightness, then reads the key
             // colours back from the device. The 100 ms pauses separate the consecutive device
             // calls.
-            if (pZvKkqYPSZ.SelectedIndex == 7)
+            if (cboMouseMode.SelectedIndex == 7)
             {
                 FWLed light;
                 light = new FWLed();
                 light.ledKey = new FWLedKey[0x90];
-                light.byCmd = jXJo8r4dfm[0];
+                light.byCmd = channelLightIndex[0];
                 // Brightness sent to the device is the slider value times 25; a value of 10 gives
                 // 250.
-                light.byBrightness = (byte)(jBTKvnZV0U.Value * 25);
+                light.byBrightness = (byte)(sldMouseStyle.Value * 25);
                 light.Number = 0;
                 AppData.TD_KBLib.SetAroundLighting(light);
-                for (int index = 0; index < GdLoFwlfFo.Length; index++)
+                for (int index = 0; index < picAroundArray.Length; index++)
                 {
-                    GdLoFwlfFo[index].BackColor = Color.Black;
+                    picAroundArray[index].BackColor = Color.Black;
                 }
                 // Called here so the controls match mode 7 before the slider is forced to its
                 // maximum. It is called again below for every mode.
@@ -368,29 +368,29 @@ namespace DeviceManage
                 Thread.Sleep(100);
                 // Forces full brightness before the second command, so the value computed on the
                 // next lines uses Maximum.
-                jBTKvnZV0U.Value = jBTKvnZV0U.Maximum;
+                sldMouseStyle.Value = sldMouseStyle.Maximum;
                 light = new FWLed();
                 light.ledKey = new FWLedKey[0x90];
-                light.byCmd = jXJo8r4dfm[7];
-                light.byBrightness = (byte)(jBTKvnZV0U.Value * 25);
+                light.byCmd = channelLightIndex[7];
+                light.byBrightness = (byte)(sldMouseStyle.Value * 25);
                 light.Number = 0;
                 AppData.TD_KBLib.SetAroundLighting(light);
                 Thread.Sleep(100);
                 light = new FWLed();
                 light.ledKey = new FWLedKey[0x90];
                 AppData.TD_KBLib.GetAroundLighting(ref light, true);
-                tt5o9gHU6U(light.ledKey);
+                StopAndSetAllCapMode(light.ledKey);
             }
             else
             {
                 // Any other mode drops the whole selection.
-                for (int led = 0; led < GdLoFwlfFo.Length; led++)
+                for (int led = 0; led < picAroundArray.Length; led++)
                 {
-                    GdLoFwlfFo[led].Tag = "";
+                    picAroundArray[led].Tag = "";
                 }
             }
             UpdateAroundModeControls();
-            TBnMoNn1qT(Color.Black);
+            SetAroundLedSetting(Color.Black);
         }
 
         /// <summary>
@@ -400,10 +400,10 @@ namespace DeviceManage
         /// </summary>
         private void UpdateAroundModeControls()
         {
-            if (pZvKkqYPSZ.SelectedIndex == 0 || pZvKkqYPSZ.SelectedIndex == 1 || pZvKkqYPSZ.SelectedIndex == 7)
+            if (cboMouseMode.SelectedIndex == 0 || cboMouseMode.SelectedIndex == 1 || cboMouseMode.SelectedIndex == 7)
             {
                 DisableSpeedControls();
-                if (pZvKkqYPSZ.SelectedIndex == 0 || pZvKkqYPSZ.SelectedIndex == 7)
+                if (cboMouseMode.SelectedIndex == 0 || cboMouseMode.SelectedIndex == 7)
                 {
                     DisableBrightnessControls();
                 }
@@ -417,17 +417,17 @@ namespace DeviceManage
                 EnableSpeedControls();
                 EnableBrightnessControls();
             }
-            if (pZvKkqYPSZ.SelectedIndex == 2 || pZvKkqYPSZ.SelectedIndex == 1 || pZvKkqYPSZ.SelectedIndex == 5 || pZvKkqYPSZ.SelectedIndex == 7)
+            if (cboMouseMode.SelectedIndex == 2 || cboMouseMode.SelectedIndex == 1 || cboMouseMode.SelectedIndex == 5 || cboMouseMode.SelectedIndex == 7)
             {
                 EnableColorControls();
             }
             else
             {
                 DisableColorControls();
-                for (int index = 0; index < GdLoFwlfFo.Length; index++)
+                for (int index = 0; index < picAroundArray.Length; index++)
                 {
-                    GdLoFwlfFo[index].Tag = "";
-                    GdLoFwlfFo[index].Invalidate();
+                    picAroundArray[index].Tag = "";
+                    picAroundArray[index].Invalidate();
                 }
             }
         }
@@ -438,47 +438,47 @@ namespace DeviceManage
         /// </summary>
         private void UpdateKeyModeControls()
         {
-            if (R8sKdID1Ky.SelectedIndex == 1 || R8sKdID1Ky.SelectedIndex == 0 || R8sKdID1Ky.SelectedIndex == 11)
+            if (cboKeyboardMode.SelectedIndex == 1 || cboKeyboardMode.SelectedIndex == 0 || cboKeyboardMode.SelectedIndex == 11)
             {
-                uMxKGfmtS0.ForeColor = Color.FromArgb(99, 99, 99);
-                PNfEaSlL6K.ForeColor = Color.FromArgb(99, 99, 99);
-                qEhEOdikUL.ForeColor = Color.FromArgb(99, 99, 99);
-                C1gEfsjbXE.Enabled = false;
+                lblSpeed.ForeColor = Color.FromArgb(99, 99, 99);
+                lblSpeedMin.ForeColor = Color.FromArgb(99, 99, 99);
+                lblSpeedMax.ForeColor = Color.FromArgb(99, 99, 99);
+                sldSpeed.Enabled = false;
             }
             else
             {
-                uMxKGfmtS0.ForeColor = Color.White;
-                PNfEaSlL6K.ForeColor = Color.White;
-                qEhEOdikUL.ForeColor = Color.White;
-                C1gEfsjbXE.Enabled = true;
+                lblSpeed.ForeColor = Color.White;
+                lblSpeedMin.ForeColor = Color.White;
+                lblSpeedMax.ForeColor = Color.White;
+                sldSpeed.Enabled = true;
             }
-            if (R8sKdID1Ky.SelectedIndex == 0)
+            if (cboKeyboardMode.SelectedIndex == 0)
             {
-                EC3KBAY4r7.ForeColor = Color.FromArgb(99, 99, 99);
-                xiyENKtYMC.ForeColor = Color.FromArgb(99, 99, 99);
-                TrqESWdfyN.ForeColor = Color.FromArgb(99, 99, 99);
-                t7WErAwNfw.Enabled = false;
-            }
-            else
-            {
-                EC3KBAY4r7.ForeColor = Color.White;
-                xiyENKtYMC.ForeColor = Color.White;
-                TrqESWdfyN.ForeColor = Color.White;
-                t7WErAwNfw.Enabled = true;
-            }
-            if (R8sKdID1Ky.SelectedIndex == 11)
-            {
-                yQjKiJ22Cn.ForeColor = Color.White;
-                ayjEII3wxL.ForeColor = Color.White;
-                yDeEJZnu8T.ForeColor = Color.White;
-                EYQEvN4YhI.Enabled = true;
+                lblStyle.ForeColor = Color.FromArgb(99, 99, 99);
+                lblStyleMin.ForeColor = Color.FromArgb(99, 99, 99);
+                lblStyleMax.ForeColor = Color.FromArgb(99, 99, 99);
+                sldStyle.Enabled = false;
             }
             else
             {
-                yQjKiJ22Cn.ForeColor = Color.FromArgb(99, 99, 99);
-                ayjEII3wxL.ForeColor = Color.FromArgb(99, 99, 99);
-                yDeEJZnu8T.ForeColor = Color.FromArgb(99, 99, 99);
-                EYQEvN4YhI.Enabled = false;
+                lblStyle.ForeColor = Color.White;
+                lblStyleMin.ForeColor = Color.White;
+                lblStyleMax.ForeColor = Color.White;
+                sldStyle.Enabled = true;
+            }
+            if (cboKeyboardMode.SelectedIndex == 11)
+            {
+                lblBrightness.ForeColor = Color.White;
+                lblBrightnessMin.ForeColor = Color.White;
+                lblBrightnessMax.ForeColor = Color.White;
+                sldBrightness.Enabled = true;
+            }
+            else
+            {
+                lblBrightness.ForeColor = Color.FromArgb(99, 99, 99);
+                lblBrightnessMin.ForeColor = Color.FromArgb(99, 99, 99);
+                lblBrightnessMax.ForeColor = Color.FromArgb(99, 99, 99);
+                sldBrightness.Enabled = false;
             }
         }
 
@@ -487,24 +487,24 @@ namespace DeviceManage
         /// </summary>
         private void SpeedSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != HHvKrVdEcf.Value)
+            if (Rh9oVsSOZy != sldMouseSpeed.Value)
             {
-                TBnMoNn1qT(Color.Black);
+                SetAroundLedSetting(Color.Black);
             }
         }
 
         private void BrightnessSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != jBTKvnZV0U.Value)
+            if (Rh9oVsSOZy != sldMouseStyle.Value)
             {
-                TBnMoNn1qT(Color.Black);
+                SetAroundLedSetting(Color.Black);
             }
         }
 
         /// <summary>
         /// Restores speed 6 and full brightness in mode 2 after confirmation. In the else branch,
         /// setting SelectedIndex to 2 changes the index, so AroundModeCombo_SelectedIndexChanged
-        /// runs before TBnMoNn1qT(Color.Red).
+        /// runs before SetAroundLedSetting(Color.Red).
         /// </summary>
         private void RestoreDefaultButton_Click(object sender, EventArgs e)
         {
@@ -512,19 +512,19 @@ namespace DeviceManage
             {
                 return;
             }
-            if (pZvKkqYPSZ.SelectedIndex == 2)
+            if (cboMouseMode.SelectedIndex == 2)
             {
-                HHvKrVdEcf.Value = 6;
-                jBTKvnZV0U.Value = jBTKvnZV0U.Maximum;
-                TBnMoNn1qT(Color.Red);
+                sldMouseSpeed.Value = 6;
+                sldMouseStyle.Value = sldMouseStyle.Maximum;
+                SetAroundLedSetting(Color.Red);
                 UpdateAroundModeControls();
             }
             else
             {
-                HHvKrVdEcf.Value = 6;
-                jBTKvnZV0U.Value = jBTKvnZV0U.Maximum;
-                pZvKkqYPSZ.SelectedIndex = 2;
-                TBnMoNn1qT(Color.Red);
+                sldMouseSpeed.Value = 6;
+                sldMouseStyle.Value = sldMouseStyle.Maximum;
+                cboMouseMode.SelectedIndex = 2;
+                SetAroundLedSetting(Color.Red);
                 UpdateAroundModeControls();
             }
         }
@@ -569,7 +569,7 @@ namespace DeviceManage
         /// </summary>
         private void LedDot_Click(object sender, EventArgs e)
         {
-            if (pZvKkqYPSZ.Text == ArroundLedModeEnum.自定义.ToString())
+            if (cboMouseMode.Text == ArroundLedModeEnum.自定义.ToString())
             {
                 Control control = (Control)sender;
                 if (control.Tag != null && control.Tag.ToString() == ODpyUmPeb.线宽25)
@@ -612,24 +612,24 @@ namespace DeviceManage
             switch (lParam)
             {
                 case 128:
-                    if (this.Visible && VwGKCR68Lo.Visible && (R8sKdID1Ky.SelectedIndex == 8 || R8sKdID1Ky.SelectedIndex == 2 || R8sKdID1Ky.SelectedIndex == 9 || R8sKdID1Ky.SelectedIndex == 10 || R8sKdID1Ky.SelectedIndex == 7))
+                    if (this.Visible && pnlKeyboardPage.Visible && (cboKeyboardMode.SelectedIndex == 8 || cboKeyboardMode.SelectedIndex == 2 || cboKeyboardMode.SelectedIndex == 9 || cboKeyboardMode.SelectedIndex == 10 || cboKeyboardMode.SelectedIndex == 7))
                     {
-                        N5Fot3cIxk(null, KeyLocationEnum.App);
+                        StopAndSetKeyCapMode(null, KeyLocationEnum.App);
                     }
                     break;
                 case 136:
-                    jImoHrjdIt.ClearLedOpSMode();
-                    MFUEug0ba4.SetAllLedOff();
-                    gCiMKJIim6();
-                    uZAMEgq50Q();
+                    keyManage.ClearLedOpSMode();
+                    keyboardView.SetAllLedOff();
+                    RefreshAroundLedSetting();
+                    RefreshKeySysSetting();
                     break;
                 case 144:
-                    jImoHrjdIt.ClearLedOpSMode();
-                    MFUEug0ba4.SetAllLedOff();
-                    uZAMEgq50Q();
+                    keyManage.ClearLedOpSMode();
+                    keyboardView.SetAllLedOff();
+                    RefreshKeySysSetting();
                     break;
                 case 192:
-                    gCiMKJIim6();
+                    RefreshAroundLedSetting();
                     break;
             }
         }
@@ -643,7 +643,7 @@ namespace DeviceManage
         public void KeyCapBreathing(Color clr, byte bBrightness, int iTime)
         {
             KeyLedOp<KeyLocationEnum> keyLedOp = new KeyLedOp<KeyLocationEnum>();
-            foreach (KeyValuePair<KeyLocationEnum, KeyControl> item in MFUEug0ba4.GetKeyDictionary())
+            foreach (KeyValuePair<KeyLocationEnum, KeyControl> item in keyboardView.GetKeyDictionary())
             {
                 keyLedOp.KeyCodeList.Add(item.Key);
             }
@@ -660,7 +660,7 @@ namespace DeviceManage
             KeyLedList keyLedList = new KeyLedList(list, -1);
             keyLedList.TranslateToOpSentence(iTime + 3);
             keyLedOp.LedList = keyLedList;
-            jImoHrjdIt.AddLedOpSMode(keyLedOp);
+            keyManage.AddLedOpSMode(keyLedOp);
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace DeviceManage
             KeyLedOp<KeyLocationEnum> keyLedOp = new KeyLedOp<KeyLocationEnum>();
             keyLedOp.KeyCodeList.Add(key);
             keyLedOp.LedList = keyLedList;
-            jImoHrjdIt.AddLedOpSMode(keyLedOp);
+            keyManage.AddLedOpSMode(keyLedOp);
         }
     }
 }

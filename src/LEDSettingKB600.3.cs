@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MKBLibBase;
+using static DeviceManage.MKBLibBase;
 using DMCmd;
 using System.Runtime.CompilerServices;
 
@@ -22,7 +22,7 @@ namespace DeviceManage
         {
             KeyLocationEnum localKey = KeyLocationEnum.None;
 
-            List<KeyLocationEnum> keyList = jImoHrjdIt.GetAllKeyList();
+            List<KeyLocationEnum> keyList = keyManage.GetAllKeyList();
             if (null == keyList || keyList.Count <= 0)
             {
                 localKey = KeyLocationEnum.Oemtilde;
@@ -37,7 +37,7 @@ namespace DeviceManage
 
                 // The next step always starts from the last key in the current list, which is the
                 // snake's head.
-                KeyControl control = MFUEug0ba4.GetKeyControl(keyList[keyList.Count - 1]);
+                KeyControl control = keyboardView.GetKeyControl(keyList[keyList.Count - 1]);
                 while (true)
                 {
                     switch (Rval)
@@ -133,7 +133,7 @@ namespace DeviceManage
             KeyLedOp<KeyLocationEnum> keyLedOp = new KeyLedOp<KeyLocationEnum>();
             keyLedOp.KeyCodeList.Add(localKey);
             keyLedOp.LedList = keyLedList;
-            jImoHrjdIt.AddLedOpSMode(keyLedOp);
+            keyManage.AddLedOpSMode(keyLedOp);
         }
 
         /// <summary>
@@ -149,12 +149,12 @@ namespace DeviceManage
 
             // Skips a new ripple while more than 2000 LED operations are still queued, so fast
             // typing cannot grow the queue without bound.
-            if (jImoHrjdIt.GetKeyLedListCount() > 2000)
+            if (keyManage.GetKeyLedListCount() > 2000)
             {
                 return;
             }
 
-            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = MFUEug0ba4.GetKeyDictionary();
+            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = keyboardView.GetKeyDictionary();
 
             int X = keyCtlDic[key].X;
             int Y = keyCtlDic[key].Y;
@@ -212,7 +212,7 @@ namespace DeviceManage
                 arrKeyLedOp[i].WaitTime = i * 50 * iTime;
             }
 
-            jImoHrjdIt.AddLedOpSModeRange(arrKeyLedOp);
+            keyManage.AddLedOpSModeRange(arrKeyLedOp);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public void KeyCapWave(Color clr, byte bBrightness, int iTime)
         {
-            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = MFUEug0ba4.GetKeyDictionary();
+            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = keyboardView.GetKeyDictionary();
 
             KeyLedOp<KeyLocationEnum>[] arrKeyLedOp = new KeyLedOp<KeyLocationEnum>[AppData.KBConfigTab[AppData.CurKBIndex].columncount];
 
@@ -259,7 +259,7 @@ namespace DeviceManage
                 arrKeyLedOp[i].WaitTime = i * 50 * iTime;
             }
 
-            jImoHrjdIt.AddLedOpSModeRange(arrKeyLedOp);
+            keyManage.AddLedOpSModeRange(arrKeyLedOp);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace DeviceManage
                 return;
             }
 
-            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = MFUEug0ba4.GetKeyDictionary();
+            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = keyboardView.GetKeyDictionary();
 
             int X = keyCtlDic[key].X;
             // The numpad Enter key has its X moved up by one before the cross is built, so its
@@ -337,7 +337,7 @@ namespace DeviceManage
                 arrKeyLedOp[i].WaitTime = i * 50 * iTime;
             }
 
-            jImoHrjdIt.AddLedOpSModeRange(arrKeyLedOp);
+            keyManage.AddLedOpSModeRange(arrKeyLedOp);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace DeviceManage
                 return;
             }
 
-            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = MFUEug0ba4.GetKeyDictionary();
+            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = keyboardView.GetKeyDictionary();
 
             int X = keyCtlDic[key].X;
             if (key == KeyLocationEnum.NumPadEnter)//小键盘回车比较特别啊
@@ -405,7 +405,7 @@ namespace DeviceManage
                 arrKeyLedOp[i].WaitTime = i * 50 * iTime;
             }
 
-            jImoHrjdIt.AddLedOpSModeRange(arrKeyLedOp);
+            keyManage.AddLedOpSModeRange(arrKeyLedOp);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace DeviceManage
                 return;
             }
 
-            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = MFUEug0ba4.GetKeyDictionary();
+            Dictionary<KeyLocationEnum, KeyControl> keyCtlDic = keyboardView.GetKeyDictionary();
 
             int X = keyCtlDic[key].X;
             if (key == KeyLocationEnum.NumPadEnter)//小键盘回车比较特别啊
@@ -487,7 +487,7 @@ namespace DeviceManage
                 arrKeyLedOp[i].WaitTime = i * 50 * iTime;
             }
 
-            jImoHrjdIt.AddLedOpSModeRange(arrKeyLedOp);
+            keyManage.AddLedOpSModeRange(arrKeyLedOp);
         }
 
         #endregion
@@ -503,72 +503,72 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void StopAndSetKeyCapMode(FWLed? fwLed, KeyLocationEnum key)
         {
-            kP1EFDuVCs.Stop();
+            timerBlink.Stop();
 
             // Brightness zero turns every key off for any mode except all-off, which is handled in
             // the switch below. The timer is stopped first, so a random or snake effect never
             // keeps running after a mode change.
-            if (t7WErAwNfw.Value <= 0 && R8sKdID1Ky.SelectedIndex != (int)KeyLedModeEnum.全灭)
+            if (sldStyle.Value <= 0 && cboKeyboardMode.SelectedIndex != (int)KeyLedModeEnum.全灭)
             {
-                MFUEug0ba4.SetAllLedOff();
+                keyboardView.SetAllLedOff();
                 return;
             }
 
-            KeyLedModeEnum iMode = (KeyLedModeEnum)R8sKdID1Ky.SelectedIndex;
+            KeyLedModeEnum iMode = (KeyLedModeEnum)cboKeyboardMode.SelectedIndex;
             switch (iMode)
             {
                 case KeyLedModeEnum.全亮:
                     // Brightness is scaled into the alpha channel from 0 to 255; for example value
                     // 5 of maximum 10 gives alpha 127.
-                    MFUEug0ba4.SetAllLedOn(Color.FromArgb(t7WErAwNfw.Value * 255 / t7WErAwNfw.Maximum, 255, 0, 0));
+                    keyboardView.SetAllLedOn(Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, 255, 0, 0));
                     break;
 
                 case KeyLedModeEnum.全灭:
-                    MFUEug0ba4.SetAllLedOff();
+                    keyboardView.SetAllLedOff();
                     break;
 
                 case KeyLedModeEnum.十字扩散:
                     // The brightness slider value times 25 is cast to byte, so values above 10
                     // wrap around. Speed is reversed so the right end of the slider gives 1, the
                     // shortest timings.
-                    KeyCapCross(key, Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapCross(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.单点亮:
-                    KeyCapReactive(key, Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapReactive(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.呼吸:
                     //强制改变互斥量
-                    jImoHrjdIt.ClearLedOpSMode();
-                    KeyCapBreathing(Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    keyManage.ClearLedOpSMode();
+                    KeyCapBreathing(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.左右扩散:
-                    KeyCapDiffusion(key, Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapDiffusion(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.涟漪:
-                    KeyCapRipple(key, Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapRipple(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.波浪:
-                    KeyCapWave(Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapWave(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
                 case KeyLedModeEnum.左右扩散2:
-                    KeyCapReactive2(key, Color.Red, (byte)(t7WErAwNfw.Value * 25), C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1);
+                    KeyCapReactive2(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
                     break;
 
                 case KeyLedModeEnum.随机点亮:
-                    NxEosI2i4E = KeyLedModeEnum.随机点亮;
+                    keyLedMode = KeyLedModeEnum.随机点亮;
                     // Random lighting ticks every 1000 ms, while the snake ticks every speed * 100
                     // ms; the work is done in the timer handler, based on the mode saved here.
-                    kP1EFDuVCs.Interval = 1000;
-                    kP1EFDuVCs.Start();
+                    timerBlink.Interval = 1000;
+                    timerBlink.Start();
                     break;
                 case KeyLedModeEnum.贪吃蛇:
-                    NxEosI2i4E = KeyLedModeEnum.贪吃蛇;
-                    int time = C1gEfsjbXE.Maximum - C1gEfsjbXE.Value + 1;
-                    kP1EFDuVCs.Interval = time * 100;
-                    kP1EFDuVCs.Start();
+                    keyLedMode = KeyLedModeEnum.贪吃蛇;
+                    int time = sldSpeed.Maximum - sldSpeed.Value + 1;
+                    timerBlink.Interval = time * 100;
+                    timerBlink.Start();
                     break;
 
-                case KeyLedModeEnum.自定义:
+                case (KeyLedModeEnum)KeyboardLightIndexEnum.自定义:
                     if (null == fwLed)
                     {
                         break;
@@ -598,7 +598,7 @@ namespace DeviceManage
                                 // from 0..100 to 0..255.
                                 clr = Color.FromArgb((fledcolors.byBrightness * 255 / 100), ((int)(fledcolors.ledKey[i].color) & 0xFF), (((int)(fledcolors.ledKey[i].color) >> 8) & 0xFF), (((int)(fledcolors.ledKey[i].color) >> 16) & 0xFF));
                             }
-                            MFUEug0ba4.SetLedColor((KeyLocationEnum)fledcolors.ledKey[i].scanCode, clr);
+                            keyboardView.SetLedColor((KeyLocationEnum)fledcolors.ledKey[i].scanCode, clr);
                         }
                     }
                     break;
@@ -616,41 +616,41 @@ namespace DeviceManage
         {
             // Queued strip operations are cleared and every preview cell is reset to black first,
             // so a mode never inherits colours from the one before it.
-            vHfob2cGZD.ClearLedOpSMode();
+            breatheManage.ClearLedOpSMode();
 
             Color clr;
-            for (int i = 0; i < GdLoFwlfFo.Length; i++)
+            for (int i = 0; i < picAroundArray.Length; i++)
             {
-                GdLoFwlfFo[i].BackColor = Color.Black;
+                picAroundArray[i].BackColor = Color.Black;
             }
 
             // With brightness at zero every cell stays black, except in all-off mode, which needs
             // no further work.
-            if (pZvKkqYPSZ.SelectedIndex != (int)ArroundLedModeEnum.灯带全灭 && jBTKvnZV0U.Value <= 0)
+            if (cboMouseMode.SelectedIndex != (int)ArroundLedModeEnum.灯带全灭 && sldMouseStyle.Value <= 0)
             {
                 return;
             }
 
-            ArroundLedModeEnum iMode = (ArroundLedModeEnum)pZvKkqYPSZ.SelectedIndex;
+            ArroundLedModeEnum iMode = (ArroundLedModeEnum)cboMouseMode.SelectedIndex;
             switch (iMode)
             {
                 case ArroundLedModeEnum.灯带彩虹呼吸变色:
-                    RefreshKeyCapArround_RGB_Breathing();
+                    AddColorBreathLedOp();
                     break;
 
                 case ArroundLedModeEnum.灯带彩虹常亮变色:
-                    RefreshKeyCapArround_RGB_Normal();
+                    AddSpectrumLedOp();
                     break;
                 case ArroundLedModeEnum.灯带彩虹流动:
-                    RefreshKeyCapArround_RGB_Flow();
+                    InitThreeLedMode();
                     break;
 
                 case ArroundLedModeEnum.灯带单色呼吸:
-                    RefreshKeyCapArround_Single_Breathing();
+                    AddBreathLedOp();
                     break;
                 case ArroundLedModeEnum.灯带单色常亮:
                     Color pbColor;
-                    if (jBTKvnZV0U.Value == 0)
+                    if (sldMouseStyle.Value == 0)
                     {
                         pbColor = Color.Black;
                     }
@@ -659,16 +659,16 @@ namespace DeviceManage
                         // The alpha is looked up in a table indexed by the brightness slider
                         // value, so the table needs an entry for every value up to the slider's
                         // maximum.
-                        pbColor = Color.FromArgb(this.rADoYHF9t1[jBTKvnZV0U.Value], Ox0o6IvQ9G.R, Ox0o6IvQ9G.G, Ox0o6IvQ9G.B);
+                        pbColor = Color.FromArgb(this.picAroundValue[sldMouseStyle.Value], aroundColor.R, aroundColor.G, aroundColor.B);
                     }
 
-                    for (int i = 0; i < GdLoFwlfFo.Length; i++)
+                    for (int i = 0; i < picAroundArray.Length; i++)
                     {
-                        GdLoFwlfFo[i].BackColor = pbColor;
+                        picAroundArray[i].BackColor = pbColor;
                     }
                     break;
                 case ArroundLedModeEnum.灯带单色流动:
-                    RefreshKeyCapArround_Single_Flow();
+                    AddWaveLedOp();
                     break;
 
                 case ArroundLedModeEnum.自定义:
@@ -696,7 +696,7 @@ namespace DeviceManage
                             clr = Color.FromArgb(((int)(keys[i].color) & 0xFF), (((int)(keys[i].color) >> 8) & 0xFF), (((int)(keys[i].color) >> 16) & 0xFF));
                         }
 
-                        GdLoFwlfFo[keys[i].scanCode - 1].BackColor = clr;
+                        picAroundArray[keys[i].scanCode - 1].BackColor = clr;
                     }
                     break;
 
@@ -727,15 +727,15 @@ namespace DeviceManage
 
             // In custom strip mode a colour is only applied when at least one cell is tagged as
             // recolourable; otherwise a message is shown and nothing changes.
-            if (pZvKkqYPSZ.Text == ArroundLedModeEnum.自定义.ToString())
+            if (cboMouseMode.Text == ArroundLedModeEnum.自定义.ToString())
             {
                 //检测是否有允许换色的地方
                 int i = 0;
-                for (int j = 0; j < GdLoFwlfFo.Length; j++)
+                for (int j = 0; j < picAroundArray.Length; j++)
                 {
-                    if (null != GdLoFwlfFo[j].Tag && GdLoFwlfFo[j].Tag.ToString() == Hard_Miscellaneous.Spectral_colors)
+                    if (null != picAroundArray[j].Tag && picAroundArray[j].Tag.ToString() == ODpyUmPeb.线宽25)
                     {
-                        GdLoFwlfFo[j].BackColor = pb.BackColor;
+                        picAroundArray[j].BackColor = pb.BackColor;
                         i++;
                     }
                 }
@@ -748,7 +748,7 @@ namespace DeviceManage
                 }
             }
 
-            SetArroundLedColor(pb.BackColor);
+            SetAroundLedSetting(pb.BackColor);
         }
 
         /// <summary>
@@ -765,11 +765,11 @@ namespace DeviceManage
 
             // Clearing to black always requires a tagged cell, whatever the strip mode.
             int i = 0;
-            for (int j = 0; j < GdLoFwlfFo.Length; j++)
+            for (int j = 0; j < picAroundArray.Length; j++)
             {
-                if (null != GdLoFwlfFo[j].Tag && GdLoFwlfFo[j].Tag.ToString() == Hard_Miscellaneous.Spectral_colors)
+                if (null != picAroundArray[j].Tag && picAroundArray[j].Tag.ToString() == ODpyUmPeb.线宽25)
                 {
-                    GdLoFwlfFo[j].BackColor = Color.Black;
+                    picAroundArray[j].BackColor = Color.Black;
                     i++;
                 }
             }
@@ -779,7 +779,7 @@ namespace DeviceManage
                 return;
             }
 
-            SetArroundLedColor(Color.Black);
+            SetAroundLedSetting(Color.Black);
         }
 
         /// <summary>
@@ -794,13 +794,13 @@ namespace DeviceManage
                 return;
             }
 
-            if (pZvKkqYPSZ.Text == ArroundLedModeEnum.自定义.ToString())
+            if (cboMouseMode.Text == ArroundLedModeEnum.自定义.ToString())
             {
                 //检测是否有允许换色的地方
                 int i = 0;
-                for (int j = 0; j < GdLoFwlfFo.Length; j++)
+                for (int j = 0; j < picAroundArray.Length; j++)
                 {
-                    if (null != GdLoFwlfFo[j].Tag && GdLoFwlfFo[j].Tag.ToString() == Hard_Miscellaneous.Spectral_colors)
+                    if (null != picAroundArray[j].Tag && picAroundArray[j].Tag.ToString() == ODpyUmPeb.线宽25)
                     {
                         i++;
                     }
@@ -828,14 +828,14 @@ namespace DeviceManage
                 // integer string, so the swatch keeps it on the next load.
                 AppData.LedConfigFile.SetTagValue(pb.Name, pb.BackColor.ToArgb().ToString());
 
-                for (int i = 0; i < GdLoFwlfFo.Length; i++)
+                for (int i = 0; i < picAroundArray.Length; i++)
                 {
-                    if (null != GdLoFwlfFo[i].Tag && GdLoFwlfFo[i].Tag.ToString() == Hard_Miscellaneous.Spectral_colors)
+                    if (null != picAroundArray[i].Tag && picAroundArray[i].Tag.ToString() == ODpyUmPeb.线宽25)
                     {
-                        GdLoFwlfFo[i].BackColor = pb.BackColor;
+                        picAroundArray[i].BackColor = pb.BackColor;
                     }
                 }
-                SetArroundLedColor(pb.BackColor);
+                SetAroundLedSetting(pb.BackColor);
             }
 
         }

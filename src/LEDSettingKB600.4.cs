@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using AppData;
 using System.Threading;
 using NetServ.Net.Json;
 
@@ -20,7 +19,7 @@ namespace DeviceManage
         {
             // Presets can only be saved while the custom mode is selected, because only that mode
             // shows per-key colors that make sense to store.
-            if (pZvKkqYPSZ.Text != ArroundLedModeEnum.自定义.ToString())
+            if (cboMouseMode.Text != ArroundLedModeEnum.自定义.ToString())
             {
                 AppData.CustomMessageBox.ShowDialog(MultiLanguage.GetNameByAttr("MsgTips"), MultiLanguage.GetNameByAttr("TabKeyboardLedMsg1"));
                 return;
@@ -35,17 +34,17 @@ namespace DeviceManage
             // index, R, G, B), then a trailer. The loader below reads the same layout back, so
             // both must change together.
             s = $"{AppData.ContriConfigTab.D4kR969r7Qlf("WAM0ULCLHIw")}";
-            s += $"{GdLoFwlfFo.Length.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
+            s += $"{picAroundArray.Length.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
 
-            for (int i = 0; i < GdLoFwlfFo.Length; i++)
+            for (int i = 0; i < picAroundArray.Length; i++)
             {
                 s += $"{(i + 1).ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
-                s += $"{GdLoFwlfFo[i].BackColor.R.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
-                s += $"{GdLoFwlfFo[i].BackColor.G.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
-                s += $"{GdLoFwlfFo[i].BackColor.B.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
+                s += $"{picAroundArray[i].BackColor.R.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
+                s += $"{picAroundArray[i].BackColor.G.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
+                s += $"{picAroundArray[i].BackColor.B.ToString(AppData.ContriConfigTab.D4kR969r7Qlf("VA8XSAo"))}";
                 // Only pure black is treated as "off". A very dark color still counts as a lit
                 // key.
-                if (GdLoFwlfFo[i].BackColor != Color.Black)
+                if (picAroundArray[i].BackColor != Color.Black)
                 {
                     colorCount++;
                 }
@@ -131,9 +130,9 @@ namespace DeviceManage
             {
                 FileHelper.CreateDirectory(filePath);
             }
-            // The account presets are downloaded only while YMkohhX3cg is set. It is cleared after
+            // The account presets are downloaded only while clearBehindLightCounter is set. It is cleared after
             // the attempt, even when the request fails, so later clicks use only the local files.
-            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && YMkohhX3cg)
+            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && clearBehindLightCounter)
             {
                 // Sets the wait cursor because the request blocks the UI thread until it returns.
                 Cursor.Current = Cursors.WaitCursor;
@@ -174,7 +173,7 @@ namespace DeviceManage
                         }
                     }
                 }
-                YMkohhX3cg = false;
+                clearBehindLightCounter = false;
                 Cursor.Current = Cursors.Default;
             }
 
@@ -203,7 +202,7 @@ namespace DeviceManage
 
             // Switches the mode selector to the custom entry before applying. The short sleep
             // gives the mode change time to settle before the colors are sent.
-            pZvKkqYPSZ.SelectedIndex = 7;
+            cboMouseMode.SelectedIndex = 7;
             Thread.Sleep(100);
 
             // key
@@ -224,8 +223,8 @@ namespace DeviceManage
                 // reported by the catch below.
                 for (int i = 2; i + 4 <= KeyData[1] * 4 + 2; i = i + 4)
                 {
-                    // The stored index is 1-based, so 1 maps to GdLoFwlfFo[0].
-                    GdLoFwlfFo[KeyData[i] - 1].BackColor = Color.FromArgb(KeyData[i + 1], KeyData[i + 2], KeyData[i + 3]);
+                    // The stored index is 1-based, so 1 maps to picAroundArray[0].
+                    picAroundArray[KeyData[i] - 1].BackColor = Color.FromArgb(KeyData[i + 1], KeyData[i + 2], KeyData[i + 3]);
                 }
 
                 // The device is written twice. First the mode command and brightness are sent,
@@ -233,23 +232,23 @@ namespace DeviceManage
                 // is set.
                 MKBLibBase.FWLed fWLed = new MKBLibBase.FWLed();
                 fWLed.ledKey = new MKBLibBase.FWLedKey[144];
-                fWLed.byCmd = jXJo8r4dfm[pZvKkqYPSZ.SelectedIndex];
+                fWLed.byCmd = channelLightIndex[cboMouseMode.SelectedIndex];
                 // Brightness is the slider value times 25, so 4 gives 100. The byte cast wraps for
                 // any value above 10, for example 11 gives 19.
-                fWLed.byBrightness = (byte)(jBTKvnZV0U.Value * 25);
+                fWLed.byBrightness = (byte)(sldMouseStyle.Value * 25);
                 AppData.TD_KBLib.SetAroundLighting(fWLed);
 
                 fWLed.byCmd = 49;
-                fWLed.Number = (byte)GdLoFwlfFo.Length;
-                for (int i = 0; i < GdLoFwlfFo.Length; i++)
+                fWLed.Number = (byte)picAroundArray.Length;
+                for (int i = 0; i < picAroundArray.Length; i++)
                 {
                     // color值高位存储B，低位存储R
                     fWLed.ledKey[i].scanCode = (byte)(i + 1);
                     // The color is packed as B<<16 | G<<8 | R. For example, R=0x12, G=0x34, B=0x56
                     // gives 0x563412.
-                    fWLed.ledKey[i].color = GdLoFwlfFo[i].BackColor.B;
-                    fWLed.ledKey[i].color = fWLed.ledKey[i].color << 8 | GdLoFwlfFo[i].BackColor.G;
-                    fWLed.ledKey[i].color = fWLed.ledKey[i].color << 8 | GdLoFwlfFo[i].BackColor.R;
+                    fWLed.ledKey[i].color = picAroundArray[i].BackColor.B;
+                    fWLed.ledKey[i].color = fWLed.ledKey[i].color << 8 | picAroundArray[i].BackColor.G;
+                    fWLed.ledKey[i].color = fWLed.ledKey[i].color << 8 | picAroundArray[i].BackColor.R;
                 }
                 AppData.TD_KBLib.SetAroundLighting(fWLed);
             }
@@ -290,7 +289,7 @@ namespace DeviceManage
                 // under the form lock.
                 lock (this)
                 {
-                    MFUEug0ba4.SetLedColor(e);
+                    keyboardView.SetLedColor(e);
                 }
             }
             if (e.ArroundIndexList != null && e.ArroundIndexList.Count > 0)
@@ -298,11 +297,11 @@ namespace DeviceManage
                 foreach (var p in e.ArroundIndexList)
                 {
                     // Only keys whose color actually differs are repainted.
-                    if (GdLoFwlfFo[p].BackColor != e.KeyColor)
+                    if (picAroundArray[p].BackColor != e.KeyColor)
                     {
                         lock (this)
                         {
-                            GdLoFwlfFo[p].BackColor = e.KeyColor;
+                            picAroundArray[p].BackColor = e.KeyColor;
                         }
                     }
                 }
@@ -317,7 +316,7 @@ namespace DeviceManage
             }
             lock (this)
             {
-                MFUEug0ba4.SetLedColor(ref e);
+                keyboardView.SetLedColor(ref e);
             }
         }
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -333,18 +332,18 @@ namespace DeviceManage
                 {
                     lock (this)
                     {
-                        MFUEug0ba4.SetLedColor(m);
+                        keyboardView.SetLedColor(m);
                     }
                 }
                 if (m.ArroundIndexList != null && m.ArroundIndexList.Count > 0)
                 {
                     foreach (var p in m.ArroundIndexList)
                     {
-                        if (GdLoFwlfFo[p].BackColor != m.KeyColor)
+                        if (picAroundArray[p].BackColor != m.KeyColor)
                         {
                             lock (this)
                             {
-                                GdLoFwlfFo[p].BackColor = m.KeyColor;
+                                picAroundArray[p].BackColor = m.KeyColor;
                             }
                         }
                     }
@@ -359,10 +358,10 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddWaveLedOp()
         {
-            var bright = (byte)(jBTKvnZV0U.Value * 25);
+            var bright = (byte)(sldMouseStyle.Value * 25);
             // t_multiple is 1 at the fastest speed and grows as the slider moves down. With
             // Maximum 5, a Value of 5 gives 1 and a Value of 1 gives 5.
-            var t_multiple = HHvKrVdEcf.Maximum - HHvKrVdEcf.Value + 1;
+            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
 
             var ledList = new KeyLedOp<KeyLocationEnum>[36];
             for (int i = 0; i < 18; i++)
@@ -374,21 +373,21 @@ namespace DeviceManage
                 // Key 0 has no lead, so it starts the wave immediately.
                 if (i > 0)
                 {
-                    sentence = new KeyLedSentence(MKeyLedMode.LedContinue, i * 20 * t_multiple, bright, bright, this.jYWoLolAAf);
+                    sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, i * 20 * t_multiple, bright, bright, this.flowColor);
                     list.Add(sentence);
                 }
-                sentence = new KeyLedSentence(MKeyLedMode.LedScan, 440 * t_multiple, bright, 10, this.jYWoLolAAf);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, 440 * t_multiple, bright, 10, this.flowColor);
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedHandle, 200 * t_multiple);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.DarkLight, 200 * t_multiple);
                 list.Add(sentence);
                 // The tail pads each cycle to the same length so the keys stay in step on every
                 // repeat.
                 if (360 - i * 20 > 0)
                 {
-                    sentence = new KeyLedSentence(MKeyLedMode.LedContinue, (360 - i * 20) * t_multiple, bright, bright, this.jYWoLolAAf);
+                    sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, (360 - i * 20) * t_multiple, bright, bright, this.flowColor);
                     list.Add(sentence);
                 }
-                var tt = new KeyLedList(list);
+                var tt = new KeyLedList(list, -1);
                 tt.TranslateToOpSentence(4);
                 var ttt = new KeyLedList(tt);
 
@@ -401,29 +400,29 @@ namespace DeviceManage
                 List<KeyLedSentence> list = new List<KeyLedSentence>();
                 // Keys 18 to 35 use a fixed 360 lead, plus a start delay of (i−17)×30×t. That is
                 // 30 for key 18 and 540 for key 35, so they trail behind the first group.
-                KeyLedSentence sentence = new KeyLedSentence(MKeyLedMode.LedContinue, 360 * t_multiple, bright, bright, this.jYWoLolAAf);
+                KeyLedSentence sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, 360 * t_multiple, bright, bright, this.flowColor);
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedScan, 440 * t_multiple, bright, 10, this.jYWoLolAAf);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, 440 * t_multiple, bright, 10, this.flowColor);
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedHandle, 200 * t_multiple);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.DarkLight, 200 * t_multiple);
                 list.Add(sentence);
-                var tt = new KeyLedList(list);
+                var tt = new KeyLedList(list, -1);
                 tt.TranslateToOpSentence(4);
                 var ttt = new KeyLedList(tt);
                 ledList[i].LedList = ttt;
                 ledList[i].WaitTime = (i - 17) * 30 * t_multiple;
             }
-            vHfob2cGZD.AddLedOpSModeRange(ledList);
+            breatheManage.AddLedOpSModeRange(ledList);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddBreathLedOp()
         {
-            var bright = (byte)(jBTKvnZV0U.Value * 25);
-            var t_multiple = HHvKrVdEcf.Maximum - HHvKrVdEcf.Value + 1;
+            var bright = (byte)(sldMouseStyle.Value * 25);
+            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
-            for (int i = 0; i < GdLoFwlfFo.Length; i++)
+            for (int i = 0; i < picAroundArray.Length; i++)
             {
                 ledOp.ArroundIndex.Add(i);
             }
@@ -433,45 +432,45 @@ namespace DeviceManage
 
             List<KeyLedSentence> list = new List<KeyLedSentence>();
             KeyLedSentence sentence;
-            sentence = new KeyLedSentence(MKeyLedMode.LedScan, (int)(maxTime * 0.4), 0, bright, this.qlTogDfI0E);
+            sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, (int)(maxTime * 0.4), 0, bright, this.toggleColor);
             list.Add(sentence);
-            sentence = new KeyLedSentence(MKeyLedMode.LedHandle, (int)(maxTime * 0.2));
+            sentence = new KeyLedSentence(KeyBoardColorOperation.DarkLight, (int)(maxTime * 0.2));
             list.Add(sentence);
-            sentence = new KeyLedSentence(MKeyLedMode.LedScan, (int)(maxTime * 0.4), bright, 0, this.qlTogDfI0E);
+            sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, (int)(maxTime * 0.4), bright, 0, this.toggleColor);
             list.Add(sentence);
 
-            var t = new KeyLedList(list);
+            var t = new KeyLedList(list, -1);
             t.TranslateToOpSentence(t_multiple + 3);
             var tt = new KeyLedList(t);
             ledOp.LedList = tt;
-            vHfob2cGZD.AddLedOpSMode(ledOp);
+            breatheManage.AddLedOpSMode(ledOp);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddSpectrumLedOp()
         {
-            var bright = (byte)(jBTKvnZV0U.Value * 25);
-            var t_multiple = HHvKrVdEcf.Maximum - HHvKrVdEcf.Value + 1;
+            var bright = (byte)(sldMouseStyle.Value * 25);
+            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
-            for (int i = 0; i < GdLoFwlfFo.Length; i++)
+            for (int i = 0; i < picAroundArray.Length; i++)
             {
                 ledOp.ArroundIndex.Add(i);
             }
 
             List<KeyLedSentence> list = new List<KeyLedSentence>();
-            for (int i = 0; i < oHMo58cukC.Length; i++)
+            for (int i = 0; i < arroundFixedColorArray.Length; i++)
             {
-                Color olColor = oHMo58cukC[i];
+                Color olColor = arroundFixedColorArray[i];
                 Color nowColor;
                 // The last color blends back into the first, so the cycle loops without a jump.
-                if (i >= oHMo58cukC.Length - 1)
+                if (i >= arroundFixedColorArray.Length - 1)
                 {
-                    nowColor = oHMo58cukC[0];
+                    nowColor = arroundFixedColorArray[0];
                 }
                 else
                 {
-                    nowColor = oHMo58cukC[i + 1];
+                    nowColor = arroundFixedColorArray[i + 1];
                 }
                 int red1, red2;
                 // Two steps are inserted, at 1/3 and 2/3 of the way to the next color. For R going
@@ -514,52 +513,52 @@ namespace DeviceManage
                 // 280.
                 int maxTime = (int)((0.4 + t_multiple) * 1000);
                 KeyLedSentence sentence;
-                sentence = new KeyLedSentence(MKeyLedMode.LedContinue, (int)(maxTime * 0.6), bright, bright, olColor);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, (int)(maxTime * 0.6), bright, bright, olColor);
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedContinue, (int)(maxTime * 0.2), bright, bright, Color.FromArgb(red1, gren1, blue1));
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, (int)(maxTime * 0.2), bright, bright, Color.FromArgb(red1, gren1, blue1));
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedContinue, (int)(maxTime * 0.2), bright, bright, Color.FromArgb(red2, gren2, blue2));
+                sentence = new KeyLedSentence(KeyBoardColorOperation.FixColor, (int)(maxTime * 0.2), bright, bright, Color.FromArgb(red2, gren2, blue2));
                 list.Add(sentence);
             }
 
-            KeyLedList t = new KeyLedList(list);
+            KeyLedList t = new KeyLedList(list, -1);
             t.TranslateToOpSentence(4);
             var tt = new KeyLedList(t);
             ledOp.LedList = tt;
-            vHfob2cGZD.AddLedOpSMode(ledOp);
+            breatheManage.AddLedOpSMode(ledOp);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddColorBreathLedOp()
         {
-            var bright = (byte)(jBTKvnZV0U.Value * 25);
-            var t_multiple = HHvKrVdEcf.Maximum - HHvKrVdEcf.Value + 1;
+            var bright = (byte)(sldMouseStyle.Value * 25);
+            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
-            for (int i = 0; i < GdLoFwlfFo.Length; i++)
+            for (int i = 0; i < picAroundArray.Length; i++)
             {
                 ledOp.ArroundIndex.Add(i);
             }
             // With t=1, maxTime is 1400. Each color fades in over 560, holds for 280 and fades out
-            // over 560, in the order of oHMo58cukC.
+            // over 560, in the order of arroundFixedColorArray.
             int maxTime = (int)((t_multiple + 0.2 + 0.2 * t_multiple) * 1000);
 
             List<KeyLedSentence> list = new List<KeyLedSentence>();
-            for (int i = 0; i < oHMo58cukC.Length; i++)
+            for (int i = 0; i < arroundFixedColorArray.Length; i++)
             {
-                KeyLedSentence sentence = new KeyLedSentence(MKeyLedMode.LedScan, (int)(maxTime * 0.4), 0, bright, oHMo58cukC[i]);
+                KeyLedSentence sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, (int)(maxTime * 0.4), 0, bright, arroundFixedColorArray[i]);
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedHandle, (int)(maxTime * 0.2));
+                sentence = new KeyLedSentence(KeyBoardColorOperation.DarkLight, (int)(maxTime * 0.2));
                 list.Add(sentence);
-                sentence = new KeyLedSentence(MKeyLedMode.LedScan, (int)(maxTime * 0.4), bright, 0, oHMo58cukC[i]);
+                sentence = new KeyLedSentence(KeyBoardColorOperation.Gradual, (int)(maxTime * 0.4), bright, 0, arroundFixedColorArray[i]);
                 list.Add(sentence);
             }
 
-            KeyLedList t = new KeyLedList(list);
+            KeyLedList t = new KeyLedList(list, -1);
             t.TranslateToOpSentence(t_multiple + 3);
             var tt = new KeyLedList(t);
             ledOp.LedList = tt;
-            vHfob2cGZD.AddLedOpSMode(ledOp);
+            breatheManage.AddLedOpSMode(ledOp);
         }
     }
 }

@@ -16,31 +16,31 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitThreeLedMode()
         {
-            byte bright = (byte)(this.jBTKvnZV0U.Value * 25);
+            byte bright = (byte)(this.sldMouseStyle.Value * 25);
             // 速度
-            int speedT = this.HHvKrVdEcf.Maximum - this.HHvKrVdEcf.Value + 1;
+            int speedT = this.sldMouseSpeed.Maximum - this.sldMouseSpeed.Value + 1;
             const int timePer = 15;
             KeyLedOp<KeyLocationEnum>[] opsT = new KeyLedOp<KeyLocationEnum>[36];
             KeyLedSentence op = null;
             for (int i = 0; i < 12; i++)
             {
-                this.GdLoFwlfFo[i].BackColor = this.oHMo58cukC[0];
+                this.picAroundArray[i].BackColor = this.arroundFixedColorArray[0];
                 opsT[i] = new KeyLedOp<KeyLocationEnum>();
                 opsT[i].ArroundIndex.Add(i);
                 List<KeyLedSentence> ops = new List<KeyLedSentence>();
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[6]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[6]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[5]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[5]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[4]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[4]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[3]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[3]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[2]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[2]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[1]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[1]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[0]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[0]);
                 ops.Add(op);
                 KeyLedList kedl = new KeyLedList(ops, -1);
                 kedl.TranslateToOpSentence(4);
@@ -51,23 +51,23 @@ namespace DeviceManage
 
             for (int i = 12; i < 24; i++)
             {
-                this.GdLoFwlfFo[i].BackColor = this.oHMo58cukC[1];
+                this.picAroundArray[i].BackColor = this.arroundFixedColorArray[1];
                 opsT[i] = new KeyLedOp<KeyLocationEnum>();
                 opsT[i].ArroundIndex.Add(i); 
                 List<KeyLedSentence> ops = new List<KeyLedSentence>();
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[0]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[0]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[6]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[6]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[5]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[5]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[4]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[4]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[3]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[3]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[2]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[2]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[1]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[1]);
                 ops.Add(op);
                 KeyLedList kedl = new KeyLedList(ops, -1);
                 kedl.TranslateToOpSentence(4);
@@ -78,23 +78,23 @@ namespace DeviceManage
 
             for (int i = 24; i < 36; i++)
             {
-                this.GdLoFwlfFo[i].BackColor = this.oHMo58cukC[2];
+                this.picAroundArray[i].BackColor = this.arroundFixedColorArray[2];
                 opsT[i] = new KeyLedOp<KeyLocationEnum>();
                 opsT[i].ArroundIndex.Add(i);
                 List<KeyLedSentence> ops = new List<KeyLedSentence>();
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[1]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[1]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[0]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[0]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[6]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[6]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[5]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[5]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[4]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[4]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[3]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[3]);
                 ops.Add(op);
-                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.oHMo58cukC[2]);
+                op = new KeyLedSentence(1, timePer * speedT * 12, bright, bright, this.arroundFixedColorArray[2]);
                 ops.Add(op);
                 KeyLedList kedl = new KeyLedList(ops, -1);
                 kedl.TranslateToOpSentence(4);
@@ -102,13 +102,13 @@ namespace DeviceManage
                 opsT[i].LedList = kedlT;
                 opsT[i].WaitTime = timePer * speedT * (i - 24);
             }
-            this.vHfob2cGZD.AddLedOpSModeRange(opsT);
+            this.breatheManage.AddLedOpSModeRange(opsT);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColorBar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.C1gEfsjbXE.Value)
+            if (this.Rh9oVsSOZy != this.sldSpeed.Value)
             {
                 ColorValueChanged(null, null);
             }
@@ -117,9 +117,9 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void bar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.t7WErAwNfw.Value)
+            if (this.Rh9oVsSOZy != this.sldStyle.Value)
             {
-                if (this.R8sKdID1Ky.SelectedIndex == (int)KeyLedModeEnum.自定义)
+                if (this.cboKeyboardMode.SelectedIndex == (int)KeyboardLightIndexEnum.自定义)
                 {
                     // 自定义
                     SetModeData(true);
@@ -133,23 +133,23 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearKLedThMgr()
         {
-            this.jImoHrjdIt.ClearLedOp();
-            this.jImoHrjdIt.ClearLedOpSMode();
+            this.keyManage.ClearLedOp();
+            this.keyManage.ClearLedOpSMode();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColorValueChanged(object sender, EventArgs e)
         {
             ClearKLedThMgr();
-            this.MFUEug0ba4.ClearKeyCheck();
-            this.MFUEug0ba4.Invalidate();
+            this.keyboardView.ClearKeyCheck();
+            this.keyboardView.Invalidate();
 
             FWEffect isAPI = FWEffect.Turn_Off;
-            byte speed = (byte)(this.C1gEfsjbXE.Maximum - this.C1gEfsjbXE.Value + 1);
-            AppData.TD_KBLib.SetEffectLighting((byte)(this.t7WErAwNfw.Value * 25), isAPI, speed); //设置静态效果
+            byte speed = (byte)(this.sldSpeed.Maximum - this.sldSpeed.Value + 1);
+            AppData.TD_KBLib.SetEffectLighting((byte)(this.sldStyle.Value * 25), isAPI, speed); //设置静态效果
             Thread.Sleep(100);
-            this.MFUEug0ba4.SetAllLedOff();
-            ClickMode();
+            this.keyboardView.SetAllLedOff();
+            UpdateKeyModeControls();
             this.SetModeData(true);
         }
 
@@ -157,15 +157,15 @@ namespace DeviceManage
         private bool SetModeData(bool boardVic)
         {
             MKBLibBase.FWLed kbLedT = new MKBLibBase.FWLed();
-            if (this.R8sKdID1Ky.Text == KeyLedModeEnum.自定义.ToString())
+            if (this.cboKeyboardMode.Text == KeyboardLightIndexEnum.自定义.ToString())
             {
                 // 自定义
                 // 确保，发送104颗key，包含排除后为0的
                 kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
                 kbLedT.byCmd = 1;
                 kbLedT.Number = 104;
-                kbLedT.byBrightness = (byte)(this.t7WErAwNfw.Value * 25);
-                this.MFUEug0ba4.GetLedData(ref kbLedT);
+                kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
+                this.keyboardView.GetLedData(ref kbLedT);
                 
                 // 设置背景灯
                 if (false == AppData.TD_KBLib.SetBackgroundLighting(kbLedT, true))
@@ -177,9 +177,9 @@ namespace DeviceManage
             else
             {
                 // 非自定义            
-                FWEffect isAPI = (FWEffect)this.CwdoW0C0y8[this.R8sKdID1Ky.SelectedIndex];
-                byte speed = (byte)(this.C1gEfsjbXE.Maximum - this.C1gEfsjbXE.Value + 1);
-                if (false == AppData.TD_KBLib.SetEffectLighting((byte)(this.t7WErAwNfw.Value * 25), isAPI, speed)) //设置静态效果
+                FWEffect isAPI = (FWEffect)this.keyboardLightIndex[this.cboKeyboardMode.SelectedIndex];
+                byte speed = (byte)(this.sldSpeed.Maximum - this.sldSpeed.Value + 1);
+                if (false == AppData.TD_KBLib.SetEffectLighting((byte)(this.sldStyle.Value * 25), isAPI, speed)) //设置静态效果
                 {
                     AppData.CustomMessageBox.ShowDialog(StringData.MsgCaptionError, StringData.MsgContentWriteSoftwareFail);
                     return false;
@@ -188,7 +188,7 @@ namespace DeviceManage
 
             if (boardVic)
             {
-                StartThreadTransfer(new Nullable<MKBLibBase.FWLed>(kbLedT), KeyLocationEnum.None);
+                StopAndSetKeyCapMode(new Nullable<MKBLibBase.FWLed>(kbLedT), KeyLocationEnum.None);
             }
             return true;
         }
@@ -196,98 +196,98 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void kbLed_MouseDown(object sender, MouseEventArgs e)
         {
-            this.KBSetting_MouseDown(null, new MouseEventArgs(e.Button, e.Clicks, e.X + MFUEug0ba4.Location.X, e.Y, e.Delta));
+            this.KBSetting_MouseDown(null, new MouseEventArgs(e.Button, e.Clicks, e.X + keyboardView.Location.X, e.Y, e.Delta));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void kbLed_MouseUp(object sender, MouseEventArgs e)
         {
-            this.KBSetting_MouseUp(null, new MouseEventArgs(e.Button, e.Clicks, e.X + MFUEug0ba4.Location.X, e.Y, e.Delta));
+            this.KBSetting_MouseUp(null, new MouseEventArgs(e.Button, e.Clicks, e.X + keyboardView.Location.X, e.Y, e.Delta));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void kbLed_MouseMove(object sender, MouseEventArgs e)
         {
-            this.KBSetting_MouseMove(null, new MouseEventArgs(e.Button, e.Clicks, e.X + MFUEug0ba4.Location.X, e.Y, e.Delta));
+            this.KBSetting_MouseMove(null, new MouseEventArgs(e.Button, e.Clicks, e.X + keyboardView.Location.X, e.Y, e.Delta));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void KBSetting_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.R8sKdID1Ky.Text == KeyLedModeEnum.自定义.ToString())
+            if (this.cboKeyboardMode.Text == KeyboardLightIndexEnum.自定义.ToString())
             {
-                UIYoTyOfbm = new Rectangle();
-                eB5ouP3qyZ = new Point(e.X, e.Y);
-                pH9oPtovog = new Point(e.X, e.Y);
-                B5dofTt5ys = true;
+                strR = new Rectangle();
+                lengPt = new Point(e.X, e.Y);
+                ledPt = new Point(e.X, e.Y);
+                previewSelfMode = true;
 
-                this.CoFETpwKji.Location = eB5ouP3qyZ;
-                this.MbnEPvFEXu.Location = eB5ouP3qyZ;
-                this.M6GEVt034I.Location = eB5ouP3qyZ;
-                this.uCBE8G7xgU.Location = eB5ouP3qyZ;
+                this.lblKeyName.Location = lengPt;
+                this.lblKeyExtra.Location = lengPt;
+                this.lblKeyDetail.Location = lengPt;
+                this.lblKeyKind.Location = lengPt;
                 
-                this.CoFETpwKji.Visible = true;
-                this.MbnEPvFEXu.Visible = true;
-                this.M6GEVt034I.Visible = true;
-                this.uCBE8G7xgU.Visible = true;
+                this.lblKeyName.Visible = true;
+                this.lblKeyExtra.Visible = true;
+                this.lblKeyDetail.Visible = true;
+                this.lblKeyKind.Visible = true;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void KBSetting_MouseUp(object sender, MouseEventArgs e)
         {
-            if (B5dofTt5ys)
+            if (previewSelfMode)
             {
-                pH9oPtovog = new Point(e.X, e.Y);
-                B5dofTt5ys = false; this.LXwK4AQnfo.Invalidate();
+                ledPt = new Point(e.X, e.Y);
+                previewSelfMode = false; this.pnlKeyboard.Invalidate();
                 
-                this.CoFETpwKji.Visible = false;
-                this.MbnEPvFEXu.Visible = false;
-                this.M6GEVt034I.Visible = false;
-                this.uCBE8G7xgU.Visible = false;
-                this.CoFETpwKji.Width = 1;
-                this.CoFETpwKji.Height = 1;
-                this.MbnEPvFEXu.Width = 1;
-                this.MbnEPvFEXu.Height = 1;
-                this.M6GEVt034I.Width = 1;
-                this.M6GEVt034I.Height = 1;
-                this.uCBE8G7xgU.Width = 1;
-                this.uCBE8G7xgU.Height = 1;
+                this.lblKeyName.Visible = false;
+                this.lblKeyExtra.Visible = false;
+                this.lblKeyDetail.Visible = false;
+                this.lblKeyKind.Visible = false;
+                this.lblKeyName.Width = 1;
+                this.lblKeyName.Height = 1;
+                this.lblKeyExtra.Width = 1;
+                this.lblKeyExtra.Height = 1;
+                this.lblKeyDetail.Width = 1;
+                this.lblKeyDetail.Height = 1;
+                this.lblKeyKind.Width = 1;
+                this.lblKeyKind.Height = 1;
 
                 Rectangle r = new Rectangle();
-                if (UIYoTyOfbm.X < this.MFUEug0ba4.Location.X)
+                if (strR.X < this.keyboardView.Location.X)
                 {
                     r.X = 0;
-                    r.Width = UIYoTyOfbm.X + UIYoTyOfbm.Width - this.MFUEug0ba4.Location.X;
+                    r.Width = strR.X + strR.Width - this.keyboardView.Location.X;
                 }
                 else
                 {
-                    r.X = UIYoTyOfbm.X - this.MFUEug0ba4.Location.X;
-                    r.Width = UIYoTyOfbm.Width;
+                    r.X = strR.X - this.keyboardView.Location.X;
+                    r.Width = strR.Width;
                 }
 
-                if (UIYoTyOfbm.Y < this.MFUEug0ba4.Location.Y)
+                if (strR.Y < this.keyboardView.Location.Y)
                 {
                     r.Y = 0;
-                    r.Height = UIYoTyOfbm.Y + UIYoTyOfbm.Height - this.MFUEug0ba4.Location.Y;
+                    r.Height = strR.Y + strR.Height - this.keyboardView.Location.Y;
                 }
                 else
                 {
-                    r.Y = UIYoTyOfbm.Y - this.MFUEug0ba4.Location.Y;
-                    r.Height = UIYoTyOfbm.Height;
+                    r.Y = strR.Y - this.keyboardView.Location.Y;
+                    r.Height = strR.Height;
                 }
-                List<KeyControl> checkKeys = this.MFUEug0ba4.SetLedColor(r, Color.FromArgb(t7WErAwNfw.Value * 255 / t7WErAwNfw.Maximum, EYQEvN4YhI.Value, 0, 0));
+                List<KeyControl> checkKeys = this.keyboardView.SetLedColor(r, Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
                 if (null == checkKeys || checkKeys.Count <= 0)
                 {
                     return;
                 }
-                this.MFUEug0ba4.Invalidate();
+                this.keyboardView.Invalidate();
                 MKBLibBase.FWLed kbLedT = new MKBLibBase.FWLed();
                 kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
                 kbLedT.byCmd = 1;
                 // 需要按范围内的key数量(不按范围内外的颜色能显示出来)
                 kbLedT.Number = (byte)checkKeys.Count;
-                kbLedT.byBrightness = (byte)(this.t7WErAwNfw.Value * 25);
+                kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
                 for (int i = 0; i < checkKeys.Count; i++)
                 {
                     kbLedT.ledKey[i].scanCode = (byte)MY_PUband.GetScanCode(checkKeys[i].KeyObject.Tag);
@@ -308,57 +308,57 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void KBSetting_MouseMove(object sender, MouseEventArgs e)
         {
-            if (B5dofTt5ys)
+            if (previewSelfMode)
             {
-                pH9oPtovog = new Point(e.X, e.Y);
-                if (pH9oPtovog.X < 0)
+                ledPt = new Point(e.X, e.Y);
+                if (ledPt.X < 0)
                 {
-                    pH9oPtovog.X = 0;
+                    ledPt.X = 0;
                 }
-                if (pH9oPtovog.X >= this.LXwK4AQnfo.Width)
+                if (ledPt.X >= this.pnlKeyboard.Width)
                 {
-                    pH9oPtovog.X = this.LXwK4AQnfo.Width - 2;
+                    ledPt.X = this.pnlKeyboard.Width - 2;
                 }
-                if (pH9oPtovog.Y < 0)
+                if (ledPt.Y < 0)
                 {
-                    pH9oPtovog.Y = 0;
+                    ledPt.Y = 0;
                 }
-                if (pH9oPtovog.Y >= this.LXwK4AQnfo.Height)
+                if (ledPt.Y >= this.pnlKeyboard.Height)
                 {
-                    pH9oPtovog.Y = this.LXwK4AQnfo.Height - 2;
+                    ledPt.Y = this.pnlKeyboard.Height - 2;
                 }
 
-                if (pH9oPtovog.X > eB5ouP3qyZ.X)
+                if (ledPt.X > lengPt.X)
                 {
-                    UIYoTyOfbm.X = eB5ouP3qyZ.X;
+                    strR.X = lengPt.X;
                 }
                 else
                 {
-                    UIYoTyOfbm.X = pH9oPtovog.X;
+                    strR.X = ledPt.X;
                 }
 
-                if (pH9oPtovog.Y > eB5ouP3qyZ.Y)
+                if (ledPt.Y > lengPt.Y)
                 {
-                    UIYoTyOfbm.Y = eB5ouP3qyZ.Y;
+                    strR.Y = lengPt.Y;
                 }
                 else
                 {
-                    UIYoTyOfbm.Y = pH9oPtovog.Y;
+                    strR.Y = ledPt.Y;
                 }
-                UIYoTyOfbm.Width = Math.Abs(pH9oPtovog.X - eB5ouP3qyZ.X);
-                UIYoTyOfbm.Height = Math.Abs(pH9oPtovog.Y - eB5ouP3qyZ.Y);
+                strR.Width = Math.Abs(ledPt.X - lengPt.X);
+                strR.Height = Math.Abs(ledPt.Y - lengPt.Y);
 
-                RECT rc = new RECT(UIYoTyOfbm.X, UIYoTyOfbm.Y, UIYoTyOfbm.X + UIYoTyOfbm.Width, UIYoTyOfbm.Y + UIYoTyOfbm.Height);
-                RedrawWindow(this.VwGKCR68Lo.Handle, ref rc, IntPtr.Zero, 133);
+                Win32API.RECT rc = new Win32API.RECT(strR.X, strR.Y, strR.X + strR.Width, strR.Y + strR.Height);
+                RedrawWindow(this.pnlKeyboardPage.Handle, ref rc, IntPtr.Zero, 133);
 
-                this.CoFETpwKji.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y);
-                this.CoFETpwKji.Height = UIYoTyOfbm.Height;
-                this.MbnEPvFEXu.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y);
-                this.MbnEPvFEXu.Width = UIYoTyOfbm.Width;
-                this.M6GEVt034I.Location = new Point(UIYoTyOfbm.X + UIYoTyOfbm.Width, UIYoTyOfbm.Y);
-                this.M6GEVt034I.Height = UIYoTyOfbm.Height;
-                this.uCBE8G7xgU.Location = new Point(UIYoTyOfbm.X, UIYoTyOfbm.Y + UIYoTyOfbm.Height);
-                this.uCBE8G7xgU.Width = UIYoTyOfbm.Width;
+                this.lblKeyName.Location = new Point(strR.X, strR.Y);
+                this.lblKeyName.Height = strR.Height;
+                this.lblKeyExtra.Location = new Point(strR.X, strR.Y);
+                this.lblKeyExtra.Width = strR.Width;
+                this.lblKeyDetail.Location = new Point(strR.X + strR.Width, strR.Y);
+                this.lblKeyDetail.Height = strR.Height;
+                this.lblKeyKind.Location = new Point(strR.X, strR.Y + strR.Height);
+                this.lblKeyKind.Width = strR.Width;
             }
         }
 
@@ -370,26 +370,26 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LEDSetting_KeyUp(object sender, KeyEventArgs e)
         {
-            if (this.Visible == false || this.VwGKCR68Lo.Visible == false)
+            if (this.Visible == false || this.pnlKeyboardPage.Visible == false)
                 return;
 
-            int indexBt = this.R8sKdID1Ky.SelectedIndex;
-            if (indexBt != (int)KeyLedModeEnum.任务光圈 &&
-                indexBt != (int)KeyLedModeEnum.任务光圈_2 &&
-                indexBt != (int)KeyLedModeEnum.任务光圈_mix &&
-                indexBt != (int)KeyLedModeEnum.任务光圈_play &&
-                indexBt != (int)KeyLedModeEnum.任务光圈_pour)
+            int indexBt = this.cboKeyboardMode.SelectedIndex;
+            if (indexBt != (int)KeyLedModeEnum.单点亮 &&
+                indexBt != (int)KeyLedModeEnum.涟漪 &&
+                indexBt != (int)KeyLedModeEnum.十字扩散 &&
+                indexBt != (int)KeyLedModeEnum.左右扩散 &&
+                indexBt != (int)KeyLedModeEnum.左右扩散2)
             {
                 return;
             }
 
-            StartThreadTransfer(default(Nullable<MKBLibBase.FWLed>), MY_PUband.GetKeyLocation(e.KeyCode, AppData.HookEngine.Flags));
+            StopAndSetKeyCapMode(default(Nullable<MKBLibBase.FWLed>), CommonUtil.KeysToKeyLocation(e.KeyCode, AppData.HookEngine.Flags));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Key_Click(object sender, EventArgs e)
         {
-            if (this.R8sKdID1Ky.Text != KeyLedModeEnum.自定义.ToString())
+            if (this.cboKeyboardMode.Text != KeyboardLightIndexEnum.自定义.ToString())
             {
                 return;
             }
@@ -401,31 +401,31 @@ namespace DeviceManage
             }
 
             KeyLocationEnum key = (KeyLocationEnum)MY_PUband.GetKeyLocationByTag(keyCtl.Tag);
-            if (this.MFUEug0ba4.GetKeyChecked(key))
+            if (this.keyboardView.GetKeyChecked(key))
             {
-                this.MFUEug0ba4.SetKeyUnchecked(key);
-                this.MFUEug0ba4.Invalidate();
+                this.keyboardView.SetKeyUnchecked(key);
+                this.keyboardView.Invalidate();
                 return;
             }
 
-            this.MFUEug0ba4.SetKeyChecked(key);
-            if (this.EYQEvN4YhI.Value <= 0)
+            this.keyboardView.SetKeyChecked(key);
+            if (this.sldBrightness.Value <= 0)
             {
-                this.MFUEug0ba4.SetLedColor(key, Color.Black);
+                this.keyboardView.SetLedColor(key, Color.Black);
             }
             else
             {
-                this.MFUEug0ba4.SetLedColor(key, Color.FromArgb(t7WErAwNfw.Value * 255 / t7WErAwNfw.Maximum, EYQEvN4YhI.Value, 0, 0));
+                this.keyboardView.SetLedColor(key, Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
             }
-            this.MFUEug0ba4.Invalidate();
+            this.keyboardView.Invalidate();
 
             MKBLibBase.FWLed kbLedT = new MKBLibBase.FWLed();
             kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
             kbLedT.byCmd = 1;
             kbLedT.Number = 1;
-            kbLedT.byBrightness = (byte)(this.t7WErAwNfw.Value * 25);
+            kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
             kbLedT.ledKey[0].scanCode = (byte)MY_PUband.GetScanCode(keyCtl.Tag);
-            kbLedT.ledKey[0].color = (uint)this.EYQEvN4YhI.Value;
+            kbLedT.ledKey[0].color = (uint)this.sldBrightness.Value;
             // 设置背景灯
             if (false == AppData.TD_KBLib.SetBackgroundLighting(kbLedT, true))
             {
@@ -442,22 +442,22 @@ namespace DeviceManage
                 return;
             }
             
-            if (this.R8sKdID1Ky.SelectedIndex == (int)KeyLedModeEnum.情景Ⅲ)
+            if (this.cboKeyboardMode.SelectedIndex == (int)KeyLedModeEnum.呼吸)
             {
-                if (t7WErAwNfw.Value != t7WErAwNfw.Maximum || C1gEfsjbXE.Value != 6)
+                if (sldStyle.Value != sldStyle.Maximum || sldSpeed.Value != 6)
                 {
-                    C1gEfsjbXE.Value = 6;
-                    t7WErAwNfw.Value = t7WErAwNfw.Maximum;
+                    sldSpeed.Value = 6;
+                    sldStyle.Value = sldStyle.Maximum;
                     SetModeData(true);
-                    ClickMode();
+                    UpdateKeyModeControls();
                 }
             }
             else
             {
-                C1gEfsjbXE.Value = 6;
-                t7WErAwNfw.Value = t7WErAwNfw.Maximum;
-                this.R8sKdID1Ky.SelectedIndex = (int)KeyLedModeEnum.情景Ⅲ;
-                ClickMode();
+                sldSpeed.Value = 6;
+                sldStyle.Value = sldStyle.Maximum;
+                this.cboKeyboardMode.SelectedIndex = (int)KeyLedModeEnum.呼吸;
+                UpdateKeyModeControls();
             }
         }
 
@@ -469,7 +469,7 @@ namespace DeviceManage
             {
                 FileHelper.CreateDirectory(psPath);
             }
-            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && this.C4oozK6AIF)
+            if (!string.IsNullOrEmpty(AppData.LoginOpenID) && this.clearKeyboardCounter)
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string parameter = string.Format(StringData.NetParaKBName, AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name);
@@ -494,7 +494,7 @@ namespace DeviceManage
                         }
                     }
                 }
-                this.C4oozK6AIF = false;
+                this.clearKeyboardCounter = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
             SelectSolution solution = new SelectSolution();
@@ -516,14 +516,14 @@ namespace DeviceManage
                 return;
             }
             ClearKLedThMgr();
-            this.R8sKdID1Ky.SelectedIndexChanged -= new System.EventHandler(this.ColorValueChanged);
-            this.R8sKdID1Ky.SelectedIndex = (int)KeyLedModeEnum.自定义;
-            this.R8sKdID1Ky.SelectedIndexChanged += new System.EventHandler(this.ColorValueChanged);
+            this.cboKeyboardMode.SelectedIndexChanged -= new System.EventHandler(this.ColorValueChanged);
+            this.cboKeyboardMode.SelectedIndex = (int)KeyboardLightIndexEnum.自定义;
+            this.cboKeyboardMode.SelectedIndexChanged += new System.EventHandler(this.ColorValueChanged);
             MKBLibBase.FWLed kbLedT = new MKBLibBase.FWLed();
             kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
             kbLedT.byCmd = 1;
             kbLedT.Number = (byte)(array.Length / 4);
-            kbLedT.byBrightness = (byte)(this.t7WErAwNfw.Value * 25);
+            kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
             for (int i = 0; i + 4 <= array.Length; i += 4)
             {
                 kbLedT.ledKey[i / 4].scanCode = array[i];
@@ -536,7 +536,7 @@ namespace DeviceManage
                 AppData.CustomMessageBox.ShowDialog(StringData.MsgCaptionError, StringData.MsgContentWriteHardossFail);
                 return;
             }
-            StartThreadTransfer(new Nullable<MKBLibBase.FWLed>(kbLedT), KeyLocationEnum.None);
+            StopAndSetKeyCapMode(new Nullable<MKBLibBase.FWLed>(kbLedT), KeyLocationEnum.None);
         }
     }
 }

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MKBLibBase;
-using Nyx.Sdk.Utils.Log;
+using static DeviceManage.MKBLibBase;
 using NetServ.Net.Json;
 using CSharpWin;
 using DeviceManage;
@@ -36,7 +35,7 @@ namespace DeviceManage
 
         private void lblSaveLED_Click(object sender, EventArgs e)
         {
-            if (cbxLed.Text != KeyLedModeEnum.自定义.ToString())
+            if (cboKeyboardMode.Text != KeyboardLightIndexEnum.自定义.ToString())
             {
                 AppData.CustomMessageBox.ShowDialog("提示", "当前键帽灯光模式非自定义，无法自定义保存！");
                 return;
@@ -44,7 +43,7 @@ namespace DeviceManage
 
             int hightLightKeycnt = 0;
             string colorjsonStr = "";
-            foreach (KeyValuePair<KeyLocationEnum, KeyControl> kv in cSKeyBoard.GetKeyDictionary())
+            foreach (KeyValuePair<KeyLocationEnum, KeyControl> kv in keyboardView.GetKeyDictionary())
             {
                 // Each key becomes "code;0;" when unlit or "code;R;G;B;" when lit, so records vary
                 // in length; a lit key 12 in red gives "12;255;0;0;".
@@ -127,7 +126,7 @@ namespace DeviceManage
         {
             // The hand cursor is shown only while the custom mode is selected, matching when
             // saving is allowed.
-            if (cbxLed.Text != KeyLedModeEnum.自定义.ToString())
+            if (cboKeyboardMode.Text != KeyboardLightIndexEnum.自定义.ToString())
             {
                 return;
             }
@@ -137,7 +136,7 @@ namespace DeviceManage
 
         private void lblSaveLED_MouseLeave(object sender, EventArgs e)
         {
-            if (cbxLed.Text != KeyLedModeEnum.自定义.ToString())
+            if (cboKeyboardMode.Text != KeyboardLightIndexEnum.自定义.ToString())
             {
                 return;
             }
@@ -154,7 +153,7 @@ namespace DeviceManage
         {
             // Alpha scales the 0..Maximum brightness to 0..255; with Maximum 10, a value of 4
             // gives 4*255/10 = 102. Only the red channel comes from the slider.
-            List<KeyControl> hightLightKey = cSKeyBoard.SetCheckedLedColor(Color.FromArgb(Brightness.Value * 255 / Brightness.Maximum, reg.Value, 0, 0));
+            List<KeyControl> hightLightKey = keyboardView.SetCheckedLedColor(Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
             if (hightLightKey == null || hightLightKey.Count <= 0)
                 return;
             FWLed strKeyLed = new FWLed();
@@ -165,7 +164,7 @@ namespace DeviceManage
             strKeyLed.Number = (byte)hightLightKey.Count;
             // Brightness goes to the device as value*25; a slider value of 4 sends 100. The byte
             // cast wraps once value*25 exceeds 255.
-            strKeyLed.byBrightness = (byte)(Brightness.Value * 25);
+            strKeyLed.byBrightness = (byte)(sldStyle.Value * 25);
             for (int i = 0; i < hightLightKey.Count; i++)
             {
                 strKeyLed.ledKey[i].scanCode = (byte)hightLightKey[i].KeyObject.Tag.ToInt();
@@ -186,7 +185,7 @@ namespace DeviceManage
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (mCurKeyMode == KeyLedModeEnum.随机点亮)
+            if (keyLedMode == KeyLedModeEnum.随机点亮)
             {
                 System.Array values = System.Enum.GetValues(typeof(KeyLocationEnum));
                 // A new Random is created on every tick.
@@ -194,11 +193,11 @@ namespace DeviceManage
                 int randomvalue = random.Next(0, values.Length);
                 // The interval is inverted so a higher speed slider gives a shorter delay; it is
                 // at least 1 when the value equals Maximum.
-                KeyCapReactive((KeyLocationEnum)values.GetValue(randomvalue), Color.Red, (byte)(Brightness.Value * 25), speedSlider.Maximum - speedSlider.Value + 1);
+                KeyCapReactive((KeyLocationEnum)values.GetValue(randomvalue), Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
             }
-            else if (mCurKeyMode == KeyLedModeEnum.贪吃蛇)
+            else if (keyLedMode == KeyLedModeEnum.贪吃蛇)
             {
-                KeyCapSnake(Color.Red, (byte)(Brightness.Value * 25), speedSlider.Maximum - speedSlider.Value + 1);
+                KeyCapSnake(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
             }
         }
     }

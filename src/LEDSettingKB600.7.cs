@@ -1,4 +1,3 @@
-using CommonAPI;
 using CSharpWin;
 using DeviceManage.Properties;
 using MB.Controls;
@@ -414,7 +413,7 @@ namespace DeviceManage
 
 			timerBlink.Enabled = true;
 			timerBlink.Interval = 1000;
-			timerBlink.Tick += timerBlink_Tick;
+			timerBlink.Tick += timer1_Tick;
 
 			btnHidden.Location = new Point(782, 222);
 			btnHidden.Name = StringPool.Get(29310);
@@ -423,18 +422,18 @@ namespace DeviceManage
 			btnHidden.UseVisualStyleBackColor = true;
 
 			InitTabPicture(picTab2, lblTab2, new Point(92, 6), 32480, 66);
-			picTab2.Click += picTab2_Click;
+			picTab2.Click += SwitchToKeyTab;
 			InitLabel(lblTab2, Color.Transparent, dimText, 12f, new Point(21, 2), new Size(42, 21), 32500, 30, 32522);
-			lblTab2.Click += lblTab2_Click;
-			lblTab2.MouseEnter += lblTab2_MouseEnter;
-			lblTab2.MouseLeave += lblTab2_MouseLeave;
+			lblTab2.Click += KeyTabLabel_Click;
+			lblTab2.MouseEnter += KeyTabLabel_MouseEnter;
+			lblTab2.MouseLeave += KeyTabLabel_MouseLeave;
 
 			InitTabPicture(picTab1, lblTab1, new Point(7, 6), 32530, 65);
-			picTab1.Click += picTab1_Click;
+			picTab1.Click += AroundTabLabel_Click;
 			InitLabel(lblTab1, Color.Transparent, dimText, 12f, new Point(21, 2), new Size(42, 21), 32558, 29, 32588);
-			lblTab1.Click += lblTab1_Click;
-			lblTab1.MouseEnter += lblTab1_MouseEnter;
-			lblTab1.MouseLeave += lblTab1_MouseLeave;
+			lblTab1.Click += AroundTabLabel_Click;
+			lblTab1.MouseEnter += AroundTabLabel_MouseEnter;
+			lblTab1.MouseLeave += AroundTabLabel_MouseLeave;
 
 			lblModel.BackColor = Color.Transparent;
 			lblModel.Font = CreateUiFont(12f);
@@ -479,14 +478,14 @@ namespace DeviceManage
 
 			InitLabel(lblBrightnessMax, panelBack, Color.White, 9f, new Point(670, 56), valueLabelSize, 32642, 77, 32660);
 			InitLabel(lblBrightnessMin, panelBack, Color.White, 9f, new Point(505, 56), valueLabelSize, 32666, 76, 32690);
-			InitSlider(sldBrightness, panelBack, new Point(528, 57), 32696, 75, 0, 255, 255, sldBrightness_MouseUp);
+			InitSlider(sldBrightness, panelBack, new Point(528, 57), 32696, 75, 0, 255, 255, lbl_red_MouseClick);
 			InitLabel(lblSpeedMax, panelBack, Color.White, 9f, new Point(670, 20), valueLabelSize, 32732, 74, 32756);
 			InitLabel(lblSpeedMin, panelBack, Color.White, 9f, new Point(505, 20), valueLabelSize, 32762, 73, 32784);
-			InitSlider(sldSpeed, panelBack, new Point(528, 21), 32790, 72, 0, 4, 4, sldSpeed_MouseUp);
+			InitSlider(sldSpeed, panelBack, new Point(528, 21), 32790, 72, 0, 4, 4, ColorBar_MouseUp);
 			InitLabel(lblStyleMax, panelBack, Color.White, 9f, new Point(304, 56), valueLabelSize, 32834, 71, 32856);
 			InitLabel(lblStyleMin, panelBack, Color.White, 9f, new Point(139, 56), valueLabelSize, 32862, 70, 32884);
-			InitSlider(sldStyle, panelBack, new Point(162, 57), 32890, 69, 1, 10, 10, sldStyle_MouseUp);
-			InitModeCombo(cboKeyboardMode, new Point(138, 15), new Size(185, 25), 32924, 65, cboKeyboardMode_SelectedIndexChanged);
+			InitSlider(sldStyle, panelBack, new Point(162, 57), 32890, 69, 1, 10, 10, bar_MouseUp);
+			InitModeCombo(cboKeyboardMode, new Point(138, 15), new Size(185, 25), 32924, 65, ColorValueChanged);
 			InitLabel(lblBrightness, panelBack, Color.White, 12f, new Point(420, 52), captionSize, 32954, 68, 32980);
 			InitLabel(lblMode, panelBack, Color.White, 12f, new Point(55, 17), captionSize, 32992, 64, 33010);
 			InitLabel(lblSpeed, panelBack, Color.White, 12f, new Point(420, 17), captionSize, 33022, 67, 33056);
@@ -502,10 +501,10 @@ namespace DeviceManage
 			pnlKeyboard.Name = StringPool.Get(14706);
 			pnlKeyboard.Size = new Size(779, 280);
 			pnlKeyboard.TabIndex = 62;
-			pnlKeyboard.Paint += pnlKeyboard_Paint;
-			pnlKeyboard.MouseDown += pnlKeyboard_MouseDown;
-			pnlKeyboard.MouseMove += pnlKeyboard_MouseMove;
-			pnlKeyboard.MouseUp += pnlKeyboard_MouseUp;
+			pnlKeyboard.Paint += PictureBox_Paint;
+			pnlKeyboard.MouseDown += KBSetting_MouseDown;
+			pnlKeyboard.MouseMove += KBSetting_MouseMove;
+			pnlKeyboard.MouseUp += KBSetting_MouseUp;
 
 			Color keyHintBack = Color.FromArgb(150, 255, 255, 255);
 			InitHiddenLabel(lblKeyName, keyHintBack, new Point(10, 148), 33104, 36);
@@ -520,17 +519,17 @@ namespace DeviceManage
 			keyboardView.Name = StringPool.Get(35352);
 			keyboardView.Size = new Size(730, 280);
 			keyboardView.TabIndex = 0;
-			keyboardView.KeyCapClickEvent += keyboardView_KeyCapClick;
-			keyboardView.KeyCapMouseEnterEvent += keyboardView_KeyCapMouseEnter;
-			keyboardView.KeyCapMouseLeaveEvent += keyboardView_KeyCapMouseLeave;
-			keyboardView.KeyCapPaintEvent += keyboardView_KeyCapPaint;
-			keyboardView.MouseDown += keyboardView_MouseDown;
-			keyboardView.MouseMove += keyboardView_MouseMove;
-			keyboardView.MouseUp += keyboardView_MouseUp;
+			keyboardView.KeyCapClickEvent += Key_Click;
+			keyboardView.KeyCapMouseEnterEvent += Control_MouseEnter;
+			keyboardView.KeyCapMouseLeaveEvent += Control_MouseLeave;
+			keyboardView.KeyCapPaintEvent += PictureBox_Paint;
+			keyboardView.MouseDown += kbLed_MouseDown;
+			keyboardView.MouseMove += kbLed_MouseMove;
+			keyboardView.MouseUp += kbLed_MouseUp;
 
-			InitCommonButton(btnRestoreDefault, 21110, 536, 33220, 61, btnRestoreDefault_CommonButtonClick);
-			InitCommonButton(btnExportKeyboard, 30902, 307, 33250, 60, btnExportKeyboard_CommonButtonClick);
-			InitCommonButton(btnSingleKeyExport, 30930, 78, 33278, 59, btnSingleKeyExport_CommonButtonClick);
+			InitCommonButton(btnRestoreDefault, 21110, 536, 33220, 61, LEDSetting_ExtraBasicMenuClick);
+			InitCommonButton(btnExportKeyboard, 30902, 307, 33250, 60, lblSaveLED_Click);
+			InitCommonButton(btnSingleKeyExport, 30930, 78, 33278, 59, LEDSetting_FExtraBasicMenu2Click);
 
 			pnlMousePage.BackColor = Color.Transparent;
 			pnlMousePage.Controls.Add(shadowMouseSettings);
@@ -604,18 +603,18 @@ namespace DeviceManage
 			pnlColorSwatches.Size = new Size(321, 31);
 			pnlColorSwatches.TabIndex = 84;
 
-			InitColorSwatch(picColorCustom, Color.FromArgb(16, 9, 100), 290, 33884, 76, colorSwatch_Click);
-			InitColorSwatch(picLampOff, Color.Black, 11, 35368, 68, picLampOff_Click);
+			InitColorSwatch(picColorCustom, Color.FromArgb(16, 9, 100), 290, 33884, 76, ColorPicker_Click);
+			InitColorSwatch(picLampOff, Color.Black, 11, 35368, 68, ColorTransport_Click);
 			picLampOff.Image = Resources.ban;
-			InitColorSwatch(picColorYellow, Color.Yellow, 104, 33910, 69, colorSwatch_Click);
-			InitColorSwatch(picColorWhite, Color.White, 42, 33936, 70, colorSwatch_Click);
-			InitColorSwatch(picColorRed, Color.Red, 73, 33962, 71, colorSwatch_Click);
+			InitColorSwatch(picColorYellow, Color.Yellow, 104, 33910, 69, ColorPicker_Click);
+			InitColorSwatch(picColorWhite, Color.White, 42, 33936, 70, ColorPicker_Click);
+			InitColorSwatch(picColorRed, Color.Red, 73, 33962, 71, ColorPicker_Click);
 			picColorRed.Tag = "";
-			InitColorSwatch(picColorGreen, Color.Lime, 135, 33988, 72, colorSwatch_Click);
-			InitColorSwatch(picColorBlue, Color.FromArgb(0, 160, 233), 166, 34014, 73, colorSwatch_Click);
-			InitColorSwatch(picColorRose, Color.FromArgb(229, 0, 79), 259, 34040, 77, colorSwatch_Click);
-			InitColorSwatch(picColorPurple, Color.FromArgb(96, 25, 134), 197, 34066, 74, colorSwatch_Click);
-			InitColorSwatch(picColorPink, Color.FromArgb(234, 104, 162), 228, 34092, 75, colorSwatch_Click);
+			InitColorSwatch(picColorGreen, Color.Lime, 135, 33988, 72, ColorPicker_Click);
+			InitColorSwatch(picColorBlue, Color.FromArgb(0, 160, 233), 166, 34014, 73, ColorPicker_Click);
+			InitColorSwatch(picColorRose, Color.FromArgb(229, 0, 79), 259, 34040, 77, ColorPicker_Click);
+			InitColorSwatch(picColorPurple, Color.FromArgb(96, 25, 134), 197, 34066, 74, ColorPicker_Click);
+			InitColorSwatch(picColorPink, Color.FromArgb(234, 104, 162), 228, 34092, 75, ColorPicker_Click);
 
 			InitLabel(lblMouseColorTitle, Color.Transparent, accent, 14.25f, new Point(6, 2), new Size(88, 25), 34118, 67, 34150);
 			InitLabel(lblBackStyle, Color.Transparent, Color.White, 12f, new Point(7, 96), new Size(58, 21), 34162, 8, 34196);
@@ -640,19 +639,19 @@ namespace DeviceManage
 
 			InitLabel(lblMouseSpeedMax, Color.Empty, Color.White, 9f, new Point(263, 121), valueLabelSize, 34248, 71, 32756);
 			InitLabel(lblMouseSpeedMin, Color.Empty, Color.White, 9f, new Point(98, 121), valueLabelSize, 34272, 70, 32784);
-			InitSlider(sldMouseSpeed, Color.Transparent, new Point(121, 122), 34294, 69, 0, 4, 4, sldMouseSpeed_MouseUp);
+			InitSlider(sldMouseSpeed, Color.Transparent, new Point(121, 122), 34294, 69, 0, 4, 4, SpeedSlider_MouseUp);
 			InitLabel(lblMouseStyleMax, Color.Empty, Color.White, 9f, new Point(263, 82), valueLabelSize, 34338, 68, 32856);
 			InitLabel(lblMouseStyleMin, Color.Empty, Color.White, 9f, new Point(98, 82), valueLabelSize, 34356, 67, 32884);
-			InitSlider(sldMouseStyle, Color.Transparent, new Point(121, 83), 34374, 64, 1, 10, 10, sldMouseStyle_MouseUp);
+			InitSlider(sldMouseStyle, Color.Transparent, new Point(121, 83), 34374, 64, 1, 10, 10, BrightnessSlider_MouseUp);
 			InitLabel(lblMouseLightTitle, Color.Transparent, accent, 14.25f, new Point(16, 2), new Size(88, 25), 34408, 66, 33010);
 			InitLabel(lblMouseSpeed, Color.Transparent, Color.White, 12f, new Point(17, 118), captionSize, 34426, 65, 33056);
 			InitLabel(lblMouseStyle, Color.Transparent, Color.White, 12f, new Point(17, 79), captionSize, 34460, 64, 33092);
-			InitModeCombo(cboMouseMode, new Point(101, 38), new Size(176, 25), 34480, 63, cboMouseMode_SelectedIndexChanged);
+			InitModeCombo(cboMouseMode, new Point(101, 38), new Size(176, 25), 34480, 63, AroundModeCombo_SelectedIndexChanged);
 			InitLabel(lblMouseMode, Color.Transparent, Color.White, 12f, new Point(17, 40), captionSize, 28878, 6, 33010);
 
-			InitCommonButton(btnSingleKeyOK, 21110, 536, 34508, 58, btnSingleKeyOK_CommonButtonClick);
-			InitCommonButton(btnSaveSingleKeyImport, 30902, 307, 34536, 57, btnSaveSingleKeyImport_CommonButtonClick);
-			InitCommonButton(btnSingleKeyImport, 30930, 78, 34562, 56, btnSingleKeyImport_CommonButtonClick);
+			InitCommonButton(btnSingleKeyOK, 21110, 536, 34508, 58, RestoreDefaultButton_Click);
+			InitCommonButton(btnSaveSingleKeyImport, 30902, 307, 34536, 57, SaveCustomLedButton_Click);
+			InitCommonButton(btnSingleKeyImport, 30930, 78, 34562, 56, UseCustomLedButton_Click);
 
 			pnlMouseLamp.Controls.Add(picLed36);
 			pnlMouseLamp.Controls.Add(picLed35);
@@ -668,10 +667,10 @@ namespace DeviceManage
 			pnlMouseLamp.Name = StringPool.Get(25682);
 			pnlMouseLamp.Size = new Size(779, 142);
 			pnlMouseLamp.TabIndex = 34;
-			pnlMouseLamp.Paint += pnlMouseLamp_Paint;
-			pnlMouseLamp.MouseDown += pnlMouseLamp_MouseDown;
-			pnlMouseLamp.MouseMove += pnlMouseLamp_MouseMove;
-			pnlMouseLamp.MouseUp += pnlMouseLamp_MouseUp;
+			pnlMouseLamp.Paint += LedPanel_Paint;
+			pnlMouseLamp.MouseDown += LedPanel_MouseDown;
+			pnlMouseLamp.MouseMove += LedPanel_MouseMove;
+			pnlMouseLamp.MouseUp += LedPanel_MouseUp;
 
 			Color lampHintBack = Color.FromArgb(100, 255, 255, 255);
 			InitHiddenLabel(lblLampHint1, lampHintBack, new Point(52, 112), 34588, 32);
@@ -739,7 +738,7 @@ namespace DeviceManage
 			Text = StringPool.Get(36110);
 			FormClosing += LEDSettingKB600_FormClosing;
 			Load += LEDSettingKB600_Load;
-			VisibleChanged += LEDSettingKB600_VisibleChanged;
+			VisibleChanged += RefreshDeviceInfo;
 
 			((ISupportInitialize)picTab2).EndInit();
 			picTab2.ResumeLayout(false);
@@ -866,8 +865,8 @@ namespace DeviceManage
 			// Value is assigned only after both bounds are set, so it falls inside the final
 			// range.
 			slider.Value = value;
-			slider.EnabledChanged += slider_EnabledChanged;
-			slider.MouseDown += slider_MouseDown;
+			slider.EnabledChanged += Slider_EnabledChanged;
+			slider.MouseDown += Slider_MouseDown;
 			// Each slider gets its own MouseUp handler, while MouseDown and EnabledChanged are
 			// shared by all sliders.
 			slider.MouseUp += mouseUp;
@@ -892,7 +891,7 @@ namespace DeviceManage
 			combo.SelectedIndexChanged += selectedIndexChanged;
 			// Both mode combos share one DropDownClosed handler. The per-combo difference is only
 			// in SelectedIndexChanged.
-			combo.DropDownClosed += combo_DropDownClosed;
+			combo.DropDownClosed += Slider_Changed;
 		}
 
 		private static void InitCommonButton(CommonButton button, int textId, int x, int nameId, int tabIndex, CommonButton.CButtonClick click)
@@ -920,7 +919,7 @@ namespace DeviceManage
 			picture.SizeMode = PictureBoxSizeMode.StretchImage;
 			picture.TabIndex = tabIndex;
 			picture.TabStop = false;
-			picture.Click += backStyle_Click;
+			picture.Click += ColorPanel_Click;
 			// The back-style pictures and colour swatches share the same paint and mouse handlers,
 			// so those handlers must work for both kinds of box.
 			AttachColorBoxEvents(picture);
@@ -935,7 +934,7 @@ namespace DeviceManage
 			picture.SizeMode = PictureBoxSizeMode.StretchImage;
 			picture.TabIndex = tabIndex;
 			picture.TabStop = false;
-			// Most swatches pass colorSwatch_Click. The lamp-off box passes its own handler but
+			// Most swatches pass ColorPicker_Click. The lamp-off box passes its own handler but
 			// still receives the shared box events.
 			picture.Click += click;
 			AttachColorBoxEvents(picture);
@@ -943,11 +942,11 @@ namespace DeviceManage
 
 		private void AttachColorBoxEvents(PictureBox picture)
 		{
-			picture.Paint += colorBox_Paint;
-			picture.MouseDown += colorBox_MouseDown;
-			picture.MouseEnter += colorBox_MouseEnter;
-			picture.MouseLeave += colorBox_MouseLeave;
-			picture.MouseUp += colorBox_MouseUp;
+			picture.Paint += LedKey_Paint;
+			picture.MouseDown += Highlight_MouseDown;
+			picture.MouseEnter += Control_MouseEnter;
+			picture.MouseLeave += Control_MouseLeave;
+			picture.MouseUp += Highlight_MouseUp;
 		}
 
 		private void InitLedPicture(PictureBox picture, int x, int nameId, int tabIndex)
@@ -962,8 +961,8 @@ namespace DeviceManage
 			picture.TabStop = false;
 			// All LED pictures share one click handler and one paint handler. Pictures set up with
 			// tab index 0 also have an empty Tag assigned afterwards.
-			picture.Click += ledPicture_Click;
-			picture.Paint += ledPicture_Paint;
+			picture.Click += LedDot_Click;
+			picture.Paint += LedDot_Paint;
 		}
 	}
 }
