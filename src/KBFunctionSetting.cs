@@ -78,7 +78,7 @@ namespace DeviceManage
             {
                 // When no keyboard config is selected, the page is cleared and disabled, and
                 // nothing is read from the device.
-                if (-1 > AppData.CurKBIndex)
+                if (0 > AppData.CurKBIndex)
                 {
                     labelConfigName.Text = "";
                     Enabled=false;

@@ -281,34 +281,34 @@ namespace DeviceManage
 
         private void DisableSpeedControls()
         {
-            lblMouseSpeed.ForeColor = Color.FromArgb(99, 99, 99);
-            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
-            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
-            sldMouseSpeed.Enabled = false;
-        }
-
-        private void EnableSpeedControls()
-        {
-            lblMouseSpeed.ForeColor = Color.White;
-            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
-            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
-            sldMouseSpeed.Enabled = true;
-        }
-
-        private void DisableBrightnessControls()
-        {
             lblMouseStyle.ForeColor = Color.FromArgb(99, 99, 99);
             lblMouseStyleMin.ForeColor = lblMouseStyle.ForeColor;
             lblMouseStyleMax.ForeColor = lblMouseStyle.ForeColor;
             sldMouseStyle.Enabled = false;
         }
 
-        private void EnableBrightnessControls()
+        private void EnableSpeedControls()
         {
             lblMouseStyle.ForeColor = Color.White;
             lblMouseStyleMin.ForeColor = lblMouseStyle.ForeColor;
             lblMouseStyleMax.ForeColor = lblMouseStyle.ForeColor;
             sldMouseStyle.Enabled = true;
+        }
+
+        private void DisableBrightnessControls()
+        {
+            lblMouseSpeed.ForeColor = Color.FromArgb(99, 99, 99);
+            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
+            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
+            sldMouseSpeed.Enabled = false;
+        }
+
+        private void EnableBrightnessControls()
+        {
+            lblMouseSpeed.ForeColor = Color.White;
+            lblMouseSpeedMin.ForeColor = lblMouseSpeed.ForeColor;
+            lblMouseSpeedMax.ForeColor = lblMouseSpeed.ForeColor;
+            sldMouseSpeed.Enabled = true;
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace DeviceManage
                 light.byCmd = channelLightIndex[0];
                 // Brightness sent to the device is the slider value times 25; a value of 10 gives
                 // 250.
-                light.byBrightness = (byte)(sldMouseStyle.Value * 25);
+                light.byBrightness = (byte)(sldMouseSpeed.Value * 25);
                 light.Number = 0;
                 AppData.TD_KBLib.SetAroundLighting(light);
                 for (int index = 0; index < picAroundArray.Length; index++)
@@ -368,11 +368,11 @@ namespace DeviceManage
                 Thread.Sleep(100);
                 // Forces full brightness before the second command, so the value computed on the
                 // next lines uses Maximum.
-                sldMouseStyle.Value = sldMouseStyle.Maximum;
+                sldMouseSpeed.Value = sldMouseSpeed.Maximum;
                 light = new FWLed();
                 light.ledKey = new FWLedKey[0x90];
                 light.byCmd = channelLightIndex[7];
-                light.byBrightness = (byte)(sldMouseStyle.Value * 25);
+                light.byBrightness = (byte)(sldMouseSpeed.Value * 25);
                 light.Number = 0;
                 AppData.TD_KBLib.SetAroundLighting(light);
                 Thread.Sleep(100);
@@ -440,20 +440,6 @@ namespace DeviceManage
         {
             if (cboKeyboardMode.SelectedIndex == 1 || cboKeyboardMode.SelectedIndex == 0 || cboKeyboardMode.SelectedIndex == 11)
             {
-                lblSpeed.ForeColor = Color.FromArgb(99, 99, 99);
-                lblSpeedMin.ForeColor = Color.FromArgb(99, 99, 99);
-                lblSpeedMax.ForeColor = Color.FromArgb(99, 99, 99);
-                sldSpeed.Enabled = false;
-            }
-            else
-            {
-                lblSpeed.ForeColor = Color.White;
-                lblSpeedMin.ForeColor = Color.White;
-                lblSpeedMax.ForeColor = Color.White;
-                sldSpeed.Enabled = true;
-            }
-            if (cboKeyboardMode.SelectedIndex == 0)
-            {
                 lblStyle.ForeColor = Color.FromArgb(99, 99, 99);
                 lblStyleMin.ForeColor = Color.FromArgb(99, 99, 99);
                 lblStyleMax.ForeColor = Color.FromArgb(99, 99, 99);
@@ -465,6 +451,20 @@ namespace DeviceManage
                 lblStyleMin.ForeColor = Color.White;
                 lblStyleMax.ForeColor = Color.White;
                 sldStyle.Enabled = true;
+            }
+            if (cboKeyboardMode.SelectedIndex == 0)
+            {
+                lblSpeed.ForeColor = Color.FromArgb(99, 99, 99);
+                lblSpeedMin.ForeColor = Color.FromArgb(99, 99, 99);
+                lblSpeedMax.ForeColor = Color.FromArgb(99, 99, 99);
+                sldSpeed.Enabled = false;
+            }
+            else
+            {
+                lblSpeed.ForeColor = Color.White;
+                lblSpeedMin.ForeColor = Color.White;
+                lblSpeedMax.ForeColor = Color.White;
+                sldSpeed.Enabled = true;
             }
             if (cboKeyboardMode.SelectedIndex == 11)
             {
@@ -487,7 +487,7 @@ namespace DeviceManage
         /// </summary>
         private void SpeedSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != sldMouseSpeed.Value)
+            if (Rh9oVsSOZy != sldMouseStyle.Value)
             {
                 SetAroundLedSetting(Color.Black);
             }
@@ -495,7 +495,7 @@ namespace DeviceManage
 
         private void BrightnessSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != sldMouseStyle.Value)
+            if (Rh9oVsSOZy != sldMouseSpeed.Value)
             {
                 SetAroundLedSetting(Color.Black);
             }
@@ -514,15 +514,15 @@ namespace DeviceManage
             }
             if (cboMouseMode.SelectedIndex == 2)
             {
-                sldMouseSpeed.Value = 6;
-                sldMouseStyle.Value = sldMouseStyle.Maximum;
+                sldMouseStyle.Value = 6;
+                sldMouseSpeed.Value = sldMouseSpeed.Maximum;
                 SetAroundLedSetting(Color.Red);
                 UpdateAroundModeControls();
             }
             else
             {
-                sldMouseSpeed.Value = 6;
-                sldMouseStyle.Value = sldMouseStyle.Maximum;
+                sldMouseStyle.Value = 6;
+                sldMouseSpeed.Value = sldMouseSpeed.Maximum;
                 cboMouseMode.SelectedIndex = 2;
                 SetAroundLedSetting(Color.Red);
                 UpdateAroundModeControls();

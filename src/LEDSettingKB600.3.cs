@@ -508,7 +508,7 @@ namespace DeviceManage
             // Brightness zero turns every key off for any mode except all-off, which is handled in
             // the switch below. The timer is stopped first, so a random or snake effect never
             // keeps running after a mode change.
-            if (sldStyle.Value <= 0 && cboKeyboardMode.SelectedIndex != (int)KeyLedModeEnum.全灭)
+            if (sldSpeed.Value <= 0 && cboKeyboardMode.SelectedIndex != (int)KeyLedModeEnum.全灭)
             {
                 keyboardView.SetAllLedOff();
                 return;
@@ -520,7 +520,7 @@ namespace DeviceManage
                 case KeyLedModeEnum.全亮:
                     // Brightness is scaled into the alpha channel from 0 to 255; for example value
                     // 5 of maximum 10 gives alpha 127.
-                    keyboardView.SetAllLedOn(Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, 255, 0, 0));
+                    keyboardView.SetAllLedOn(Color.FromArgb(sldSpeed.Value * 255 / sldSpeed.Maximum, 255, 0, 0));
                     break;
 
                 case KeyLedModeEnum.全灭:
@@ -531,27 +531,27 @@ namespace DeviceManage
                     // The brightness slider value times 25 is cast to byte, so values above 10
                     // wrap around. Speed is reversed so the right end of the slider gives 1, the
                     // shortest timings.
-                    KeyCapCross(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapCross(key, Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.单点亮:
-                    KeyCapReactive(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapReactive(key, Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.呼吸:
                     //强制改变互斥量
                     keyManage.ClearLedOpSMode();
-                    KeyCapBreathing(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapBreathing(Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.左右扩散:
-                    KeyCapDiffusion(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapDiffusion(key, Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.涟漪:
-                    KeyCapRipple(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapRipple(key, Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.波浪:
-                    KeyCapWave(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapWave(Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
                 case KeyLedModeEnum.左右扩散2:
-                    KeyCapReactive2(key, Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                    KeyCapReactive2(key, Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
                     break;
 
                 case KeyLedModeEnum.随机点亮:
@@ -563,7 +563,7 @@ namespace DeviceManage
                     break;
                 case KeyLedModeEnum.贪吃蛇:
                     keyLedMode = KeyLedModeEnum.贪吃蛇;
-                    int time = sldSpeed.Maximum - sldSpeed.Value + 1;
+                    int time = sldStyle.Maximum - sldStyle.Value + 1;
                     timerBlink.Interval = time * 100;
                     timerBlink.Start();
                     break;
@@ -626,7 +626,7 @@ namespace DeviceManage
 
             // With brightness at zero every cell stays black, except in all-off mode, which needs
             // no further work.
-            if (cboMouseMode.SelectedIndex != (int)ArroundLedModeEnum.灯带全灭 && sldMouseStyle.Value <= 0)
+            if (cboMouseMode.SelectedIndex != (int)ArroundLedModeEnum.灯带全灭 && sldMouseSpeed.Value <= 0)
             {
                 return;
             }
@@ -650,7 +650,7 @@ namespace DeviceManage
                     break;
                 case ArroundLedModeEnum.灯带单色常亮:
                     Color pbColor;
-                    if (sldMouseStyle.Value == 0)
+                    if (sldMouseSpeed.Value == 0)
                     {
                         pbColor = Color.Black;
                     }
@@ -659,7 +659,7 @@ namespace DeviceManage
                         // The alpha is looked up in a table indexed by the brightness slider
                         // value, so the table needs an entry for every value up to the slider's
                         // maximum.
-                        pbColor = Color.FromArgb(this.picAroundValue[sldMouseStyle.Value], aroundColor.R, aroundColor.G, aroundColor.B);
+                        pbColor = Color.FromArgb(this.picAroundValue[sldMouseSpeed.Value], aroundColor.R, aroundColor.G, aroundColor.B);
                     }
 
                     for (int i = 0; i < picAroundArray.Length; i++)

@@ -235,7 +235,7 @@ namespace DeviceManage
                 fWLed.byCmd = channelLightIndex[cboMouseMode.SelectedIndex];
                 // Brightness is the slider value times 25, so 4 gives 100. The byte cast wraps for
                 // any value above 10, for example 11 gives 19.
-                fWLed.byBrightness = (byte)(sldMouseStyle.Value * 25);
+                fWLed.byBrightness = (byte)(sldMouseSpeed.Value * 25);
                 AppData.TD_KBLib.SetAroundLighting(fWLed);
 
                 fWLed.byCmd = 49;
@@ -358,10 +358,10 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddWaveLedOp()
         {
-            var bright = (byte)(sldMouseStyle.Value * 25);
+            var bright = (byte)(sldMouseSpeed.Value * 25);
             // t_multiple is 1 at the fastest speed and grows as the slider moves down. With
             // Maximum 5, a Value of 5 gives 1 and a Value of 1 gives 5.
-            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
+            var t_multiple = sldMouseStyle.Maximum - sldMouseStyle.Value + 1;
 
             var ledList = new KeyLedOp<KeyLocationEnum>[36];
             for (int i = 0; i < 18; i++)
@@ -418,8 +418,8 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddBreathLedOp()
         {
-            var bright = (byte)(sldMouseStyle.Value * 25);
-            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
+            var bright = (byte)(sldMouseSpeed.Value * 25);
+            var t_multiple = sldMouseStyle.Maximum - sldMouseStyle.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
             for (int i = 0; i < picAroundArray.Length; i++)
@@ -449,8 +449,8 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddSpectrumLedOp()
         {
-            var bright = (byte)(sldMouseStyle.Value * 25);
-            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
+            var bright = (byte)(sldMouseSpeed.Value * 25);
+            var t_multiple = sldMouseStyle.Maximum - sldMouseStyle.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
             for (int i = 0; i < picAroundArray.Length; i++)
@@ -531,8 +531,8 @@ namespace DeviceManage
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void AddColorBreathLedOp()
         {
-            var bright = (byte)(sldMouseStyle.Value * 25);
-            var t_multiple = sldMouseSpeed.Maximum - sldMouseSpeed.Value + 1;
+            var bright = (byte)(sldMouseSpeed.Value * 25);
+            var t_multiple = sldMouseStyle.Maximum - sldMouseStyle.Value + 1;
 
             KeyLedOp<KeyLocationEnum> ledOp = new KeyLedOp<KeyLocationEnum>();
             for (int i = 0; i < picAroundArray.Length; i++)

@@ -16,9 +16,9 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitThreeLedMode()
         {
-            byte bright = (byte)(this.sldMouseStyle.Value * 25);
+            byte bright = (byte)(this.sldMouseSpeed.Value * 25);
             // 速度
-            int speedT = this.sldMouseSpeed.Maximum - this.sldMouseSpeed.Value + 1;
+            int speedT = this.sldMouseStyle.Maximum - this.sldMouseStyle.Value + 1;
             const int timePer = 15;
             KeyLedOp<KeyLocationEnum>[] opsT = new KeyLedOp<KeyLocationEnum>[36];
             KeyLedSentence op = null;
@@ -108,7 +108,7 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColorBar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.sldSpeed.Value)
+            if (this.Rh9oVsSOZy != this.sldStyle.Value)
             {
                 ColorValueChanged(null, null);
             }
@@ -117,7 +117,7 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void bar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.sldStyle.Value)
+            if (this.Rh9oVsSOZy != this.sldSpeed.Value)
             {
                 if (this.cboKeyboardMode.SelectedIndex == (int)KeyboardLightIndexEnum.自定义)
                 {
@@ -145,8 +145,8 @@ namespace DeviceManage
             this.keyboardView.Invalidate();
 
             FWEffect isAPI = FWEffect.Turn_Off;
-            byte speed = (byte)(this.sldSpeed.Maximum - this.sldSpeed.Value + 1);
-            AppData.TD_KBLib.SetEffectLighting((byte)(this.sldStyle.Value * 25), isAPI, speed); //设置静态效果
+            byte speed = (byte)(this.sldStyle.Maximum - this.sldStyle.Value + 1);
+            AppData.TD_KBLib.SetEffectLighting((byte)(this.sldSpeed.Value * 25), isAPI, speed); //设置静态效果
             Thread.Sleep(100);
             this.keyboardView.SetAllLedOff();
             UpdateKeyModeControls();
@@ -164,7 +164,7 @@ namespace DeviceManage
                 kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
                 kbLedT.byCmd = 1;
                 kbLedT.Number = 104;
-                kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
+                kbLedT.byBrightness = (byte)(this.sldSpeed.Value * 25);
                 this.keyboardView.GetLedData(ref kbLedT);
                 
                 // 设置背景灯
@@ -178,8 +178,8 @@ namespace DeviceManage
             {
                 // 非自定义            
                 FWEffect isAPI = (FWEffect)this.keyboardLightIndex[this.cboKeyboardMode.SelectedIndex];
-                byte speed = (byte)(this.sldSpeed.Maximum - this.sldSpeed.Value + 1);
-                if (false == AppData.TD_KBLib.SetEffectLighting((byte)(this.sldStyle.Value * 25), isAPI, speed)) //设置静态效果
+                byte speed = (byte)(this.sldStyle.Maximum - this.sldStyle.Value + 1);
+                if (false == AppData.TD_KBLib.SetEffectLighting((byte)(this.sldSpeed.Value * 25), isAPI, speed)) //设置静态效果
                 {
                     AppData.CustomMessageBox.ShowDialog(StringData.MsgCaptionError, StringData.MsgContentWriteSoftwareFail);
                     return false;
@@ -276,7 +276,7 @@ namespace DeviceManage
                     r.Y = strR.Y - this.keyboardView.Location.Y;
                     r.Height = strR.Height;
                 }
-                List<KeyControl> checkKeys = this.keyboardView.SetLedColor(r, Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
+                List<KeyControl> checkKeys = this.keyboardView.SetLedColor(r, Color.FromArgb(sldSpeed.Value * 255 / sldSpeed.Maximum, sldBrightness.Value, 0, 0));
                 if (null == checkKeys || checkKeys.Count <= 0)
                 {
                     return;
@@ -287,7 +287,7 @@ namespace DeviceManage
                 kbLedT.byCmd = 1;
                 // 需要按范围内的key数量(不按范围内外的颜色能显示出来)
                 kbLedT.Number = (byte)checkKeys.Count;
-                kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
+                kbLedT.byBrightness = (byte)(this.sldSpeed.Value * 25);
                 for (int i = 0; i < checkKeys.Count; i++)
                 {
                     kbLedT.ledKey[i].scanCode = (byte)MY_PUband.GetScanCode(checkKeys[i].KeyObject.Tag);
@@ -415,7 +415,7 @@ namespace DeviceManage
             }
             else
             {
-                this.keyboardView.SetLedColor(key, Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
+                this.keyboardView.SetLedColor(key, Color.FromArgb(sldSpeed.Value * 255 / sldSpeed.Maximum, sldBrightness.Value, 0, 0));
             }
             this.keyboardView.Invalidate();
 
@@ -423,7 +423,7 @@ namespace DeviceManage
             kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
             kbLedT.byCmd = 1;
             kbLedT.Number = 1;
-            kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
+            kbLedT.byBrightness = (byte)(this.sldSpeed.Value * 25);
             kbLedT.ledKey[0].scanCode = (byte)MY_PUband.GetScanCode(keyCtl.Tag);
             kbLedT.ledKey[0].color = (uint)this.sldBrightness.Value;
             // 设置背景灯
@@ -444,18 +444,18 @@ namespace DeviceManage
             
             if (this.cboKeyboardMode.SelectedIndex == (int)KeyLedModeEnum.呼吸)
             {
-                if (sldStyle.Value != sldStyle.Maximum || sldSpeed.Value != 6)
+                if (sldSpeed.Value != sldSpeed.Maximum || sldStyle.Value != 6)
                 {
-                    sldSpeed.Value = 6;
-                    sldStyle.Value = sldStyle.Maximum;
+                    sldStyle.Value = 6;
+                    sldSpeed.Value = sldSpeed.Maximum;
                     SetModeData(true);
                     UpdateKeyModeControls();
                 }
             }
             else
             {
-                sldSpeed.Value = 6;
-                sldStyle.Value = sldStyle.Maximum;
+                sldStyle.Value = 6;
+                sldSpeed.Value = sldSpeed.Maximum;
                 this.cboKeyboardMode.SelectedIndex = (int)KeyLedModeEnum.呼吸;
                 UpdateKeyModeControls();
             }
@@ -523,7 +523,7 @@ namespace DeviceManage
             kbLedT.ledKey = new MKBLibBase.FWLedKey[144];
             kbLedT.byCmd = 1;
             kbLedT.Number = (byte)(array.Length / 4);
-            kbLedT.byBrightness = (byte)(this.sldStyle.Value * 25);
+            kbLedT.byBrightness = (byte)(this.sldSpeed.Value * 25);
             for (int i = 0; i + 4 <= array.Length; i += 4)
             {
                 kbLedT.ledKey[i / 4].scanCode = array[i];

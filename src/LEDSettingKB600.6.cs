@@ -153,7 +153,7 @@ namespace DeviceManage
         {
             // Alpha scales the 0..Maximum brightness to 0..255; with Maximum 10, a value of 4
             // gives 4*255/10 = 102. Only the red channel comes from the slider.
-            List<KeyControl> hightLightKey = keyboardView.SetCheckedLedColor(Color.FromArgb(sldStyle.Value * 255 / sldStyle.Maximum, sldBrightness.Value, 0, 0));
+            List<KeyControl> hightLightKey = keyboardView.SetCheckedLedColor(Color.FromArgb(sldSpeed.Value * 255 / sldSpeed.Maximum, sldBrightness.Value, 0, 0));
             if (hightLightKey == null || hightLightKey.Count <= 0)
                 return;
             FWLed strKeyLed = new FWLed();
@@ -164,7 +164,7 @@ namespace DeviceManage
             strKeyLed.Number = (byte)hightLightKey.Count;
             // Brightness goes to the device as value*25; a slider value of 4 sends 100. The byte
             // cast wraps once value*25 exceeds 255.
-            strKeyLed.byBrightness = (byte)(sldStyle.Value * 25);
+            strKeyLed.byBrightness = (byte)(sldSpeed.Value * 25);
             for (int i = 0; i < hightLightKey.Count; i++)
             {
                 strKeyLed.ledKey[i].scanCode = (byte)hightLightKey[i].KeyObject.Tag.ToInt();
@@ -193,11 +193,11 @@ namespace DeviceManage
                 int randomvalue = random.Next(0, values.Length);
                 // The interval is inverted so a higher speed slider gives a shorter delay; it is
                 // at least 1 when the value equals Maximum.
-                KeyCapReactive((KeyLocationEnum)values.GetValue(randomvalue), Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                KeyCapReactive((KeyLocationEnum)values.GetValue(randomvalue), Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
             }
             else if (keyLedMode == KeyLedModeEnum.贪吃蛇)
             {
-                KeyCapSnake(Color.Red, (byte)(sldStyle.Value * 25), sldSpeed.Maximum - sldSpeed.Value + 1);
+                KeyCapSnake(Color.Red, (byte)(sldSpeed.Value * 25), sldStyle.Maximum - sldStyle.Value + 1);
             }
         }
     }

@@ -481,10 +481,10 @@ namespace DeviceManage
 			InitSlider(sldBrightness, panelBack, new Point(528, 57), 32696, 75, 0, 255, 255, lbl_red_MouseClick);
 			InitLabel(lblSpeedMax, panelBack, Color.White, 9f, new Point(670, 20), valueLabelSize, 32732, 74, 32756);
 			InitLabel(lblSpeedMin, panelBack, Color.White, 9f, new Point(505, 20), valueLabelSize, 32762, 73, 32784);
-			InitSlider(sldSpeed, panelBack, new Point(528, 21), 32790, 72, 0, 4, 4, ColorBar_MouseUp);
+			InitSlider(sldSpeed, panelBack, new Point(528, 21), 32790, 72, 0, 4, 4, bar_MouseUp);
 			InitLabel(lblStyleMax, panelBack, Color.White, 9f, new Point(304, 56), valueLabelSize, 32834, 71, 32856);
 			InitLabel(lblStyleMin, panelBack, Color.White, 9f, new Point(139, 56), valueLabelSize, 32862, 70, 32884);
-			InitSlider(sldStyle, panelBack, new Point(162, 57), 32890, 69, 1, 10, 10, bar_MouseUp);
+			InitSlider(sldStyle, panelBack, new Point(162, 57), 32890, 69, 1, 10, 10, ColorBar_MouseUp);
 			InitModeCombo(cboKeyboardMode, new Point(138, 15), new Size(185, 25), 32924, 65, ColorValueChanged);
 			InitLabel(lblBrightness, panelBack, Color.White, 12f, new Point(420, 52), captionSize, 32954, 68, 32980);
 			InitLabel(lblMode, panelBack, Color.White, 12f, new Point(55, 17), captionSize, 32992, 64, 33010);
@@ -639,10 +639,10 @@ namespace DeviceManage
 
 			InitLabel(lblMouseSpeedMax, Color.Empty, Color.White, 9f, new Point(263, 121), valueLabelSize, 34248, 71, 32756);
 			InitLabel(lblMouseSpeedMin, Color.Empty, Color.White, 9f, new Point(98, 121), valueLabelSize, 34272, 70, 32784);
-			InitSlider(sldMouseSpeed, Color.Transparent, new Point(121, 122), 34294, 69, 0, 4, 4, SpeedSlider_MouseUp);
+			InitSlider(sldMouseSpeed, Color.Transparent, new Point(121, 122), 34294, 69, 0, 4, 4, BrightnessSlider_MouseUp);
 			InitLabel(lblMouseStyleMax, Color.Empty, Color.White, 9f, new Point(263, 82), valueLabelSize, 34338, 68, 32856);
 			InitLabel(lblMouseStyleMin, Color.Empty, Color.White, 9f, new Point(98, 82), valueLabelSize, 34356, 67, 32884);
-			InitSlider(sldMouseStyle, Color.Transparent, new Point(121, 83), 34374, 64, 1, 10, 10, BrightnessSlider_MouseUp);
+			InitSlider(sldMouseStyle, Color.Transparent, new Point(121, 83), 34374, 64, 1, 10, 10, SpeedSlider_MouseUp);
 			InitLabel(lblMouseLightTitle, Color.Transparent, accent, 14.25f, new Point(16, 2), new Size(88, 25), 34408, 66, 33010);
 			InitLabel(lblMouseSpeed, Color.Transparent, Color.White, 12f, new Point(17, 118), captionSize, 34426, 65, 33056);
 			InitLabel(lblMouseStyle, Color.Transparent, Color.White, 12f, new Point(17, 79), captionSize, 34460, 64, 33092);

@@ -294,7 +294,7 @@ namespace DeviceManage
       AroundLedData.byCmd = (byte) this.channelLightIndex[this.cboMouseMode.SelectedIndex];
       // The slider value is scaled by 25 for the device; for example, value 4 gives 100. Any value
       // above 10 overflows the byte.
-      AroundLedData.byBrightness = (byte) ((double) this.sldMouseStyle.Value * 25.0);
+      AroundLedData.byBrightness = (byte) ((double) this.sldMouseSpeed.Value * 25.0);
       if (this.cboMouseMode.Text == ArroundLedModeEnum.灯带全灭.ToString() || this.cboMouseMode.Text == ArroundLedModeEnum.灯带单色常亮.ToString())
       {
         AroundLedData.Number = (byte) 0;
@@ -316,7 +316,7 @@ namespace DeviceManage
         }
       }
       else
-        AroundLedData.Number = (byte) ((int) this.sldMouseSpeed.Maximum - this.sldMouseSpeed.Value + 1);
+        AroundLedData.Number = (byte) ((int) this.sldMouseStyle.Maximum - this.sldMouseStyle.Value + 1);
       if (aroundClr != Color.Black)
       {
         // Only the three single-colour modes carry a colour in ledKey[0]. Other modes ignore
@@ -382,20 +382,20 @@ namespace DeviceManage
       // This is the reverse of the ×25 scaling used when sending, clamped to the slider maximum.
       // For example, brightness 255 gives 10.
       int num = (int) AroundLedData.byBrightness / 25;
-      this.sldMouseStyle.Value = num > this.sldMouseStyle.Maximum ? this.sldMouseStyle.Maximum : num;
-      if (this.sldMouseSpeed.Enabled)
+      this.sldMouseSpeed.Value = num > this.sldMouseSpeed.Maximum ? this.sldMouseSpeed.Maximum : num;
+      if (this.sldMouseStyle.Enabled)
       {
         // Out-of-range speeds are clamped to the slowest or fastest slider end, using the same
         // inverted mapping that SetAroundLedSetting uses.
-        if (AroundLedData.Number > this.sldMouseSpeed.Maximum)
-          this.sldMouseSpeed.Value = this.sldMouseSpeed.Minimum;
-        else if (AroundLedData.Number < this.sldMouseSpeed.Minimum)
+        if (AroundLedData.Number > this.sldMouseStyle.Maximum)
+          this.sldMouseStyle.Value = this.sldMouseStyle.Minimum;
+        else if (AroundLedData.Number < this.sldMouseStyle.Minimum)
         {
-          this.sldMouseSpeed.Value = this.sldMouseSpeed.Maximum;
+          this.sldMouseStyle.Value = this.sldMouseStyle.Maximum;
         }
         else
         {
-          this.sldMouseSpeed.Value = this.sldMouseSpeed.Maximum - AroundLedData.Number + 1;
+          this.sldMouseStyle.Value = this.sldMouseStyle.Maximum - AroundLedData.Number + 1;
         }
       }
       if (this.cboMouseMode.Text == ArroundLedModeEnum.自定义.ToString())
@@ -456,20 +456,20 @@ namespace DeviceManage
         this.UpdateKeyModeControls();
 
         int num = (int) keyboardLighting.byBrightness / 25;
-        this.sldStyle.Value = num > this.sldStyle.Maximum ? this.sldStyle.Maximum : num;
-        if (this.sldSpeed.Enabled)
+        this.sldSpeed.Value = num > this.sldSpeed.Maximum ? this.sldSpeed.Maximum : num;
+        if (this.sldStyle.Enabled)
         {
           // On this device, the speed for key lighting is in ledKey[1].scanCode. It is inverted
           // and clamped the same way as the strip speed.
-          if ((int) keyboardLighting.ledKey[1].scanCode > this.sldSpeed.Maximum)
-            this.sldSpeed.Value = this.sldSpeed.Minimum;
-          else if ((int) keyboardLighting.ledKey[1].scanCode < this.sldSpeed.Minimum)
+          if ((int) keyboardLighting.ledKey[1].scanCode > this.sldStyle.Maximum)
+            this.sldStyle.Value = this.sldStyle.Minimum;
+          else if ((int) keyboardLighting.ledKey[1].scanCode < this.sldStyle.Minimum)
           {
-            this.sldSpeed.Value = this.sldSpeed.Maximum;
+            this.sldStyle.Value = this.sldStyle.Maximum;
           }
           else
           {
-            this.sldSpeed.Value = this.sldSpeed.Maximum - (int) keyboardLighting.ledKey[1].scanCode + 1;
+            this.sldStyle.Value = this.sldStyle.Maximum - (int) keyboardLighting.ledKey[1].scanCode + 1;
           }
         }
 

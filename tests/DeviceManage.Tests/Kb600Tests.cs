@@ -161,5 +161,327 @@ namespace DeviceManage.Tests
                 finally { Close(form); }
             });
         }
+            private static void ChooseKeyMap(string name)
+        {
+            Ui.Answer<SelectKeyChangeFile>(d =>
+            {
+                ((ListBox)typeof(SelectSolution).GetField("lstFile", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).SelectedItem = name;
+                d.picOK_Click(null, null);
+            });
+        }
+
+        private static void ExportKeyMap(KeyChangeMKB600 page, string name)
+        {
+            Ui.Answer<InputName>(d => { d.FullName = name; d.picOK_Click(null, null); });
+            Call(page, "OnClickOutputKeySet", null, EventArgs.Empty);
+        }
+
+        private static void AssertRemapped()
+        {
+            Assert.Equal("ReKeyLocation " + (int)KeyLocationEnum.B, Func(KeyLocationEnum.A));
+            Assert.Equal("MacroName $截屏", Func(KeyLocationEnum.F));
+            Assert.Equal("MacroName combo", Func(KeyLocationEnum.G));
+        }
+
+        [Fact]
+        public void KeyMapExportsToAFileAndImportsBack()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                WriteMacro("combo", Keys.Q);
+                FormBase shown;
+                MainForm form = ShowPage(0, out shown);
+                KeyChangeMKB600 page = (KeyChangeMKB600)shown;
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Remap(page, KeyLocationEnum.F, "热键", "截屏");
+                        Remap(page, KeyLocationEnum.G, "宏命令", "combo");
+                        ExportKeyMap(page, "map1");
+                        string file = AppData.KMChangeFilePath + "TKM600\\map1.config";
+                        Assert.True(File.Exists(file));
+                        // [key][type][param][0]; a macro or hotkey: [key][4][length, low byte first][UTF-8 name]
+                        Assert.Contains(((int)KeyLocationEnum.A).ToString("X2") + "01" + ((int)KeyLocationEnum.B).ToString("X2") + "00", File.ReadAllText(file));
+                        Assert.Contains(((int)KeyLocationEnum.G).ToString("X2") + "040500" + "636F6D626F", File.ReadAllText(file));
+
+                        Assert.True(page.ResetKeyChange());
+                        Assert.Equal("BtnDefault 0", Func(KeyLocationEnum.G));
+                        ChooseKeyMap("map1");
+                        Call(page, "OnClickInputKeySet", null, EventArgs.Empty);
+                        AssertRemapped();
+                        Call(page, "MainArea_Click", null, EventArgs.Empty);
+                        DataGridView grid = F<DataGridView>(page, "dataGridView2");
+                        Assert.Equal("截屏", grid[2, RowOf(grid, KeyLocationEnum.F)].Value);
+                    }
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void LoggedInKeyMapAndItsMacroGoToTheServerAndComeBack()
+        {
+            StubServer.Server server = TestServer.Instance;
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                WriteMacro("combo", Keys.Q);
+                AppData.LoginOpenID = StubServer.Server.OpenIdOf("kb600-user");
+                FormBase shown;
+                MainForm form = ShowPage(0, out shown);
+                KeyChangeMKB600 page = (KeyChangeMKB600)shown;
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Remap(page, KeyLocationEnum.F, "热键", "截屏");
+                        Remap(page, KeyLocationEnum.G, "宏命令", "combo");
+                        ExportKeyMap(page, "cloudmap");
+                        var kept = server.Store.List("keyChanges").Single(m => (string)m["openid"] == AppData.LoginOpenID);
+                        Assert.Equal("cloudmap", (string)kept["name"]);
+                        Assert.Equal("TKM600", (string)kept["kb"]);
+                        Assert.Single(server.Store.List("macros"), m => (string)m["open_id"] == AppData.LoginOpenID && (string)m["macroName"] == "combo");
+
+                        // a new machine: no local key maps or macros, a keyboard at its defaults
+                        Directory.Delete(AppData.KMChangeFilePath, true);
+                        Directory.Delete(AppData.MacroFilePath, true);
+                        Assert.True(page.ResetKeyChange());
+                        ChooseKeyMap("cloudmap");
+                        Call(page, "OnClickInputKeySet", null, EventArgs.Empty);
+                        Assert.True(File.Exists(AppData.KMChangeFilePath + "TKM600\\cloudmap.config"));
+                        Assert.True(File.Exists(AppData.MacroFilePath + "combo" + MacroEngine.S_TAG_END));
+                        AssertRemapped();
+                    }
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    Close(form);
+                }
+            });
+        }
+            private static MKBLibBase.FWLed ReadStrip(bool colours)
+        {
+            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+            Assert.True(AppData.TD_KBLib.GetAroundLighting(ref led, colours));
+            return led;
+        }
+
+        private static MKBLibBase.FWLed ReadKeys()
+        {
+            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+            Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref led));
+            return led;
+        }
+
+        private static uint KeyColour(KeyLocationEnum key)
+        {
+            MKBLibBase.FWLed led = ReadKeys();
+            return led.ledKey.Take(led.Number).First(k => k.scanCode == (byte)key).color;
+        }
+
+        /// <summary>Moves a slider as the user does: press, new value, release.</summary>
+        private static void Slide(LEDSettingKB600 page, string slider, int value)
+        {
+            ColorSlider s = F<ColorSlider>(page, slider);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Call(page, "Slider_MouseDown", s, m);
+            s.Value = value;
+            s.GetType().GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s, new object[] { m });
+        }
+
+        [Fact]
+        public void LightingPageShowsTheStripAndKeyLightingOfTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                MKBLibBase lib = FreshKeyboard();
+                MKBLibBase.FWLed strip = new MKBLibBase.FWLed { byCmd = 0x24, byBrightness = 75, Number = 3, ledKey = new MKBLibBase.FWLedKey[144] };
+                strip.ledKey[0].color = 0x00FF00;
+                Assert.True(lib.SetAroundLighting(strip));
+                Assert.True(lib.SetEffectLighting(50, FWEffect.Ripple, 4));
+                FormBase shown;
+                MainForm form = ShowPage(3, out shown);
+                LEDSettingKB600 page = Assert.IsType<LEDSettingKB600>(shown);
+                try
+                {
+                    Assert.Equal(ArroundLedModeEnum.灯带单色流动.ToString(), F<ComboBox>(page, "cboMouseMode").Text);
+                    Assert.Equal(3, F<ColorSlider>(page, "sldMouseSpeed").Value);
+                    // speed 3 on the keyboard is 10 - 3 + 1 on the slider
+                    Assert.Equal(8, F<ColorSlider>(page, "sldMouseStyle").Value);
+                    Assert.Equal(System.Drawing.Color.FromArgb(0, 255, 0), F<System.Drawing.Color>(page, "flowColor"));
+                    Assert.Equal(KeyboardLightIndexEnum.涟漪.ToString(), F<ComboBox>(page, "cboKeyboardMode").Text);
+                    Assert.Equal(2, F<ColorSlider>(page, "sldSpeed").Value);
+                    Assert.Equal(7, F<ColorSlider>(page, "sldStyle").Value);
+                    Assert.Equal("TKM600", F<Label>(page, "lblModel").Text);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void StripModeColourBrightnessAndCustomLedsReachTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                FormBase shown;
+                MainForm form = ShowPage(3, out shown);
+                LEDSettingKB600 page = (LEDSettingKB600)shown;
+                try
+                {
+                    F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.灯带单色常亮;
+                    Assert.Equal(0x20, ReadStrip(false).byCmd);
+                    Call(page, "ColorPicker_Click", F<PictureBox>(page, "picColorRed"), EventArgs.Empty);
+                    Assert.Equal(0x0000FFu, ReadStrip(false).ledKey[0].color);
+                    Slide(page, "sldMouseSpeed", 2);
+                    Assert.Equal(50, ReadStrip(false).byBrightness);
+
+                    F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.自定义;
+                    Assert.Equal(0x26, ReadStrip(false).byCmd);
+                    Call(page, "LedDot_Click", F<PictureBox>(page, "picLed02"), EventArgs.Empty);
+                    Call(page, "LedDot_Click", F<PictureBox>(page, "picLed04"), EventArgs.Empty);
+                    Call(page, "ColorPicker_Click", F<PictureBox>(page, "picColorGreen"), EventArgs.Empty);
+                    MKBLibBase.FWLed led = ReadStrip(true);
+                    Assert.Equal(new uint[] { 0, 0x00FF00, 0, 0x00FF00, 0 }, led.ledKey.Take(5).Select(k => k.color).ToArray());
+                    Assert.True(led.ledKey.Skip(4).Take(32).All(k => k.color == 0));
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void KeyEffectAndCustomKeyLevelsReachTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                FormBase shown;
+                MainForm form = ShowPage(3, out shown);
+                LEDSettingKB600 page = (LEDSettingKB600)shown;
+                try
+                {
+                    Call(page, "SwitchToKeyTab", null, null);
+                    Assert.True(F<Panel>(page, "pnlKeyboardPage").Visible);
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyLedModeEnum.呼吸;
+                    MKBLibBase.FWLed led = ReadKeys();
+                    Assert.Equal(1, led.byCmd);
+                    Assert.Equal((byte)FWEffect.Breathing, led.ledKey[0].scanCode);
+                    TKM600 board = F<TKM600>(page, "keyboardView");
+                    Control keyA = board.GetKeyControl(KeyLocationEnum.A).KeyObject;
+                    Assert.True(Ui.Until(() => keyA.BackColor != System.Drawing.Color.Transparent && keyA.BackColor.A > 0, 3000));
+
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyboardLightIndexEnum.自定义;
+                    Assert.Equal(2, ReadKeys().byCmd);
+                    F<ColorSlider>(page, "sldBrightness").Value = 200;
+                    Call(page, "Key_Click", keyA, EventArgs.Empty);
+                    System.Drawing.Rectangle q = board.GetKeyControl(KeyLocationEnum.Q).KeyObject.Bounds;
+                    System.Drawing.Rectangle w = board.GetKeyControl(KeyLocationEnum.W).KeyObject.Bounds;
+                    int y = q.Top + q.Height / 2;
+                    Call(page, "kbLed_MouseDown", board, new MouseEventArgs(MouseButtons.Left, 1, q.Left + 2, y, 0));
+                    Call(page, "kbLed_MouseMove", board, new MouseEventArgs(MouseButtons.Left, 0, w.Right - 2, y + 2, 0));
+                    Call(page, "kbLed_MouseUp", board, new MouseEventArgs(MouseButtons.Left, 1, w.Right - 2, y + 2, 0));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.A));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.Q));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.W));
+                    Assert.Equal(0u, KeyColour(KeyLocationEnum.E));
+                }
+                finally { Close(form); }
+            });
+        }
+            private static void ClickSwitch(KBFunctionSetting page, string name)
+        {
+            CommonSwitch sw = F<CommonSwitch>(page, name);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sw, new object[] { EventArgs.Empty });
+        }
+
+        private static ushort Switch(byte type)
+        {
+            ushort value = 0;
+            Assert.True(AppData.TD_KBLib.GetFuncitonSwitch(type, ref value, null));
+            return value;
+        }
+
+        [Fact]
+        public void FunctionPageSettingsReachTheKeyboardAndReadBack()
+        {
+            Ui.Run(() =>
+            {
+                MKBLibBase lib = FreshKeyboard();
+                FormBase shown;
+                MainForm form = ShowPage(4, out shown);
+                KBFunctionSetting page = Assert.IsType<KBFunctionSetting>(shown);
+                try
+                {
+                    Assert.True(F<CommonSwitch>(page, "switchButtonDisableWinKey").Switch);
+                    ClickSwitch(page, "switchButtonDisableWinKey");
+                    Assert.Equal(0, Switch(1));
+                    F<ComboBox>(page, "comboDisableWinKeySet").SelectedIndex = 2;
+                    Assert.Equal(2, Switch(9));
+
+                    F<ComboBox>(page, "comboBoxFuncKey").SelectedIndex = 1;
+                    byte type = 0, brightness = 0, fixedMode = 0;
+                    Assert.True(lib.GetKeyBoardBaseSetting(ref type, ref brightness, ref fixedMode));
+                    Assert.Equal(new byte[] { 4, 2 }, new[] { type, fixedMode });
+                    F<RadioButton>(page, "radioButtonFuncKey_1").Checked = true;
+                    Assert.Equal(1, Switch(10));
+                    Assert.True(lib.GetKeyBoardBaseSetting(ref type, ref brightness, ref fixedMode));
+                    Assert.Equal(8, type);
+
+                    ClickSwitch(page, "switchButtonBackgroundLighting");
+                    Assert.Equal((byte)FWEffect.Turn_Off, ReadKeys().ledKey[0].scanCode);
+                    ClickSwitch(page, "switchButtonWheelDirection");
+                    Assert.Equal(0xA1, ReadStrip(false).byCmd);
+                    F<CheckBox>(page, "cbDisAlt").Checked = true;
+                    F<CheckBox>(page, "cbDisShift").Checked = true;
+                    byte mask = 0;
+                    Assert.True(lib.GetDisabledKey(ref mask));
+                    Assert.Equal(0x0A, mask);
+
+                    // what the keyboard holds is what the page shows
+                    Assert.True(lib.SetDisabledKey(0x05));
+                    Assert.True(lib.SetFuncitonSwitch(1, 1, null));
+                    Assert.True(lib.SetKeyBoardBaseSetting(2, 100, 2));
+                    Assert.True(lib.SetEffectLighting(100, FWEffect.Turn_On, 1));
+                    page.DeviceChanged();
+                    Assert.Equal(new[] { true, true, false, false }, new[] { "cbDisWindows", "cbDisCtrl", "cbDisAlt", "cbDisShift" }.Select(n => F<CheckBox>(page, n).Checked).ToArray());
+                    Assert.True(F<CommonSwitch>(page, "switchButtonDisableWinKey").Switch);
+                    Assert.True(F<CommonSwitch>(page, "switchButtonBackgroundLighting").Switch);
+                    Assert.False(F<CommonSwitch>(page, "switchButtonWheelDirection").Switch);
+                    Assert.Equal(2, F<ComboBox>(page, "comboBoxFuncKey").SelectedIndex);
+                    Assert.True(F<RadioButton>(page, "radioButtonFuncKey_2").Checked);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void FunctionPageIsDisabledWhileNoKeyboardIsPlugged()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                FormBase shown;
+                MainForm form = ShowPage(4, out shown);
+                try
+                {
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+                    Assert.True(Ui.Until(() => AppData.CurKBIndex == -1 && !shown.Enabled, 5000));
+                    Assert.Equal("", F<Label>(shown, "labelConfigName").Text);
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Assert.True(Ui.Until(() => AppData.CurKBIndex == 0 && shown.Enabled, 5000));
+                    Assert.Equal("TKM600", F<Label>(shown, "labelConfigName").Text);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Close(form);
+                }
+            });
+        }
     }
 }

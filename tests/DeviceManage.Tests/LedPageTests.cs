@@ -37,6 +37,10 @@ namespace DeviceManage.Tests
         {
             MainForm form = new MainForm();
             form.Show();
+            // the lighting page is Drive's second tab; select it as the user does
+            Drive drive = (Drive)form.GetForm(0);
+            object ui = typeof(Drive).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(drive);
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
             Assert.True(Ui.Until(() => LedPage(form).Visible && F<ColorCommboBoxEx>(LedPage(form), "cbbArLedMode").Items.Count > 0));
             Application.DoEvents();
             return form;

@@ -82,6 +82,10 @@ namespace DeviceManage.Tests
                 Assert.Equal((int)MouseModel.TSG660, AppData.CurMouseIndex);
                 Assert.Equal((int)KeyboardModel.TKM600, AppData.CurKBIndex);
                 Assert.True(AppData.Td_mouse.IsDeviceOpened());
+                // the key page, shown first, reads the keyboard on each device change and says so when it can't
+                Timer ok = new Timer { Interval = 50 };
+                ok.Tick += (s, e) => { foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.Visible).ToArray()) box.picOK_Click(null, null); };
+                ok.Start();
                 try
                 {
                     Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
