@@ -213,7 +213,7 @@ namespace DeviceManage
             // 
             this.panelEx1.BackColor = Color.FromArgb(45, 46, 50);
             this.panelEx1.Location = new Point(5, 0);
-            this.panelEx1.Size = new Size(330, 250);
+            this.panelEx1.Size = new Size(380, 250);
             this.panelEx1.Visible = false;
             this.panelEx1.Controls.Add(this.dataGridView2);
             this.dataGridView2.AllowUserToAddRows = false;
@@ -227,6 +227,7 @@ namespace DeviceManage
             this.dataGridView2.Dock = DockStyle.Fill;
             this.dataGridView2.ReadOnly = true;
             this.dataGridView2.RowHeadersVisible = false;
+            this.dataGridView2.ScrollBars = ScrollBars.Vertical;
             this.dataGridView2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView2.Columns.AddRange(new DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn2,
@@ -234,10 +235,10 @@ namespace DeviceManage
             this.dataGridViewTextBoxColumn3,
             this.dataGridViewImageColumn2,
             this.dataGridViewTextBoxColumn4});
-            this.dataGridViewTextBoxColumn2.Width = 80;
-            this.dataGridViewImageColumn1.Width = 30;
-            this.dataGridViewTextBoxColumn3.Width = 120;
-            this.dataGridViewImageColumn2.Width = 30;
+            this.dataGridViewTextBoxColumn2.Width = 70;
+            this.dataGridViewImageColumn1.Width = 24;
+            this.dataGridViewTextBoxColumn3.Width = 110;
+            this.dataGridViewImageColumn2.Width = 24;
             this.dataGridViewTextBoxColumn4.Visible = false;
             this.dataGridView2.CellClick += new DataGridViewCellEventHandler(this.KeyGrid_CellClick);
             // 
