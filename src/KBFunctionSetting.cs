@@ -688,7 +688,7 @@ namespace DeviceManage
             this.switchButtonDisableWinKey.Size = new Size(42, 20);
             this.switchButtonDisableWinKey.Switch = false;
             this.switchButtonDisableWinKey.TabIndex = 91;
-            this.switchButtonDisableWinKey.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonDisableWinKey_Click1);
+            this.switchButtonDisableWinKey.Click1 += new EventHandler(this.SwitchButtonDisableWinKey_Click1);
             // 
             // labelDisableWinKey
             // 
@@ -977,7 +977,7 @@ namespace DeviceManage
             this.switchButtonWheelDirection.Size = new Size(42, 20);
             this.switchButtonWheelDirection.Switch = false;
             this.switchButtonWheelDirection.TabIndex = 76;
-            this.switchButtonWheelDirection.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonWheelDirection_Click1);
+            this.switchButtonWheelDirection.Click1 += new EventHandler(this.SwitchButtonWheelDirection_Click1);
             // 
             // switchButtonBackgroundLighting
             // 
@@ -988,7 +988,7 @@ namespace DeviceManage
             this.switchButtonBackgroundLighting.Size = new Size(42, 20);
             this.switchButtonBackgroundLighting.Switch = false;
             this.switchButtonBackgroundLighting.TabIndex = 75;
-            this.switchButtonBackgroundLighting.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonBackgroundLighting_Click1);
+            this.switchButtonBackgroundLighting.Click1 += new EventHandler(this.SwitchButtonBackgroundLighting_Click1);
             // 
             // labelWheelDirection
             // 
