@@ -30,6 +30,9 @@ namespace DeviceManage
             AddPage(new KeyChangeMKB600(), "改键");
             AddPage(new LEDSettingTKM600(), "灯光");
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
+            AddPage(new KeyChangeTKM300(), "TKM300按键");
+            AddPage(new GameModeTKM300(), "TKM300游戏");
+            AddPage(new MouseSensitivity(), "灵敏度");
             AddPage(new LEDSettingKB600(), "KB600灯光");
             AddPage(new KBFunctionSetting(), "功能设置");
             FormClosing += (s, e) => ui.Dispose();
@@ -41,7 +44,7 @@ namespace DeviceManage
         private void AddPage(FormBase page, string text)
         {
             Panel tile = new Panel();
-            tile.Size = new Size(130, pnTabs.Height);
+            tile.Size = new Size(120, pnTabs.Height);
             tile.Location = new Point(pnTabs.Controls.Count * tile.Width, 0);
             tile.BackgroundImageLayout = ImageLayout.Stretch;
             PictureBox pic = new PictureBox();

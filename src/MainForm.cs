@@ -61,6 +61,7 @@ namespace DeviceManage
             CheckKeyboard();
             InitNavigation();
             ModifyLoginMenuText();
+            InitDataStatistics();
         }
 
         private void InitializeComponent()
@@ -85,7 +86,7 @@ namespace DeviceManage
             menuStrip1.Dock = DockStyle.Top;
 
             pnNav.Dock = DockStyle.Left;
-            pnNav.Width = 200;
+            pnNav.Width = 187;
             pnNav.BackColor = Color.FromArgb(24, 25, 29);
 
             pnMain.Dock = DockStyle.Fill;
@@ -109,7 +110,7 @@ namespace DeviceManage
             notifyIcon1.ContextMenuStrip = contextMenuTray;
             notifyIcon1.DoubleClick += (s, e) => { Show(); WindowState = FormWindowState.Normal; Activate(); };
 
-            ClientSize = new Size(1000, 560);
+            ClientSize = new Size(1200, 690);
             Controls.Add(pnMain);
             Controls.Add(pnNav);
             Controls.Add(lblTopMsg);
@@ -136,6 +137,7 @@ namespace DeviceManage
             CheckUsbDevices();
             StartKeyboardTimer();
             AddUSBEventWatcher();
+            InitTraining();
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -161,6 +163,7 @@ namespace DeviceManage
             RemoveUsbWatcher();
             StopKeyboardTimer();
             AppData.Td_mouse.CloseDevice();
+            AppData.TD_T300Lib.CloseDevice();
             notifyIcon1.Visible = false;
         }
 
@@ -243,6 +246,7 @@ namespace DeviceManage
         /// </summary>
         public void ResponseMessge(MessageEventArgs e)
         {
+            FeedTrainingEngine(e);
             ui.GetMouseResponse(e);
         }
 
@@ -298,7 +302,8 @@ namespace DeviceManage
         /// </summary>
         private void CheckUsbDevices()
         {
-            int index = FindHidDevice(AppData.MouseConfigTab, c => c.vid, c => c.pid);
+            if (_choosingMouse) return;
+            int index = ChooseMouse();
             if (index == AppData.CurMouseIndex) return;
             if (AppData.CurMouseIndex >= 0)
             {
@@ -331,10 +336,32 @@ namespace DeviceManage
                 if (AppData.TD_KBLib.GetDeviceInfo(ref info))
                     index = Array.FindIndex(AppData.KBConfigTab, c => c.vid == info.vid && c.pid == info.pid);
             }
+            int t300 = CheckT300();
+            if (index < 0) index = t300;
             if (index == AppData.CurKBIndex) return;
+            if (index >= 0) AppData.KBConfigTab[index].serialNumber = KeyboardSerialNumber();
             ActionLog.WriteActionLog((index >= 0 ? ActionLog.设备连接 : ActionLog.设备断开).FormatString(AppData.KBConfigTab[index >= 0 ? index : AppData.CurKBIndex].name));
             AppData.CurKBIndex = index;
             OnDeviceChanged(ProductTypeEnum.Keyboard, index >= 0);
+        }
+
+        /// <summary>
+        /// TKM300 在 HID 上插着时打开 TD_T300Lib，拔下时关闭；返回它在 KBConfigTab 中的下标，没插时为 -1。
+        /// 键盘驱动库同时报告键盘时 CheckKeyboard 取驱动库的键盘
+        /// </summary>
+        private int CheckT300()
+        {
+            int index = (int)KeyboardModel.TKM300;
+            KeyboardConfig cfg = AppData.KBConfigTab[index];
+            if (FindHidDevice(new[] { cfg }, c => c.vid, c => c.pid) < 0)
+            {
+                AppData.TD_T300Lib.CloseDevice();
+                return -1;
+            }
+            string sn = null;
+            if (!AppData.TD_T300Lib.IsDeviceOpened() && !AppData.TD_T300Lib.OpenDevice(cfg.vid, cfg.pid, ref sn)) return -1;
+            if (sn != null) cfg.serialNumber = sn;
+            return index;
         }
 
         /// <summary>
@@ -360,6 +387,12 @@ namespace DeviceManage
             ui = new UIControl();
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             AddPage(new Drive(), "设备", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new Training(), "训练", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new TrainingStartZhubo(), "直播训练", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new DataDay(), "日数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MyHistory(), "训练历史", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new DataDevice(), "设备数据", Resources.key_icon_white, Resources.key_icon_red);
+            AddPage(new MemberCenter(), "会员中心", Resources.key_icon_white, Resources.key_icon_red);
             ui.initialise();
             FormClosed += (s, e) => ui.Dispose();
         }
@@ -418,5 +451,190 @@ namespace DeviceManage
             ui.FnKeyMessage(lParam);
         }
         #endregion
+
+        #region 数据统计
+        private const string DataStatisticsUrl = "https://api.vendor-service.example/api_new/website/api.php/v3_1/count/uploadDataStatistics";
+        /// <summary>
+        /// 上次上传以来今天每两小时一格的键盘按键、鼠标点击次数
+        /// </summary>
+        private readonly int[] _keyCounts = new int[12];
+        private readonly int[] _clickCounts = new int[12];
+        private DateTime _countDay = DateTime.Today;
+        private readonly object _countLock = new object();
+
+        private void InitDataStatistics()
+        {
+            KeyEventHandler key = (s, e) => CountInput(_keyCounts);
+            MouseEventHandler click = (s, e) => CountInput(_clickCounts);
+            AppData.HookEngine.KeyDown += key;
+            AppData.HookEngine.MouseDown += click;
+            Disposed += (s, e) =>
+            {
+                AppData.HookEngine.KeyDown -= key;
+                AppData.HookEngine.MouseDown -= click;
+            };
+        }
+
+        private void CountInput(int[] counts)
+        {
+            lock (_countLock)
+            {
+                if (_countDay != DateTime.Today)
+                {
+                    Array.Clear(_keyCounts, 0, _keyCounts.Length);
+                    Array.Clear(_clickCounts, 0, _clickCounts.Length);
+                    _countDay = DateTime.Today;
+                }
+                counts[DateTime.Now.Hour / 2]++;
+            }
+        }
+
+        /// <summary>
+        /// 把上次上传以来的按键、点击次数加到服务器上这一天的统计里；上传成功后才从本地减去
+        /// </summary>
+        public void UploadDataStatistics()
+        {
+            if (string.IsNullOrEmpty(AppData.LoginOpenID)) return;
+            int[] keys, clicks;
+            DateTime day;
+            lock (_countLock)
+            {
+                keys = (int[])_keyCounts.Clone();
+                clicks = (int[])_clickCounts.Clone();
+                day = _countDay;
+            }
+            JsonObject jo = CommonUtil.GetDataFromServer(DataStatisticsUrl, string.Format("open_id={0}&date={1:yyyy-MM-dd}&key_count={2}&click_count={3}",
+                AppData.LoginOpenID, day, string.Join(",", keys), string.Join(",", clicks)));
+            if (jo == null || !jo.ContainsKey("ret_num") || jo["ret_num"].ToString() != "0") return;
+            lock (_countLock)
+            {
+                if (_countDay != day) return;
+                for (int i = 0; i < keys.Length; i++)
+                {
+                    _keyCounts[i] -= keys[i];
+                    _clickCounts[i] -= clicks[i];
+                }
+            }
+        }
+
+        /// <summary>
+        /// 键盘的序列号：键盘驱动报告的蓝牙地址，读不到时为空
+        /// </summary>
+        private static string KeyboardSerialNumber()
+        {
+            MKBLibBase.BTInfo info = new MKBLibBase.BTInfo();
+            return AppData.TD_KBLib.GetBluetoothAddress(ref info) && info.address != null ? BitConverter.ToString(info.address).Replace("-", "") : "";
+        }
+        #endregion
+
+        #region 训练：鼠标每秒数据和键盘按键送进训练引擎，主窗口与悬浮窗互换
+
+        /// <summary>
+        /// 上一个鼠标每秒数据之后键盘按下的次数
+        /// </summary>
+        private int _keyPressCount;
+
+        /// <summary>
+        /// 创建直播悬浮窗，开始数键盘按键
+        /// </summary>
+        private void InitTraining()
+        {
+            AppData.MINI_FORM = new zhiboForm(this);
+            AppData.IS_ZHIBO = true;
+            AppData.HookEngine.KeyDown += HookEngine_KeyDown;
+            Disposed += (s, e) =>
+            {
+                AppData.HookEngine.KeyDown -= HookEngine_KeyDown;
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Dispose();
+                AppData.MINI_FORM = null;
+            };
+        }
+
+        private void HookEngine_KeyDown(object sender, KeyEventArgs e)
+        {
+            _keyPressCount++;
+        }
+
+        /// <summary>
+        /// 鼠标每秒上报的数据：这一秒的点击和按键折成每分钟次数，与心率、加速度、移动一起成为训练引擎的一行
+        /// </summary>
+        private void FeedTrainingEngine(MessageEventArgs e)
+        {
+            if (e.CmdResponse != (byte)TDMouseDrive.UART_CMD.CMD_MANUAL_RETURN_ONESECOND_DATA || e.OneSecondData == null) return;
+            AppData.ReceiveRealTimeData = true;
+            AppData.LastMouseTickCount = Environment.TickCount;
+            TrainingHandle engine = AppData.TrainingEngine;
+            if (engine == null || engine.TrainingStatus == TrainingStatusEnum.Stop) return;
+            int clicks = e.OneSecondData.LeftClicks + e.OneSecondData.RightClicks;
+            int keys = _keyPressCount;
+            _keyPressCount = 0;
+            engine.TotalClickCountK += keys;
+            engine.TotalClickCountM += clicks;
+            engine.TotalClickCountKM += keys + clicks;
+            engine.InstantKeyboardApm = keys * 60;
+            engine.AddRealDataTable(clicks * 60, e.OneSecondData.HeartMaxData, e.OneSecondData.MaxAcceleration, (int)e.OneSecondData.MoveCount, (int)e.OneSecondData.MoveDistance);
+        }
+
+        /// <summary>
+        /// 训练停止或取消后清零按键计数
+        /// </summary>
+        public void ResetApm()
+        {
+            _keyPressCount = 0;
+        }
+
+        /// <summary>
+        /// 主窗口与悬浮窗互换：主窗口显示时把它收起、显示悬浮窗，否则显示主窗口、收起悬浮窗
+        /// </summary>
+        public void ChangeWindowsMode()
+        {
+            if (Visible)
+            {
+                Hide();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Show();
+            }
+            else
+            {
+                Show();
+                WindowState = FormWindowState.Normal;
+                Activate();
+                if (AppData.MINI_FORM != null) AppData.MINI_FORM.Hide();
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// MouseTypeSelect 打开期间计时器不再查询鼠标
+        /// </summary>
+        private bool _choosingMouse;
+
+        /// <summary>
+        /// 插着的鼠标在 MouseConfigTab 中的下标，没有时为 -1：仍插着的当前鼠标不变；
+        /// 另插着几只时用 MouseTypeSelect 选一只，取消时取第一只
+        /// </summary>
+        private int ChooseMouse()
+        {
+            List<string> paths = new List<string>();
+            HidCom.GetHidDeviceList(ref paths);
+            int[] found = Enumerable.Range(0, AppData.MouseConfigTab.Length).Where(i => paths.Any(p => p.Contains(string.Format("vid_{0:x4}&pid_{1:x4}", AppData.MouseConfigTab[i].vid, AppData.MouseConfigTab[i].pid)))).ToArray();
+            if (found.Contains(AppData.CurMouseIndex)) return AppData.CurMouseIndex;
+            if (found.Length < 2) return found.Length == 0 ? -1 : found[0];
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("MouseName");
+            table.Columns.Add("MouseValue");
+            foreach (int i in found) table.Rows.Add(AppData.MouseConfigTab[i].name, i);
+            _choosingMouse = true;
+            try
+            {
+                using (MouseTypeSelect select = new MouseTypeSelect { MouseTable = table })
+                {
+                    return select.ShowDialog(this) == DialogResult.OK && found.Contains(select.MouseIndex) ? select.MouseIndex : found[0];
+                }
+            }
+            finally
+            {
+                _choosingMouse = false;
+            }
+        }
     }
 }

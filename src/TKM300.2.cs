@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Management;
 using System.Windows.Forms;
-using NSKeyboardHook;
-using SkinForm.Properties;
 using System.Timers;
 using HID_COM;
 
@@ -31,6 +29,7 @@ namespace DeviceManage
             // so it has to run before the table is built. Otherwise every KeyObject would receive
             // a null reference.
             InitializeComponent();
+            _layoutSize = Size;
             // The control paints itself into an off-screen buffer and skips the separate
             // background erase, so many keys can be redrawn without flicker.
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);

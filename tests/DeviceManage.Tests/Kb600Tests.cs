@@ -39,15 +39,17 @@ namespace DeviceManage.Tests
             return lib;
         }
 
-        /// <summary>MainForm shown with Drive's page <paramref name="index"/> selected as the user selects it.</summary>
-        private static MainForm ShowPage(int index, out FormBase page)
+        /// <summary>MainForm shown with Drive's page of type T selected as the user selects it.</summary>
+        private static MainForm ShowPage<T>(out T page) where T : FormBase
         {
             MainForm form = new MainForm();
             form.Show();
             Drive drive = (Drive)form.GetForm(0);
             Assert.True(Ui.Until(() => drive.Visible));
+            int index = 0;
+            while (!(drive.GetForm(index) is T)) index++;
             Call(F<object>(drive, "ui"), "SetCheck", index);
-            FormBase shown = (FormBase)drive.GetForm(index);
+            T shown = (T)drive.GetForm(index);
             Assert.True(Ui.Until(() => shown.Visible));
             Application.DoEvents();
             page = shown;
@@ -122,9 +124,9 @@ namespace DeviceManage.Tests
             {
                 FreshKeyboard();
                 WriteMacro("combo", Keys.Q, Keys.W);
-                FormBase shown;
-                MainForm form = ShowPage(0, out shown);
-                KeyChangeMKB600 page = Assert.IsType<KeyChangeMKB600>(shown);
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                Assert.Same(page, ((Drive)form.GetForm(0)).GetForm(0));
                 try
                 {
                     using (AnswerBoxesOk())
@@ -190,9 +192,8 @@ namespace DeviceManage.Tests
             {
                 FreshKeyboard();
                 WriteMacro("combo", Keys.Q);
-                FormBase shown;
-                MainForm form = ShowPage(0, out shown);
-                KeyChangeMKB600 page = (KeyChangeMKB600)shown;
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     using (AnswerBoxesOk())
@@ -230,9 +231,8 @@ namespace DeviceManage.Tests
                 FreshKeyboard();
                 WriteMacro("combo", Keys.Q);
                 AppData.LoginOpenID = StubServer.Server.OpenIdOf("kb600-user");
-                FormBase shown;
-                MainForm form = ShowPage(0, out shown);
-                KeyChangeMKB600 page = (KeyChangeMKB600)shown;
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     using (AnswerBoxesOk())
@@ -304,9 +304,8 @@ namespace DeviceManage.Tests
                 strip.ledKey[0].color = 0x00FF00;
                 Assert.True(lib.SetAroundLighting(strip));
                 Assert.True(lib.SetEffectLighting(50, FWEffect.Ripple, 4));
-                FormBase shown;
-                MainForm form = ShowPage(3, out shown);
-                LEDSettingKB600 page = Assert.IsType<LEDSettingKB600>(shown);
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     Assert.Equal(ArroundLedModeEnum.灯带单色流动.ToString(), F<ComboBox>(page, "cboMouseMode").Text);
@@ -329,9 +328,8 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 FreshKeyboard();
-                FormBase shown;
-                MainForm form = ShowPage(3, out shown);
-                LEDSettingKB600 page = (LEDSettingKB600)shown;
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.灯带单色常亮;
@@ -360,9 +358,8 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 FreshKeyboard();
-                FormBase shown;
-                MainForm form = ShowPage(3, out shown);
-                LEDSettingKB600 page = (LEDSettingKB600)shown;
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     Call(page, "SwitchToKeyTab", null, null);
@@ -412,9 +409,8 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 MKBLibBase lib = FreshKeyboard();
-                FormBase shown;
-                MainForm form = ShowPage(4, out shown);
-                KBFunctionSetting page = Assert.IsType<KBFunctionSetting>(shown);
+                KBFunctionSetting page;
+                MainForm form = ShowPage(out page);
                 try
                 {
                     Assert.True(F<CommonSwitch>(page, "switchButtonDisableWinKey").Switch);
@@ -465,20 +461,23 @@ namespace DeviceManage.Tests
             Ui.Run(() =>
             {
                 FreshKeyboard();
-                FormBase shown;
-                MainForm form = ShowPage(4, out shown);
+                KBFunctionSetting shown;
+                MainForm form = ShowPage(out shown);
                 try
                 {
                     Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
                     Assert.True(Ui.Until(() => AppData.CurKBIndex == -1 && !shown.Enabled, 5000));
                     Assert.Equal("", F<Label>(shown, "labelConfigName").Text);
                     Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
                     Assert.True(Ui.Until(() => AppData.CurKBIndex == 0 && shown.Enabled, 5000));
                     Assert.Equal("TKM600", F<Label>(shown, "labelConfigName").Text);
                 }
                 finally
                 {
                     Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
                     Close(form);
                 }
             });
