@@ -130,6 +130,10 @@ namespace DeviceManage
         /// </summary>
         public static TDMouseDrive Td_mouse = new TDMouseDrive();
         /// <summary>
+        /// 机箱风扇驱动；主窗口找到风扇后设置 DeviceVid/DevicePid 并打开
+        /// </summary>
+        public static TDPcFanDrive Td_PcFan = new TDPcFanDrive();
+        /// <summary>
         /// TKM300 键盘的 HID 协议；主窗口找到 TKM300 时打开，拔下时关闭
         /// </summary>
         public static HID_COM.HidComT300 TD_T300Lib = new HID_COM.HidComT300();

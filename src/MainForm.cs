@@ -137,6 +137,7 @@ namespace DeviceManage
             CheckUsbDevices();
             StartKeyboardTimer();
             AddUSBEventWatcher();
+            new SocketHost().Start();
             InitTraining();
         }
 
@@ -163,6 +164,7 @@ namespace DeviceManage
             RemoveUsbWatcher();
             StopKeyboardTimer();
             AppData.Td_mouse.CloseDevice();
+            AppData.Td_PcFan.CloseDevice();
             AppData.TD_T300Lib.CloseDevice();
             notifyIcon1.Visible = false;
         }
@@ -302,6 +304,7 @@ namespace DeviceManage
         /// </summary>
         private void CheckUsbDevices()
         {
+            CheckPcFan();
             if (_choosingMouse) return;
             int index = ChooseMouse();
             if (index == AppData.CurMouseIndex) return;
@@ -374,6 +377,31 @@ namespace DeviceManage
             else if (AppData.CurProductType == type)
                 AppData.CurProductType = AppData.CurMouseIndex >= 0 ? ProductTypeEnum.Mouse : AppData.CurKBIndex >= 0 ? ProductTypeEnum.Keyboard : AppData.CurPcIndex >= 0 ? ProductTypeEnum.PC : ProductTypeEnum.None;
             DeviceChanged();
+        }
+
+        /// <summary>
+        /// 机箱风扇插上时打开驱动，拔下时关闭；没有页面按风扇工作，所以只在没有鼠标、键盘时风扇才成为当前设备
+        /// </summary>
+        private void CheckPcFan()
+        {
+            int index = FindHidDevice(AppData.PCConfigTab, c => c.vid, c => c.pid);
+            if (index == AppData.CurPcIndex) return;
+            if (AppData.CurPcIndex >= 0)
+            {
+                AppData.Td_PcFan.CloseHidCom();
+                AppData.Td_PcFan.EndResponseThread();
+                ActionLog.WriteActionLog(ActionLog.设备断开.FormatString(AppData.PCConfigTab[AppData.CurPcIndex].name));
+            }
+            AppData.CurPcIndex = index;
+            if (index >= 0)
+            {
+                PcFanConfig cfg = AppData.PCConfigTab[index];
+                AppData.Td_PcFan.DeviceVid = cfg.vid;
+                AppData.Td_PcFan.DevicePid = cfg.pid;
+                AppData.Td_PcFan.OpenHidCom();
+                ActionLog.WriteActionLog(ActionLog.设备连接.FormatString(cfg.name));
+            }
+            OnDeviceChanged(ProductTypeEnum.PC, index >= 0 && AppData.CurProductType == ProductTypeEnum.None);
         }
 
         #region 导航
