@@ -27,12 +27,15 @@ namespace DeviceManage
             Size = new Size(800, 536);
             ui.SetLabelColor(AppData.LABEL_NORMAL_COLOR, AppData.LABEL_ENTER_COLOR);
             // 设备页，按页签顺序
+            AddPage(new KeyChangeMKB600(), "改键");
             AddPage(new LEDSettingTKM600(), "灯光");
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
             AddPage(new KeyChangeTKM300(), "TKM300按键");
             AddPage(new GameModeTKM300(), "TKM300游戏");
             AddPage(new MouseSensitivity(), "灵敏度");
             AddPage(new FirmwareUpdate(), "固件升级");
+            AddPage(new LEDSettingKB600(), "KB600灯光");
+            AddPage(new KBFunctionSetting(), "功能设置");
             FormClosing += (s, e) => ui.Dispose();
         }
 
@@ -42,7 +45,7 @@ namespace DeviceManage
         private void AddPage(FormBase page, string text)
         {
             Panel tile = new Panel();
-            tile.Size = new Size(130, pnTabs.Height);
+            tile.Size = new Size(110, pnTabs.Height);
             tile.Location = new Point(pnTabs.Controls.Count * tile.Width, 0);
             tile.BackgroundImageLayout = ImageLayout.Stretch;
             PictureBox pic = new PictureBox();

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MKBLibBase;
 namespace DeviceManage
 {
     public class KBFunctionSetting : FormBase
@@ -79,7 +78,7 @@ namespace DeviceManage
             {
                 // When no keyboard config is selected, the page is cleared and disabled, and
                 // nothing is read from the device.
-                if (-1 > AppData.CurKBIndex)
+                if (0 > AppData.CurKBIndex)
                 {
                     labelConfigName.Text = "";
                     Enabled=false;
@@ -689,7 +688,7 @@ namespace DeviceManage
             this.switchButtonDisableWinKey.Size = new Size(42, 20);
             this.switchButtonDisableWinKey.Switch = false;
             this.switchButtonDisableWinKey.TabIndex = 91;
-            this.switchButtonDisableWinKey.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonDisableWinKey_Click1);
+            this.switchButtonDisableWinKey.Click1 += new EventHandler(this.SwitchButtonDisableWinKey_Click1);
             // 
             // labelDisableWinKey
             // 
@@ -978,7 +977,7 @@ namespace DeviceManage
             this.switchButtonWheelDirection.Size = new Size(42, 20);
             this.switchButtonWheelDirection.Switch = false;
             this.switchButtonWheelDirection.TabIndex = 76;
-            this.switchButtonWheelDirection.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonWheelDirection_Click1);
+            this.switchButtonWheelDirection.Click1 += new EventHandler(this.SwitchButtonWheelDirection_Click1);
             // 
             // switchButtonBackgroundLighting
             // 
@@ -989,7 +988,7 @@ namespace DeviceManage
             this.switchButtonBackgroundLighting.Size = new Size(42, 20);
             this.switchButtonBackgroundLighting.Switch = false;
             this.switchButtonBackgroundLighting.TabIndex = 75;
-            this.switchButtonBackgroundLighting.Click1 += new CommonSwitch.SwitchChanged(this.SwitchButtonBackgroundLighting_Click1);
+            this.switchButtonBackgroundLighting.Click1 += new EventHandler(this.SwitchButtonBackgroundLighting_Click1);
             // 
             // labelWheelDirection
             // 

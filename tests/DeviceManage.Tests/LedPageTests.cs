@@ -37,6 +37,10 @@ namespace DeviceManage.Tests
         {
             MainForm form = new MainForm();
             form.Show();
+            // the lighting page is Drive's second tab; select it as the user does
+            Drive drive = (Drive)form.GetForm(0);
+            object ui = typeof(Drive).GetField("ui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(drive);
+            ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { 1 });
             Assert.True(Ui.Until(() => LedPage(form).Visible && F<ColorCommboBoxEx>(LedPage(form), "cbbArLedMode").Items.Count > 0));
             Application.DoEvents();
             return form;
@@ -50,7 +54,7 @@ namespace DeviceManage.Tests
 
         private static LEDSettingTKM600 LedPage(MainForm form)
         {
-            return (LEDSettingTKM600)((Drive)form.GetForm(0)).GetForm(0);
+            return (LEDSettingTKM600)((Drive)form.GetForm(0)).GetForm(1);
         }
 
         private static MKBLibBase.FWLed ReadStrip(bool colours)
@@ -93,7 +97,8 @@ namespace DeviceManage.Tests
                 {
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
                     Assert.True(drive.Visible);
-                    Assert.IsType<LEDSettingTKM300>(drive.GetForm(1));
+                    Assert.IsType<KeyChangeMKB600>(drive.GetForm(0));
+                    Assert.IsType<LEDSettingTKM300>(drive.GetForm(2));
                     Assert.True(LedPage(form).Enabled);
                     Assert.Contains("设备", AllLabels(form));
                 }

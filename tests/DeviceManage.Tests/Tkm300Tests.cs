@@ -207,6 +207,10 @@ namespace DeviceManage.Tests
                 AppData.CurMouseIndex = AppData.CurKBIndex = -1;
                 Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
                 Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TKM300");
+                // the KB600 key page, shown first, says when it can't read the driver's keyboard
+                Timer ok = new Timer { Interval = 50 };
+                ok.Tick += (s, e) => { foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.Visible).ToArray()) box.picOK_Click(null, null); };
+                ok.Start();
                 try
                 {
                     MainForm form = new MainForm();
@@ -299,8 +303,8 @@ namespace DeviceManage.Tests
                     Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
                     KeyChangeTKM300.InitKeyDictionary();
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
-                    KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(2));
-                    Assert.IsType<GameModeTKM300>(drive.GetForm(3));
+                    KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(3));
+                    Assert.IsType<GameModeTKM300>(drive.GetForm(4));
                     TKM300 view = Field<TKM300>(page, "keyboardView");
                     Control keyA = view.GetKeyDictionary()[KeyLocationT300.A].KeyObject;
                     Ui.Answer<KeyChangeSettingKB300>(d =>

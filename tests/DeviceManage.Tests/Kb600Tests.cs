@@ -1,0 +1,486 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using KeyboardHook;
+using Xunit;
+
+namespace DeviceManage.Tests
+{
+    /// <summary>The KB600 pages as Drive hosts them (改键, KB600灯光, 功能设置), against the SDKDLL stand-in.</summary>
+    public class Kb600Tests
+    {
+        public Kb600Tests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dm-kb600-" + Guid.NewGuid().ToString("N")) + "/";
+            AppData.MacroFilePath = dir + "Macro/";
+            AppData.KMChangeFilePath = dir + "KMChange/";
+            AppData.KLedFilePath = dir + "KLed/";
+            AppData.LoginOpenID = "";
+        }
+
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        private static MKBLibBase FreshKeyboard()
+        {
+            MKBLibBase lib = new MKBLib86();
+            Assert.True(lib.OpenUSBDriver(IntPtr.Zero));
+            Assert.True(lib.SetToDefault());
+            return lib;
+        }
+
+        /// <summary>MainForm shown with Drive's page of type T selected as the user selects it.</summary>
+        private static MainForm ShowPage<T>(out T page) where T : FormBase
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Drive drive = (Drive)form.GetForm(0);
+            Assert.True(Ui.Until(() => drive.Visible));
+            int index = 0;
+            while (!(drive.GetForm(index) is T)) index++;
+            Call(F<object>(drive, "ui"), "SetCheck", index);
+            T shown = (T)drive.GetForm(index);
+            Assert.True(Ui.Until(() => shown.Visible));
+            Application.DoEvents();
+            page = shown;
+            return form;
+        }
+
+        private static void Close(MainForm form)
+        {
+            form.CloseForm = true;
+            form.Close();
+        }
+
+        /// <summary>Answers OK on every message box (a plain CustomDialog) shown until disposed.</summary>
+        private static IDisposable AnswerBoxesOk()
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.GetType() == typeof(CustomDialog) && f.Visible).ToArray())
+                    box.picOK_Click(null, null);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static int RowOf(DataGridView grid, KeyLocationEnum key)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[4].Value) == (int)key).Index;
+        }
+
+        /// <summary>Opens the key's settings dialog from its row in the main area's list and picks a function.</summary>
+        private static void Remap(KeyChangeMKB600 page, KeyLocationEnum key, string func, string choice)
+        {
+            Call(page, "MainArea_Click", null, EventArgs.Empty);
+            DataGridView grid = F<DataGridView>(page, "dataGridView2");
+            Ui.Answer<KeyChangeSettingKB>(d =>
+            {
+                F<ComboBox>(d, "comboBoxFuncEx").Text = func;
+                if (choice != null) F<ComboBox>(d, "comboBoxExEx").Text = choice;
+                d.picOK_Click(null, null);
+            });
+            Call(page, "KeyGrid_CellClick", grid, new DataGridViewCellEventArgs(0, RowOf(grid, key)));
+        }
+
+        private static void WriteMacro(string name, params Keys[] keys)
+        {
+            Macro m = new Macro();
+            foreach (Keys k in keys)
+            {
+                m.AddData(MacroObjectEnum.Keyboard, k, (int)MacroActionEnum.Down, 0);
+                m.AddData(MacroObjectEnum.Keyboard, k, (int)MacroActionEnum.Up, 0);
+            }
+            Assert.Equal(MacroEngine.S_OK, m.WriteToFile(name));
+        }
+
+        private static string Func(KeyLocationEnum key)
+        {
+            FWBtnSetFunc func = 0;
+            byte param = 0;
+            Assert.True(AppData.TD_KBLib.GetKeyFunc((byte)key, ref func, ref param));
+            if (func != FWBtnSetFunc.MacroName) return func + " " + param;
+            byte[] name = new byte[1024];
+            int len = name.Length;
+            Assert.True(AppData.TD_KBLib.GetKeyMacroName((byte)key, name, ref len));
+            return func + " " + Encoding.UTF8.GetString(name, 0, len);
+        }
+
+        [Fact]
+        public void KeysRemappedFromTheListShowThereReachTheKeyboardAndReset()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                WriteMacro("combo", Keys.Q, Keys.W);
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                Assert.Same(page, ((Drive)form.GetForm(0)).GetForm(0));
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Remap(page, KeyLocationEnum.S, "鼠标功能", "右键");
+                        Remap(page, KeyLocationEnum.D, "多媒体功能", "Mute");
+                        Remap(page, KeyLocationEnum.F, "热键", "截屏");
+                        Remap(page, KeyLocationEnum.G, "宏命令", "combo");
+                        Remap(page, KeyLocationEnum.H, "禁用", null);
+
+                        Call(page, "MainArea_Click", null, EventArgs.Empty);
+                        DataGridView grid = F<DataGridView>(page, "dataGridView2");
+                        string[] shownRows = grid.Rows.Cast<DataGridViewRow>().Take(6).Select(r => r.Cells[0].Value + ":" + r.Cells[2].Value).ToArray();
+                        Assert.Equal(new[] { "A:B", "S:右键", "D:静音", "F:截屏", "G:combo", "H:禁用" }.OrderBy(x => x), shownRows.OrderBy(x => x));
+
+                        Assert.Equal("ReKeyLocation " + (int)KeyLocationEnum.B, Func(KeyLocationEnum.A));
+                        Assert.Equal("MouseFunc " + (int)FWMouseFunc.Right_Click, Func(KeyLocationEnum.S));
+                        Assert.Equal("MediaFunc " + (int)FWMediaFunc.Mute, Func(KeyLocationEnum.D));
+                        Assert.Equal("MacroName $截屏", Func(KeyLocationEnum.F));
+                        Assert.Equal("MacroName combo", Func(KeyLocationEnum.G));
+                        Assert.Equal("BtnDisable 0", Func(KeyLocationEnum.H));
+
+                        // the delete mark of A's row resets A; 恢复默认 resets the rest
+                        Call(page, "KeyGrid_CellClick", grid, new DataGridViewCellEventArgs(3, RowOf(grid, KeyLocationEnum.A)));
+                        Assert.Equal("BtnDefault 0", Func(KeyLocationEnum.A));
+                        Call(page, "OnClickRestDef", null, EventArgs.Empty);
+                        foreach (KeyLocationEnum k in new[] { KeyLocationEnum.S, KeyLocationEnum.D, KeyLocationEnum.F, KeyLocationEnum.G, KeyLocationEnum.H })
+                            Assert.Equal("BtnDefault 0", Func(k));
+                        Call(page, "MainArea_Click", null, EventArgs.Empty);
+                        Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", Convert.ToString(r.Cells[2].Value)));
+                    }
+                }
+                finally { Close(form); }
+            });
+        }
+            private static void ChooseKeyMap(string name)
+        {
+            Ui.Answer<SelectKeyChangeFile>(d =>
+            {
+                ((ListBox)typeof(SelectSolution).GetField("lstFile", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).SelectedItem = name;
+                d.picOK_Click(null, null);
+            });
+        }
+
+        private static void ExportKeyMap(KeyChangeMKB600 page, string name)
+        {
+            Ui.Answer<InputName>(d => { d.FullName = name; d.picOK_Click(null, null); });
+            Call(page, "OnClickOutputKeySet", null, EventArgs.Empty);
+        }
+
+        private static void AssertRemapped()
+        {
+            Assert.Equal("ReKeyLocation " + (int)KeyLocationEnum.B, Func(KeyLocationEnum.A));
+            Assert.Equal("MacroName $截屏", Func(KeyLocationEnum.F));
+            Assert.Equal("MacroName combo", Func(KeyLocationEnum.G));
+        }
+
+        [Fact]
+        public void KeyMapExportsToAFileAndImportsBack()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                WriteMacro("combo", Keys.Q);
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Remap(page, KeyLocationEnum.F, "热键", "截屏");
+                        Remap(page, KeyLocationEnum.G, "宏命令", "combo");
+                        ExportKeyMap(page, "map1");
+                        string file = AppData.KMChangeFilePath + "TKM600\\map1.config";
+                        Assert.True(File.Exists(file));
+                        // [key][type][param][0]; a macro or hotkey: [key][4][length, low byte first][UTF-8 name]
+                        Assert.Contains(((int)KeyLocationEnum.A).ToString("X2") + "01" + ((int)KeyLocationEnum.B).ToString("X2") + "00", File.ReadAllText(file));
+                        Assert.Contains(((int)KeyLocationEnum.G).ToString("X2") + "040500" + "636F6D626F", File.ReadAllText(file));
+
+                        Assert.True(page.ResetKeyChange());
+                        Assert.Equal("BtnDefault 0", Func(KeyLocationEnum.G));
+                        ChooseKeyMap("map1");
+                        Call(page, "OnClickInputKeySet", null, EventArgs.Empty);
+                        AssertRemapped();
+                        Call(page, "MainArea_Click", null, EventArgs.Empty);
+                        DataGridView grid = F<DataGridView>(page, "dataGridView2");
+                        Assert.Equal("截屏", grid[2, RowOf(grid, KeyLocationEnum.F)].Value);
+                    }
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void LoggedInKeyMapAndItsMacroGoToTheServerAndComeBack()
+        {
+            StubServer.Server server = TestServer.Instance;
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                WriteMacro("combo", Keys.Q);
+                AppData.LoginOpenID = StubServer.Server.OpenIdOf("kb600-user");
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Remap(page, KeyLocationEnum.F, "热键", "截屏");
+                        Remap(page, KeyLocationEnum.G, "宏命令", "combo");
+                        ExportKeyMap(page, "cloudmap");
+                        var kept = server.Store.List("keyChanges").Single(m => (string)m["openid"] == AppData.LoginOpenID);
+                        Assert.Equal("cloudmap", (string)kept["name"]);
+                        Assert.Equal("TKM600", (string)kept["kb"]);
+                        Assert.Single(server.Store.List("macros"), m => (string)m["open_id"] == AppData.LoginOpenID && (string)m["macroName"] == "combo");
+
+                        // a new machine: no local key maps or macros, a keyboard at its defaults
+                        Directory.Delete(AppData.KMChangeFilePath, true);
+                        Directory.Delete(AppData.MacroFilePath, true);
+                        Assert.True(page.ResetKeyChange());
+                        ChooseKeyMap("cloudmap");
+                        Call(page, "OnClickInputKeySet", null, EventArgs.Empty);
+                        Assert.True(File.Exists(AppData.KMChangeFilePath + "TKM600\\cloudmap.config"));
+                        Assert.True(File.Exists(AppData.MacroFilePath + "combo" + MacroEngine.S_TAG_END));
+                        AssertRemapped();
+                    }
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    Close(form);
+                }
+            });
+        }
+            private static MKBLibBase.FWLed ReadStrip(bool colours)
+        {
+            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+            Assert.True(AppData.TD_KBLib.GetAroundLighting(ref led, colours));
+            return led;
+        }
+
+        private static MKBLibBase.FWLed ReadKeys()
+        {
+            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+            Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref led));
+            return led;
+        }
+
+        private static uint KeyColour(KeyLocationEnum key)
+        {
+            MKBLibBase.FWLed led = ReadKeys();
+            return led.ledKey.Take(led.Number).First(k => k.scanCode == (byte)key).color;
+        }
+
+        /// <summary>Moves a slider as the user does: press, new value, release.</summary>
+        private static void Slide(LEDSettingKB600 page, string slider, int value)
+        {
+            ColorSlider s = F<ColorSlider>(page, slider);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Call(page, "Slider_MouseDown", s, m);
+            s.Value = value;
+            s.GetType().GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s, new object[] { m });
+        }
+
+        [Fact]
+        public void LightingPageShowsTheStripAndKeyLightingOfTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                MKBLibBase lib = FreshKeyboard();
+                MKBLibBase.FWLed strip = new MKBLibBase.FWLed { byCmd = 0x24, byBrightness = 75, Number = 3, ledKey = new MKBLibBase.FWLedKey[144] };
+                strip.ledKey[0].color = 0x00FF00;
+                Assert.True(lib.SetAroundLighting(strip));
+                Assert.True(lib.SetEffectLighting(50, FWEffect.Ripple, 4));
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    Assert.Equal(ArroundLedModeEnum.灯带单色流动.ToString(), F<ComboBox>(page, "cboMouseMode").Text);
+                    Assert.Equal(3, F<ColorSlider>(page, "sldMouseSpeed").Value);
+                    // speed 3 on the keyboard is 10 - 3 + 1 on the slider
+                    Assert.Equal(8, F<ColorSlider>(page, "sldMouseStyle").Value);
+                    Assert.Equal(System.Drawing.Color.FromArgb(0, 255, 0), F<System.Drawing.Color>(page, "flowColor"));
+                    Assert.Equal(KeyboardLightIndexEnum.涟漪.ToString(), F<ComboBox>(page, "cboKeyboardMode").Text);
+                    Assert.Equal(2, F<ColorSlider>(page, "sldSpeed").Value);
+                    Assert.Equal(7, F<ColorSlider>(page, "sldStyle").Value);
+                    Assert.Equal("TKM600", F<Label>(page, "lblModel").Text);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void StripModeColourBrightnessAndCustomLedsReachTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.灯带单色常亮;
+                    Assert.Equal(0x20, ReadStrip(false).byCmd);
+                    Call(page, "ColorPicker_Click", F<PictureBox>(page, "picColorRed"), EventArgs.Empty);
+                    Assert.Equal(0x0000FFu, ReadStrip(false).ledKey[0].color);
+                    Slide(page, "sldMouseSpeed", 2);
+                    Assert.Equal(50, ReadStrip(false).byBrightness);
+
+                    F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.自定义;
+                    Assert.Equal(0x26, ReadStrip(false).byCmd);
+                    Call(page, "LedDot_Click", F<PictureBox>(page, "picLed02"), EventArgs.Empty);
+                    Call(page, "LedDot_Click", F<PictureBox>(page, "picLed04"), EventArgs.Empty);
+                    Call(page, "ColorPicker_Click", F<PictureBox>(page, "picColorGreen"), EventArgs.Empty);
+                    MKBLibBase.FWLed led = ReadStrip(true);
+                    Assert.Equal(new uint[] { 0, 0x00FF00, 0, 0x00FF00, 0 }, led.ledKey.Take(5).Select(k => k.color).ToArray());
+                    Assert.True(led.ledKey.Skip(4).Take(32).All(k => k.color == 0));
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void KeyEffectAndCustomKeyLevelsReachTheKeyboard()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    Call(page, "SwitchToKeyTab", null, null);
+                    Assert.True(F<Panel>(page, "pnlKeyboardPage").Visible);
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyLedModeEnum.呼吸;
+                    MKBLibBase.FWLed led = ReadKeys();
+                    Assert.Equal(1, led.byCmd);
+                    Assert.Equal((byte)FWEffect.Breathing, led.ledKey[0].scanCode);
+                    TKM600 board = F<TKM600>(page, "keyboardView");
+                    Control keyA = board.GetKeyControl(KeyLocationEnum.A).KeyObject;
+                    Assert.True(Ui.Until(() => keyA.BackColor != System.Drawing.Color.Transparent && keyA.BackColor.A > 0, 3000));
+
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyboardLightIndexEnum.自定义;
+                    Assert.Equal(2, ReadKeys().byCmd);
+                    F<ColorSlider>(page, "sldBrightness").Value = 200;
+                    Call(page, "Key_Click", keyA, EventArgs.Empty);
+                    System.Drawing.Rectangle q = board.GetKeyControl(KeyLocationEnum.Q).KeyObject.Bounds;
+                    System.Drawing.Rectangle w = board.GetKeyControl(KeyLocationEnum.W).KeyObject.Bounds;
+                    int y = q.Top + q.Height / 2;
+                    Call(page, "kbLed_MouseDown", board, new MouseEventArgs(MouseButtons.Left, 1, q.Left + 2, y, 0));
+                    Call(page, "kbLed_MouseMove", board, new MouseEventArgs(MouseButtons.Left, 0, w.Right - 2, y + 2, 0));
+                    Call(page, "kbLed_MouseUp", board, new MouseEventArgs(MouseButtons.Left, 1, w.Right - 2, y + 2, 0));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.A));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.Q));
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.W));
+                    Assert.Equal(0u, KeyColour(KeyLocationEnum.E));
+                }
+                finally { Close(form); }
+            });
+        }
+            private static void ClickSwitch(KBFunctionSetting page, string name)
+        {
+            CommonSwitch sw = F<CommonSwitch>(page, name);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sw, new object[] { EventArgs.Empty });
+        }
+
+        private static ushort Switch(byte type)
+        {
+            ushort value = 0;
+            Assert.True(AppData.TD_KBLib.GetFuncitonSwitch(type, ref value, null));
+            return value;
+        }
+
+        [Fact]
+        public void FunctionPageSettingsReachTheKeyboardAndReadBack()
+        {
+            Ui.Run(() =>
+            {
+                MKBLibBase lib = FreshKeyboard();
+                KBFunctionSetting page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    Assert.True(F<CommonSwitch>(page, "switchButtonDisableWinKey").Switch);
+                    ClickSwitch(page, "switchButtonDisableWinKey");
+                    Assert.Equal(0, Switch(1));
+                    F<ComboBox>(page, "comboDisableWinKeySet").SelectedIndex = 2;
+                    Assert.Equal(2, Switch(9));
+
+                    F<ComboBox>(page, "comboBoxFuncKey").SelectedIndex = 1;
+                    byte type = 0, brightness = 0, fixedMode = 0;
+                    Assert.True(lib.GetKeyBoardBaseSetting(ref type, ref brightness, ref fixedMode));
+                    Assert.Equal(new byte[] { 4, 2 }, new[] { type, fixedMode });
+                    F<RadioButton>(page, "radioButtonFuncKey_1").Checked = true;
+                    Assert.Equal(1, Switch(10));
+                    Assert.True(lib.GetKeyBoardBaseSetting(ref type, ref brightness, ref fixedMode));
+                    Assert.Equal(8, type);
+
+                    ClickSwitch(page, "switchButtonBackgroundLighting");
+                    Assert.Equal((byte)FWEffect.Turn_Off, ReadKeys().ledKey[0].scanCode);
+                    ClickSwitch(page, "switchButtonWheelDirection");
+                    Assert.Equal(0xA1, ReadStrip(false).byCmd);
+                    F<CheckBox>(page, "cbDisAlt").Checked = true;
+                    F<CheckBox>(page, "cbDisShift").Checked = true;
+                    byte mask = 0;
+                    Assert.True(lib.GetDisabledKey(ref mask));
+                    Assert.Equal(0x0A, mask);
+
+                    // what the keyboard holds is what the page shows
+                    Assert.True(lib.SetDisabledKey(0x05));
+                    Assert.True(lib.SetFuncitonSwitch(1, 1, null));
+                    Assert.True(lib.SetKeyBoardBaseSetting(2, 100, 2));
+                    Assert.True(lib.SetEffectLighting(100, FWEffect.Turn_On, 1));
+                    page.DeviceChanged();
+                    Assert.Equal(new[] { true, true, false, false }, new[] { "cbDisWindows", "cbDisCtrl", "cbDisAlt", "cbDisShift" }.Select(n => F<CheckBox>(page, n).Checked).ToArray());
+                    Assert.True(F<CommonSwitch>(page, "switchButtonDisableWinKey").Switch);
+                    Assert.True(F<CommonSwitch>(page, "switchButtonBackgroundLighting").Switch);
+                    Assert.False(F<CommonSwitch>(page, "switchButtonWheelDirection").Switch);
+                    Assert.Equal(2, F<ComboBox>(page, "comboBoxFuncKey").SelectedIndex);
+                    Assert.True(F<RadioButton>(page, "radioButtonFuncKey_2").Checked);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void FunctionPageIsDisabledWhileNoKeyboardIsPlugged()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                KBFunctionSetting shown;
+                MainForm form = ShowPage(out shown);
+                try
+                {
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
+                    Assert.True(Ui.Until(() => AppData.CurKBIndex == -1 && !shown.Enabled, 5000));
+                    Assert.Equal("", F<Label>(shown, "labelConfigName").Text);
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                    Assert.True(Ui.Until(() => AppData.CurKBIndex == 0 && shown.Enabled, 5000));
+                    Assert.Equal("TKM600", F<Label>(shown, "labelConfigName").Text);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
+                    Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
+                    Close(form);
+                }
+            });
+        }
+    }
+}
