@@ -198,10 +198,11 @@ namespace DeviceManage
                         if (string.IsNullOrEmpty(cbbKeyboardKeychangePlan.Text))
                             throw new Exception(Resources.Msg_改键方案错误);
                     }
-                    KeyChangeTKM600 keyChange = new KeyChangeTKM600();
-                    // The shared key dictionary is built only once, on first use.
-                    if (KeyChangeTKM600.DicKeyFunc.Count <= 0)
-                        KeyChangeTKM600.InitKeyDictionary();
+                    // The key-change page of the device pages holds the keyboard's key table; it is
+                    // built when that page loads, or here when the page has not loaded yet.
+                    KeyChangeMKB600 keyChange = (KeyChangeMKB600)((Drive)AppData.MAIN_FORM.GetForm(0)).GetForm(0);
+                    if (keyChange.keySetFuncDict.Count <= 0)
+                        keyChange.LoadKeySettings();
                     if (cbbKeyboardKeyChange.SelectedIndex == 1)
                     {
                         // A failed load returns false without the error dialog, and the later

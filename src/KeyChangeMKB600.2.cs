@@ -12,7 +12,7 @@ namespace DeviceManage
         /// if the method is moved or split.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void LoadKeySettings()
+        internal void LoadKeySettings()
         {
             // Entries are grouped by zone: function row, then main block, editing keys and number
             // pad. KeyArea is set per entry, so the order of the Add calls does not affect the

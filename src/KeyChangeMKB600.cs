@@ -25,7 +25,7 @@ namespace DeviceManage
         /// Maps each key position to its assigned function; filled after construction, and empty
         /// until then.
         /// </summary>
-        private Dictionary<KeyLocationEnum, KeySetFunc> keySetFuncDict;
+        internal Dictionary<KeyLocationEnum, KeySetFunc> keySetFuncDict;
         private KeyChangeSettingKB keyChangeSetting;
         /// <summary>
         /// The key position last chosen for remapping; its value is meaningful only once a key has

@@ -196,6 +196,10 @@ namespace DeviceManage.Tests
                 "open_id=" + StubServer.Server.OpenIdOf(account) + "&device_type=1&config_type=1&config_name=fps&config_content=mouse|XButton1|键盘功能|A|")["ret_num"].ToString());
             Ui.Run(() =>
             {
+                // a key remapped on the keyboard, as the key-change page leaves it
+                MKBLib86 lib = new MKBLib86();
+                Assert.True(lib.OpenUSBDriver(IntPtr.Zero));
+                Assert.True(lib.SetKeyToKeyboardKey((byte)KeyLocationEnum.A, (byte)KeyLocationEnum.B));
                 MainForm form;
                 ContestMode page = Open(account, out form);
                 Assert.True(File.Exists(AppData.KMChangeFilePath + "fps.chg"));
@@ -211,6 +215,11 @@ namespace DeviceManage.Tests
                 Select(F<ComboBox>(page, "cbbRepeatSpeed"), 3);
                 Select(F<ComboBox>(page, "cbbArroundLed"), 2);
                 Select(F<ComboBox>(page, "cbbkeycapLed"), 2);
+                Select(F<ComboBox>(page, "cbbKeyboardKeyChange"), 2);
+                FWBtnSetFunc func = FWBtnSetFunc.BtnDefault;
+                byte index = 0;
+                Assert.True(AppData.TD_KBLib.GetKeyFunc((byte)KeyLocationEnum.A, ref func, ref index));
+                Assert.Equal(FWBtnSetFunc.ReKeyLocation, func);
                 F<CheckBoxX>(page, "cbForbideWindows").Checked = true;
                 F<CheckBoxX>(page, "cbForbideAltTab").Checked = true;
                 Select(F<ComboBox>(page, "cbbPcLed"), 4);
@@ -249,6 +258,8 @@ namespace DeviceManage.Tests
                 byte disabled = 0;
                 Assert.True(AppData.TD_KBLib.GetDisabledKey(ref disabled));
                 Assert.Equal(0x03, disabled);
+                Assert.True(AppData.TD_KBLib.GetKeyFunc((byte)KeyLocationEnum.A, ref func, ref index));
+                Assert.Equal(FWBtnSetFunc.BtnDefault, func);
 
                 PcFanConfig fan = AppData.PCConfigTab[AppData.CurPcIndex];
                 Assert.Equal((byte)4, Sim(HID_COM.SimDevice.Find(fan.vid, fan.pid), "_ledMode"));
@@ -266,8 +277,13 @@ namespace DeviceManage.Tests
             {
                 Ui.Run(() =>
                 {
+                    // the KB600 key page, shown first, says each time that it can't read the driver's keyboard
+                    Timer ok = new Timer { Interval = 50 };
+                    ok.Tick += (s, e) => { foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.Visible && f.GetType() == typeof(CustomDialog)).ToArray()) box.picOK_Click(null, null); };
+                    ok.Start();
                     MainForm form;
                     ContestMode page = Open("contest-tkm300", out form);
+                    ok.Dispose();
                     Assert.Equal((int)KeyboardModel.TKM300, AppData.CurKBIndex);
                     AddGame(page, "星际争霸2");
                     Select(F<ComboBox>(page, "cbbKeyRerate"), 1);
