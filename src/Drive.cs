@@ -32,6 +32,7 @@ namespace DeviceManage
             AddPage(new LEDSettingTKM300(), "TKM300灯光");
             AddPage(new KeyChangeTKM300(), "TKM300按键");
             AddPage(new GameModeTKM300(), "TKM300游戏");
+            AddPage(new GameModeTKM600(), "游戏模式");
             AddPage(new MouseSensitivity(), "灵敏度");
             AddPage(new FirmwareUpdate(), "固件升级");
             AddPage(new LEDSettingKB600(), "KB600灯光");
@@ -45,7 +46,7 @@ namespace DeviceManage
         private void AddPage(FormBase page, string text)
         {
             Panel tile = new Panel();
-            tile.Size = new Size(110, pnTabs.Height);
+            tile.Size = new Size(100, pnTabs.Height);
             tile.Location = new Point(pnTabs.Controls.Count * tile.Width, 0);
             tile.BackgroundImageLayout = ImageLayout.Stretch;
             PictureBox pic = new PictureBox();

@@ -64,11 +64,11 @@ namespace DeviceManage
         }
 
         /// <summary>
-        /// 目录下符合 pattern 的文件全路径，recursion 为 true 时包括子目录
+        /// 目录下符合 pattern 的文件全路径，recursion 为 true 时包括子目录；目录不存在时为 null
         /// </summary>
         public static string[] GetFileNames(string directoryPath, string searchPattern, bool recursion)
         {
-            if (!Directory.Exists(directoryPath)) return new string[0];
+            if (!Directory.Exists(directoryPath)) return null;
             return Directory.GetFiles(directoryPath, searchPattern, recursion ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
         }
 

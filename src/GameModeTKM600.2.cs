@@ -23,20 +23,20 @@ namespace DeviceManage
 			{
 				// The four preset labels are reset first so presets from an earlier load do not
 				// remain when the account now has fewer.
-				this.i51nUL9K8F.Text = "";
-				this.i51nUL9K8F.Tag = null;
-				this.mlWnwAlbP4.Text = "";
-				this.mlWnwAlbP4.Tag = null;
-				this.Gonnlp3l9s.Text = "";
-				this.Gonnlp3l9s.Tag = null;
-				this.iyPnEVaRiO.Text = "";
-				this.iyPnEVaRiO.Tag = null;
-				this.FVlnX0RUUR.Items.Clear();
+				this.linkLabel1.Text = "";
+				this.linkLabel1.Tag = null;
+				this.linkLabel2.Text = "";
+				this.linkLabel2.Tag = null;
+				this.linkLabel3.Text = "";
+				this.linkLabel3.Tag = null;
+				this.linkLabel4.Text = "";
+				this.linkLabel4.Tag = null;
+				this.comboBoxEx1.Items.Clear();
 				// These three fixed entries always come first, so saved presets start at list
 				// index 3.
-				this.FVlnX0RUUR.Items.Add("全键自定义");
-				this.FVlnX0RUUR.Items.Add("桌面自定义");
-				this.FVlnX0RUUR.Items.Add("游戏自定义");
+				this.comboBoxEx1.Items.Add("全键自定义");
+				this.comboBoxEx1.Items.Add("桌面自定义");
+				this.comboBoxEx1.Items.Add("游戏自定义");
 				string formDat = string.Format("openid={0}", AppData.LoginOpenID);
 				JsonObject jsonObject = HttpUtil.WebDataPost3Try("/v3/setting/keyboard/preset", formDat);
 				if (jsonObject != null && jsonObject["d"] != null && jsonObject["d"].ToString() != Strings.ZutZEnrh0A95zfGkHlc(7560))
@@ -50,24 +50,24 @@ namespace DeviceManage
 						switch (i)
 						{
 						case 0:
-							this.i51nUL9K8F.Text = jsonArray[i]["n"].ToString();
-							this.i51nUL9K8F.Tag = jsonArray[i]["p"].ToString();
-							this.FVlnX0RUUR.Items.Add(this.i51nUL9K8F.Text);
+							this.linkLabel1.Text = jsonArray[i]["n"].ToString();
+							this.linkLabel1.Tag = jsonArray[i]["p"].ToString();
+							this.comboBoxEx1.Items.Add(this.linkLabel1.Text);
 							break;
 						case 1:
-							this.mlWnwAlbP4.Text = jsonArray[i]["n"].ToString();
-							this.mlWnwAlbP4.Tag = jsonArray[i]["p"].ToString();
-							this.FVlnX0RUUR.Items.Add(this.mlWnwAlbP4.Text);
+							this.linkLabel2.Text = jsonArray[i]["n"].ToString();
+							this.linkLabel2.Tag = jsonArray[i]["p"].ToString();
+							this.comboBoxEx1.Items.Add(this.linkLabel2.Text);
 							break;
 						case 2:
-							this.Gonnlp3l9s.Text = jsonArray[i]["n"].ToString();
-							this.Gonnlp3l9s.Tag = jsonArray[i]["p"].ToString();
-							this.FVlnX0RUUR.Items.Add(this.Gonnlp3l9s.Text);
+							this.linkLabel3.Text = jsonArray[i]["n"].ToString();
+							this.linkLabel3.Tag = jsonArray[i]["p"].ToString();
+							this.comboBoxEx1.Items.Add(this.linkLabel3.Text);
 							break;
 						case 3:
-							this.iyPnEVaRiO.Text = jsonArray[i]["n"].ToString();
-							this.iyPnEVaRiO.Tag = jsonArray[i]["p"].ToString();
-							this.FVlnX0RUUR.Items.Add(this.iyPnEVaRiO.Text);
+							this.linkLabel4.Text = jsonArray[i]["n"].ToString();
+							this.linkLabel4.Tag = jsonArray[i]["p"].ToString();
+							this.comboBoxEx1.Items.Add(this.linkLabel4.Text);
 							break;
 						}
 					}
@@ -111,7 +111,7 @@ namespace DeviceManage
 			}
 			linkLabel.LinkColor = AppData.LABEL_ENTER_COLOR;
 			linkLabel.LinkBehavior = LinkBehavior.SystemDefault;
-			foreach (Control control in this.NDunSXy84n.Controls)
+			foreach (Control control in this.panel1.Controls)
 			{
 				if (control is LinkLabel && control != linkLabel)
 				{
@@ -121,30 +121,30 @@ namespace DeviceManage
 			}
 			// All eight slots are cleared before the request, so entries from the previously
 			// selected preset never stay visible if the request fails or returns fewer entries.
-			this.lFYnRaxRwO.Image = null;
-			this.lFYnRaxRwO.Tag = null;
-			this.KAun32Ulxk.Text = null;
-			this.KmXno56PZI.Image = null;
-			this.KmXno56PZI.Tag = null;
-			this.KiHnMoc2l0.Text = null;
-			this.AWmnmDrtSi.Image = null;
-			this.AWmnmDrtSi.Tag = null;
-			this.MV9n2BpBua.Text = null;
-			this.RPqnGs8fEj.Image = null;
-			this.RPqnGs8fEj.Tag = null;
-			this.lpJnBQN7l2.Text = null;
-			this.q46n4VYarp.Image = null;
-			this.q46n4VYarp.Tag = null;
-			this.HX5nxtC6iN.Text = null;
-			this.H10nn68qOb.Image = null;
-			this.H10nn68qOb.Tag = null;
-			this.rL5n0IUWUQ.Text = null;
-			this.kPCnZb0OmD.Image = null;
-			this.kPCnZb0OmD.Tag = null;
-			this.p1Qn1fXEWn.Text = null;
-			this.eqPnkiUjTM.Image = null;
-			this.eqPnkiUjTM.Tag = null;
-			this.vyUncfEf2P.Text = null;
+			this.slotPicture1.Image = null;
+			this.slotPicture1.Tag = null;
+			this.slotLabel1.Text = null;
+			this.slotPicture2.Image = null;
+			this.slotPicture2.Tag = null;
+			this.slotLabel2.Text = null;
+			this.slotPicture3.Image = null;
+			this.slotPicture3.Tag = null;
+			this.slotLabel3.Text = null;
+			this.slotPicture4.Image = null;
+			this.slotPicture4.Tag = null;
+			this.slotLabel4.Text = null;
+			this.slotPicture5.Image = null;
+			this.slotPicture5.Tag = null;
+			this.slotLabel5.Text = null;
+			this.slotPicture6.Image = null;
+			this.slotPicture6.Tag = null;
+			this.slotLabel6.Text = null;
+			this.slotPicture7.Image = null;
+			this.slotPicture7.Tag = null;
+			this.slotLabel7.Text = null;
+			this.slotPicture8.Image = null;
+			this.slotPicture8.Tag = null;
+			this.slotLabel8.Text = null;
 			// The preset id comes from the label's Tag set in LoadKeyboardPresets; v carries the
 			// name of the keyboard at CurKBIndex, so the same preset can return different hotkeys
 			// per keyboard.
@@ -162,10 +162,10 @@ namespace DeviceManage
 			// button and it is opened straight away.
 			if (jsonObject["r"].ToString() == Strings.ZutZEnrh0A95zfGkHlc(20820))
 			{
-				this.KAun32Ulxk.Text = "";
-				this.lFYnRaxRwO.Image = Resources.add_btn;
-				this.lFYnRaxRwO.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
-				this.AqQpgElTZI(this.lFYnRaxRwO, null);
+				this.slotLabel1.Text = "";
+				this.slotPicture1.Image = Resources.add_btn;
+				this.slotPicture1.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+				this.t5_Click(this.slotPicture1, null);
 				return;
 			}
 			JsonArray jsonArray = (JsonArray)jsonObject["d"];
@@ -187,46 +187,46 @@ namespace DeviceManage
 				switch (i)
 				{
 				case 0:
-					this.KAun32Ulxk.Text = jsonArray[i]["n"].ToString();
+					this.slotLabel1.Text = jsonArray[i]["n"].ToString();
 					// Each slot Tag holds c and v joined by a separator, for example c "A" and v
 					// "B" become "A" + separator + "B".
-					this.lFYnRaxRwO.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.KAun32Ulxk.Text, this.lFYnRaxRwO);
+					this.slotPicture1.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel1.Text, this.slotPicture1);
 					break;
 				case 1:
-					this.KiHnMoc2l0.Text = jsonArray[i]["n"].ToString();
-					this.KmXno56PZI.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.KiHnMoc2l0.Text, this.KmXno56PZI);
+					this.slotLabel2.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture2.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel2.Text, this.slotPicture2);
 					break;
 				case 2:
-					this.MV9n2BpBua.Text = jsonArray[i]["n"].ToString();
-					this.AWmnmDrtSi.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.MV9n2BpBua.Text, this.AWmnmDrtSi);
+					this.slotLabel3.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture3.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel3.Text, this.slotPicture3);
 					break;
 				case 3:
-					this.lpJnBQN7l2.Text = jsonArray[i]["n"].ToString();
-					this.RPqnGs8fEj.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.lpJnBQN7l2.Text, this.RPqnGs8fEj);
+					this.slotLabel4.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture4.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel4.Text, this.slotPicture4);
 					break;
 				case 4:
-					this.HX5nxtC6iN.Text = jsonArray[i]["n"].ToString();
-					this.q46n4VYarp.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.HX5nxtC6iN.Text, this.q46n4VYarp);
+					this.slotLabel5.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture5.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel5.Text, this.slotPicture5);
 					break;
 				case 5:
-					this.rL5n0IUWUQ.Text = jsonArray[i]["n"].ToString();
-					this.H10nn68qOb.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.rL5n0IUWUQ.Text, this.H10nn68qOb);
+					this.slotLabel6.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture6.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel6.Text, this.slotPicture6);
 					break;
 				case 6:
-					this.p1Qn1fXEWn.Text = jsonArray[i]["n"].ToString();
-					this.kPCnZb0OmD.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.p1Qn1fXEWn.Text, this.kPCnZb0OmD);
+					this.slotLabel7.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture7.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel7.Text, this.slotPicture7);
 					break;
 				case 7:
-					this.vyUncfEf2P.Text = jsonArray[i]["n"].ToString();
-					this.eqPnkiUjTM.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
-					this.YBNp65fsyu(this.vyUncfEf2P.Text, this.eqPnkiUjTM);
+					this.slotLabel8.Text = jsonArray[i]["n"].ToString();
+					this.slotPicture8.Tag = jsonArray[i]["c"].ToString() + Strings.ZutZEnrh0A95zfGkHlc(20918) + jsonArray[i]["v"].ToString();
+					this.SetGameLogo(this.slotLabel8.Text, this.slotPicture8);
 					break;
 				}
 			}
@@ -235,52 +235,52 @@ namespace DeviceManage
 			// all eight slots have images, no add button is placed.
 			if (linkLabel.Text != Strings.ZutZEnrh0A95zfGkHlc(20946))
 			{
-				if (this.lFYnRaxRwO.Image == null)
+				if (this.slotPicture1.Image == null)
 				{
-					this.lFYnRaxRwO.Image = Resources.add_btn;
-					this.lFYnRaxRwO.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture1.Image = Resources.add_btn;
+					this.slotPicture1.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.KmXno56PZI.Image == null)
+				else if (this.slotPicture2.Image == null)
 				{
-					this.KmXno56PZI.Image = Resources.add_btn;
-					this.KmXno56PZI.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture2.Image = Resources.add_btn;
+					this.slotPicture2.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.AWmnmDrtSi.Image == null)
+				else if (this.slotPicture3.Image == null)
 				{
-					this.AWmnmDrtSi.Image = Resources.add_btn;
-					this.AWmnmDrtSi.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture3.Image = Resources.add_btn;
+					this.slotPicture3.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.RPqnGs8fEj.Image == null)
+				else if (this.slotPicture4.Image == null)
 				{
-					this.RPqnGs8fEj.Image = Resources.add_btn;
-					this.RPqnGs8fEj.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture4.Image = Resources.add_btn;
+					this.slotPicture4.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.q46n4VYarp.Image == null)
+				else if (this.slotPicture5.Image == null)
 				{
-					this.q46n4VYarp.Image = Resources.add_btn;
-					this.q46n4VYarp.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture5.Image = Resources.add_btn;
+					this.slotPicture5.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.H10nn68qOb.Image == null)
+				else if (this.slotPicture6.Image == null)
 				{
-					this.H10nn68qOb.Image = Resources.add_btn;
-					this.H10nn68qOb.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture6.Image = Resources.add_btn;
+					this.slotPicture6.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.kPCnZb0OmD.Image == null)
+				else if (this.slotPicture7.Image == null)
 				{
-					this.kPCnZb0OmD.Image = Resources.add_btn;
-					this.kPCnZb0OmD.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture7.Image = Resources.add_btn;
+					this.slotPicture7.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
-				else if (this.eqPnkiUjTM.Image == null)
+				else if (this.slotPicture8.Image == null)
 				{
-					this.eqPnkiUjTM.Image = Resources.add_btn;
-					this.eqPnkiUjTM.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
+					this.slotPicture8.Image = Resources.add_btn;
+					this.slotPicture8.Tag = Strings.ZutZEnrh0A95zfGkHlc(20830);
 				}
 			}
 			// The first slot is opened whenever it holds either an entry or the add button; it
 			// stays unopened when no entries came back and no add button was placed.
-			if (this.lFYnRaxRwO.Tag != null)
+			if (this.slotPicture1.Tag != null)
 			{
-				this.AqQpgElTZI(this.lFYnRaxRwO, null);
+				this.t5_Click(this.slotPicture1, null);
 			}
 		}
 	}

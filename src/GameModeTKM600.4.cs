@@ -29,7 +29,7 @@ namespace DeviceManage
             {
                 // The selected tab is marked by giving its panel rounded corners, and every other
                 // panel is squared.
-                foreach (Control ctl in ehY00CK6Xa.Controls)
+                foreach (Control ctl in panelShadowEx1.Controls)
                 {
                     if (ctl is PanelEx)
                     {
@@ -60,104 +60,104 @@ namespace DeviceManage
                 }
                 // The tab index comes from the last character of the control name: "…3" gives 2.
                 // Only names ending in a single digit 1–9 map correctly.
-                ieV0eB2wbQ = CommonFunc.ConvertToInt(pic.Name.Substring(pic.Name.Length - 1, 1))-1;
+                currentIndex = CommonFunc.ConvertToInt(pic.Name.Substring(pic.Name.Length - 1, 1))-1;
                 // The new tab only resets the controls to defaults and returns without calling the
                 // server.
                 if (pic.Tag.ToString() == "添加")
                 {
-                    Oul01QpDMT.Visible = false;
-                    LGv0qMWnei.Visible = true;
-                    chH0r7kWIN.Visible = false;
-                    YWZ0NE9c9k.Visible = false;
-                    Hk3nCXEgyB.Visible = true;
-                    uvjn7E0eRM.Visible = true;
+                    label1.Visible = false;
+                    label2.Visible = true;
+                    label5.Visible = false;
+                    label6.Visible = false;
+                    comboBoxEx2.Visible = true;
+                    comboBoxEx3.Visible = true;
                     // The status rows are hidden, and the controls below are moved up 27 px to
                     // close the gap. The visibility check makes the shift happen once, so repeated
                     // clicks do not drift the layout.
-                    if (qiQ0FPRrrk.Visible)
+                    if (radioButtonEx3.Visible)
                     {
                         //隐藏状态栏的列表
-                        qiQ0FPRrrk.Visible = false;
-                        fdd0VcATqi.Visible = false;
-                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y - 27);
-                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y - 27);
+                        radioButtonEx3.Visible = false;
+                        radioButtonEx6.Visible = false;
+                        panel8.Location = new Point(panel8.Location.X, panel8.Location.Y - 27);
+                        panel9.Location = new Point(panel9.Location.X, panel9.Location.Y - 27);
                     }
-                    jrO0xCnVHQ.ButtonText = "保存设置";
+                    commonButton1.ButtonText = "保存设置";
                     // The selected category label is recognised by its highlight colour, and its
                     // text becomes the default name.
-                    foreach (Control ctl in NDunSXy84n.Controls)
+                    foreach (Control ctl in panel1.Controls)
                     {
                         if (ctl is LinkLabel)
                         {
                             //判断当前选中的选项卡标签
                             if (((LinkLabel)ctl).LinkColor == AppData.LABEL_ENTER_COLOR)
                             {
-                                FVlnX0RUUR.Text = ((LinkLabel)ctl).Text;
-                                oik0Zw2Nqt.Text = FVlnX0RUUR.Text;
+                                comboBoxEx1.Text = ((LinkLabel)ctl).Text;
+                                label4.Text = comboBoxEx1.Text;
                                 break;
                             }
                         }
                     }
-                    Sg1nQHSbtg.Text = "";
-                    BLG0p2sKFA.Text = "";
+                    commonRedTextBox1.Text = "";
+                    label3.Text = "";
                     // A new profile starts on the last entry of the first list and the first entry
                     // of the second.
-                    Hk3nCXEgyB.SelectedIndex = Hk3nCXEgyB.Items.Count - 1;
-                    uvjn7E0eRM.SelectedIndex = 0;
-                    NT60wSbsxF.Checked = true;
-                    LZF0vLAFZw.Checked = false;
-                    oxI0SsTKGP.Checked = false;
-                    hw70JRQt5G.Checked = false;
-                    Dg20ITr5SW.Checked = false;
-                    Od60YqdmgP.Checked = true;
-                    RWtn9EE8FY.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
-                    SYi08b5YBF.Checked = true;
-                    huJnt2mLOJ.Text = KeyLedModeEnum.全亮.ToString();
-                    DvY0fJcpK7.Checked = true;
+                    comboBoxEx2.SelectedIndex = comboBoxEx2.Items.Count - 1;
+                    comboBoxEx3.SelectedIndex = 0;
+                    radioButtonEx2.Checked = true;
+                    checkBoxEx2.Checked = false;
+                    checkBoxEx1.Checked = false;
+                    checkBoxEx4.Checked = false;
+                    checkBoxEx3.Checked = false;
+                    radioButtonEx4.Checked = true;
+                    aroundLedModeComboBox.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                    radioButtonEx7.Checked = true;
+                    keyLedModeComboBox.Text = KeyLedModeEnum.全亮.ToString();
+                    radioButtonEx9.Checked = true;
 
-                    Sg1nQHSbtg.Focus();
+                    commonRedTextBox1.Focus();
                     return;
                 }
                 // A positive file length means a saved profile exists. The status rows and the
                 // "save changes" caption apply only then.
                 if (filelen > 0)
                 {
-                    Oul01QpDMT.Visible = true;
-                    LGv0qMWnei.Visible = false;
-                    chH0r7kWIN.Visible = true;
-                    YWZ0NE9c9k.Visible = true;
-                    Hk3nCXEgyB.Visible = false;
-                    uvjn7E0eRM.Visible = false;
+                    label1.Visible = true;
+                    label2.Visible = false;
+                    label5.Visible = true;
+                    label6.Visible = true;
+                    comboBoxEx2.Visible = false;
+                    comboBoxEx3.Visible = false;
                     // This is the mirror of the hide step. The rows are shown and the controls
                     // moved back down 27 px only if they were hidden.
-                    if (!qiQ0FPRrrk.Visible)
+                    if (!radioButtonEx3.Visible)
                     {
-                        qiQ0FPRrrk.Visible = true;
-                        fdd0VcATqi.Visible = true;
-                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y + 27);
-                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y + 27);
+                        radioButtonEx3.Visible = true;
+                        radioButtonEx6.Visible = true;
+                        panel8.Location = new Point(panel8.Location.X, panel8.Location.Y + 27);
+                        panel9.Location = new Point(panel9.Location.X, panel9.Location.Y + 27);
                     }
-                    jrO0xCnVHQ.ButtonText = "保存修改并应用";
-                    qL004YHG2P.Focus();
+                    commonButton1.ButtonText = "保存修改并应用";
+                    commonButton2.Focus();
                 }
                 else
                 {
-                    Oul01QpDMT.Visible = true;
-                    LGv0qMWnei.Visible = false;
-                    chH0r7kWIN.Visible = false;
-                    YWZ0NE9c9k.Visible = false;
-                    Hk3nCXEgyB.Visible = true;
-                    uvjn7E0eRM.Visible = true;
-                    if (qiQ0FPRrrk.Visible)
+                    label1.Visible = true;
+                    label2.Visible = false;
+                    label5.Visible = false;
+                    label6.Visible = false;
+                    comboBoxEx2.Visible = true;
+                    comboBoxEx3.Visible = true;
+                    if (radioButtonEx3.Visible)
                     {
                         //隐藏状态栏的列表
-                        qiQ0FPRrrk.Visible = false;
-                        fdd0VcATqi.Visible = false;
-                        Wsg0WLvbsi.Location = new Point(Wsg0WLvbsi.Location.X, Wsg0WLvbsi.Location.Y - 27);
-                        pOv0Pv46jY.Location = new Point(pOv0Pv46jY.Location.X, pOv0Pv46jY.Location.Y - 27);
+                        radioButtonEx3.Visible = false;
+                        radioButtonEx6.Visible = false;
+                        panel8.Location = new Point(panel8.Location.X, panel8.Location.Y - 27);
+                        panel9.Location = new Point(panel9.Location.X, panel9.Location.Y - 27);
                     }
-                    jrO0xCnVHQ.ButtonText = "保存设置并应用";
-                    qL004YHG2P.Focus();
+                    commonButton1.ButtonText = "保存设置并应用";
+                    commonButton2.Focus();
                 }
                 // The wait cursor must be reset on every exit below, including the early returns
                 // and the catch block.
@@ -176,67 +176,67 @@ namespace DeviceManage
                 {
                     this.Cursor = Cursors.Default; return;
                 }
-                BLG0p2sKFA.Text = j["cfg_name"].ToString();
-                oik0Zw2Nqt.Text=j["game_window_name"].ToString();
+                label3.Text = j["cfg_name"].ToString();
+                label4.Text=j["game_window_name"].ToString();
                 // The window name label is placed directly to the right of the config name, so it
                 // follows that label's new width.
-                oik0Zw2Nqt.Location = new Point(BLG0p2sKFA.Location.X + BLG0p2sKFA.Width, oik0Zw2Nqt.Location.Y);
-                chH0r7kWIN.Text = j["time_create"].ToString() +" ";
-                Hk3nCXEgyB.Text = chH0r7kWIN.Text;
-                YWZ0NE9c9k.Text = j["pf_name"].ToString();
-                uvjn7E0eRM.Text = YWZ0NE9c9k.Text;
+                label4.Location = new Point(label3.Location.X + label3.Width, label4.Location.Y);
+                label5.Text = j["time_create"].ToString() +" ";
+                comboBoxEx2.Text = label5.Text;
+                label6.Text = j["pf_name"].ToString();
+                comboBoxEx3.Text = label6.Text;
                 // Only "1" and "2" change the light option. Any other value keeps the current
                 // selection.
                 if (j["light_option"].ToString() == "2")
                 {
-                    WLR0UUHYsa.Checked = true;
+                    radioButtonEx1.Checked = true;
                 }
                 else if (j["light_option"].ToString() == "1")
                 {
-                    NT60wSbsxF.Checked = true;
+                    radioButtonEx2.Checked = true;
                 }
                 // All four audio boxes are cleared first because the loop below only ever sets
                 // boxes. Otherwise options from a previous tab would stay checked.
-                oxI0SsTKGP.Checked = false;
-                LZF0vLAFZw.Checked = false;
-                Dg20ITr5SW.Checked = false;
-                hw70JRQt5G.Checked = false;
+                checkBoxEx1.Checked = false;
+                checkBoxEx2.Checked = false;
+                checkBoxEx3.Checked = false;
+                checkBoxEx4.Checked = false;
                 //设置音效效果
                 string[] frequency = j["audio_opt"].ToString().Split(',');
                 for (int i = 0; i < frequency.Length; i++)
                 {
                     if (frequency[i] == "2")
                     {
-                        oxI0SsTKGP.Checked = true;
+                        checkBoxEx1.Checked = true;
                     }
                     else if (frequency[i] == "1")
                     {
-                        LZF0vLAFZw.Checked = true;
+                        checkBoxEx2.Checked = true;
                     }
                     else if (frequency[i] == "0")
                     {
-                        Dg20ITr5SW.Checked = true;
+                        checkBoxEx3.Checked = true;
                     }
                     else if (frequency[i] == "8")
                     {
-                        hw70JRQt5G.Checked = true;
+                        checkBoxEx4.Checked = true;
                     }
                 }
 
-                qiQ0FPRrrk.Text = "显示菜单：" + j["menu_name"] + " ";
-                qiQ0FPRrrk.Tag = j["menu_enable"].ToString();
+                radioButtonEx3.Text = "显示菜单：" + j["menu_name"] + " ";
+                radioButtonEx3.Tag = j["menu_enable"].ToString();
                 // show_menu is "200" for the status menu, "2" for a named lighting effect and "1"
                 // for the third option. Other values change nothing.
                 if (j["show_menu"].ToString() == "200")
                 {
-                    qiQ0FPRrrk.Checked = true;
+                    radioButtonEx3.Checked = true;
                 }
                 else if (j["show_menu"].ToString() == "2")
                 {
-                    Od60YqdmgP.Checked = true;
+                    radioButtonEx4.Checked = true;
                     // The effect is fetched only when it is not already in the list. Effects
                     // already listed are assumed to exist locally.
-                    if (!RWtn9EE8FY.Items.Contains(j["led_mode_name"].ToString()))
+                    if (!aroundLedModeComboBox.Items.Contains(j["led_mode_name"].ToString()))
                     {
                         post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_mode_name"]);
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getArroundLedThemeBy_name_led_filename/", post);
@@ -259,30 +259,30 @@ namespace DeviceManage
                                 File.WriteAllText(fileName, ledJson["led_file_info"].ToString());
                                 // The effect is added to the list only after its file is written,
                                 // so the list never offers an effect whose download failed.
-                                RWtn9EE8FY.Items.Add(j["led_mode_name"]);
+                                aroundLedModeComboBox.Items.Add(j["led_mode_name"]);
                             }
                         }
                     }
                     // The text is set even when the download failed, so the combo may show a name
                     // that is not among its items.
-                    RWtn9EE8FY.Text = j["led_mode_name"].ToString();
+                    aroundLedModeComboBox.Text = j["led_mode_name"].ToString();
                 }
                 else if (j["show_menu"].ToString() == "1")
                 {
-                    vsG05HBsNF.Checked = true;
+                    radioButtonEx5.Checked = true;
                 }
 
-                fdd0VcATqi.Text = "显示菜单：" + j["led_opened_name"] + " ";
-                fdd0VcATqi.Tag = j["led_opened_enable"].ToString();
+                radioButtonEx6.Text = "显示菜单：" + j["led_opened_name"] + " ";
+                radioButtonEx6.Tag = j["led_opened_enable"].ToString();
                 // led_opened uses the same codes as show_menu: "200", "2" or "1".
                 if (j["led_opened"].ToString() == "200")
                 {
-                    fdd0VcATqi.Checked = true;
+                    radioButtonEx6.Checked = true;
                 }
                 else if (j["led_opened"].ToString() == "2")
                 {
-                    SYi08b5YBF.Checked = true;
-                    if (!huJnt2mLOJ.Items.Contains(j["led_opened_value"].ToString()))
+                    radioButtonEx7.Checked = true;
+                    if (!keyLedModeComboBox.Items.Contains(j["led_opened_value"].ToString()))
                     {
                         post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_opened_value"]);
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getKeyBoardLedThemeBy_name_kled_filename/", post);
@@ -301,27 +301,27 @@ namespace DeviceManage
                                     File.Delete(fileName);
                                 }
                                 File.WriteAllText(fileName, ledJson["led_file_info"].ToString());
-                                huJnt2mLOJ.Items.Add(j["led_opened_value"]);
+                                keyLedModeComboBox.Items.Add(j["led_opened_value"]);
                             }
                         }
                     }
-                    huJnt2mLOJ.Text = j["led_opened_value"].ToString();
+                    keyLedModeComboBox.Text = j["led_opened_value"].ToString();
                 }
                 else if (j["led_opened"].ToString() == "1")
                 {
-                    a6j0T2pVyA.Checked = true;
+                    radioButtonEx8.Checked = true;
                 }
 
                 // app_temperature follows the same three codes, but its effect files go to the
                 // KMChangeFilePath folder.
                 if (j["app_temperature"].ToString() == "200")
                 {
-                    DvY0fJcpK7.Checked = true;
+                    radioButtonEx9.Checked = true;
                 }
                 else if (j["app_temperature"].ToString() == "2")
                 {
-                    Slb0ul4Ei1.Checked = true;
-                    if (!R3UnAS4fle.Items.Contains(j["app_temperature_led"].ToString()))
+                    radioButtonEx10.Checked = true;
+                    if (!keyMapComboBox.Items.Contains(j["app_temperature_led"].ToString()))
                     {
                         post = string.Format("openid={0}&theme_name={1}&led_name={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["app_temperature_led"]);
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getMouseChangeThemeBy_name_led_filename/", post);
@@ -342,15 +342,15 @@ namespace DeviceManage
                                 // This response carries the file body under kled_file_url, not
                                 // led_file_info as in the other two downloads.
                                 File.WriteAllText(fileName, ledJson["kled_file_url"].ToString());
-                                R3UnAS4fle.Items.Add(j["app_temperature_led"]);
+                                keyMapComboBox.Items.Add(j["app_temperature_led"]);
                             }
                         }
                     }
-                    R3UnAS4fle.Text = j["app_temperature_led"].ToString();
+                    keyMapComboBox.Text = j["app_temperature_led"].ToString();
                 }
                 else if (j["app_temperature"].ToString() == "1")
                 {
-                    Be90aUnfWf.Checked = true;
+                    radioButtonEx11.Checked = true;
                 }
                 this.Cursor = Cursors.Default;
             }

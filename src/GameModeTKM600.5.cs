@@ -11,10 +11,9 @@ using System.Security.Cryptography;
 using CSharpWin;
 using DevComponents.DotNetBar;
 using DeviceManage.Properties;
-using DevComponents.DotNetBar.SuperGrid;
-using HidLibDevice;
 using System.Xml.Serialization;
 using EnumExtensions;
+using Utilities;
 namespace DeviceManage
 {
   /// <summary>
@@ -26,49 +25,49 @@ namespace DeviceManage
     [MethodImplAttribute(MethodImplOptions.NoInlining)]
 		private int AddKeySet()
     {
-      PictureBox picBox = XCh03PrCGU[ieV0eB2wbQ].PicButton;
+      PictureBox picBox = slotItems[currentIndex].PictureObject;
       // The method returns 0 silently when no slot image or tag is set, or when no user is logged
       // in.
       if (picBox == null || picBox.Tag == null || string.IsNullOrEmpty(AppData.LoginOpenID))
       {
         return 0;
       }
-      if (string.IsNullOrEmpty(BLG0p2sKFA.Text.Trim()))
+      if (string.IsNullOrEmpty(label3.Text.Trim()))
       {
         AppData.CustomMessageBox.ShowDialog("禁用键设置", "请填写该按键组的名称！");
         return 0;
       }
       // The name must pass Util.IsTxt as well as being non-blank.
-      bool bCheck = Util.IsTxt(BLG0p2sKFA.Text.Trim());
+      bool bCheck = Util.IsTxt(label3.Text.Trim());
       if (!bCheck)
       {
         AppData.CustomMessageBox.ShowDialog("禁用键设置", "按键组名称包含不支持的字符！");
         return 0;
       }
-      if (FVlnX0RUUR.Visible && string.IsNullOrEmpty(FVlnX0RUUR.Text.Trim()))
+      if (comboBoxEx1.Visible && string.IsNullOrEmpty(comboBoxEx1.Text.Trim()))
       {
         AppData.CustomMessageBox.ShowDialog("禁用键设置", "请选择该按键组关联的按键组！");
         return 0;
       }
 
-      if (Hk3nCXEgyB.SelectedIndex < 0)
+      if (comboBoxEx2.SelectedIndex < 0)
       {
         AppData.CustomMessageBox.ShowDialog("禁用键设置", "请选择该按键组适用的运营模式！");
         return 0;
       }
-      if (uvjn7E0eRM.SelectedIndex < 0)
+      if (comboBoxEx3.SelectedIndex < 0)
       {
         AppData.CustomMessageBox.ShowDialog("禁用键设置", "请选择该按键组适用的快捷键配置！");
         return 0;
       }
 
       // The related group must match the text of a LinkLabel currently shown in the panel.
-      if (iyPnEVaRiO.Text.Length > 0)
+      if (linkLabel4.Text.Length > 0)
       {
         bool bFind = false;
-        foreach (Control con in NDunSXy84n.Controls)
+        foreach (Control con in panel1.Controls)
         {
-          if (con is LinkLabel && con.Text == oik0Zw2Nqt.Text.Trim())
+          if (con is LinkLabel && con.Text == label4.Text.Trim())
           {
             bFind = true;
             break;
@@ -97,26 +96,26 @@ namespace DeviceManage
 
 
       string strDeviceVersion = "YKD";
-      if (NT60wSbsxF.Checked)
+      if (radioButtonEx2.Checked)
       {
         strDeviceVersion = "NGQ";
       }
 
  
       string strDisableKeyValue = "";
-      if (oxI0SsTKGP.Checked)
+      if (checkBoxEx1.Checked)
       {
         strDisableKeyValue += "LockCaps,";
       }
-      if (LZF0vLAFZw.Checked)
+      if (checkBoxEx2.Checked)
       {
         strDisableKeyValue += "LockNumber,";
       }
-      if (Dg20ITr5SW.Checked)
+      if (checkBoxEx3.Checked)
       {
         strDisableKeyValue += "LockScroll,";
       }
-      if (hw70JRQt5G.Checked)
+      if (checkBoxEx4.Checked)
       {
         strDisableKeyValue += "LockWin,";
       }
@@ -128,24 +127,24 @@ namespace DeviceManage
       string strModel = "";
       string strFormatName = "";
       string strLongKey = "";
-      if (qiQ0FPRrrk.Checked)
+      if (radioButtonEx3.Checked)
       {
         strModel = "none";
-        strFormatName = qiQ0FPRrrk.Text.Replace("格式化为", "");
+        strFormatName = radioButtonEx3.Text.Replace("格式化为", "");
         strFormatName = strFormatName.TrimEnd(')');
-        strLongKey = (qiQ0FPRrrk.Tag == null ? "" : qiQ0FPRrrk.Tag.ToString());
+        strLongKey = (radioButtonEx3.Tag == null ? "" : radioButtonEx3.Tag.ToString());
       }
-      else if (Od60YqdmgP.Checked)
+      else if (radioButtonEx4.Checked)
       {
         strModel = "detail";
-        strFormatName = RWtn9EE8FY.Text;
+        strFormatName = aroundLedModeComboBox.Text;
         if (string.IsNullOrEmpty(strFormatName))
         {
           AppData.CustomMessageBox.ShowDialog("禁用键设置", "快捷键修改通道编号不可为空！");
           return 0;
         }
       }
-      else if (vsG05HBsNF.Checked)
+      else if (radioButtonEx5.Checked)
       {
         strModel = "null";
       }
@@ -153,45 +152,45 @@ namespace DeviceManage
       string strLickStyle = "";
       string strLickName = "";
       string strLickLongKey = "";
-      if (fdd0VcATqi.Checked)
+      if (radioButtonEx6.Checked)
       {
         strLickStyle = "none";
-        strLickName = fdd0VcATqi.Text.Replace("格式化为", "");
+        strLickName = radioButtonEx6.Text.Replace("格式化为", "");
         strLickName = strLickName.TrimEnd(')');
-        strLickLongKey = (fdd0VcATqi.Tag == null ? "" : fdd0VcATqi.Tag.ToString());
+        strLickLongKey = (radioButtonEx6.Tag == null ? "" : radioButtonEx6.Tag.ToString());
       }
-      else if (SYi08b5YBF.Checked)
+      else if (radioButtonEx7.Checked)
       {
         strLickStyle = "detail";
-        strLickName = huJnt2mLOJ.Text;
+        strLickName = keyLedModeComboBox.Text;
         if (string.IsNullOrEmpty(strLickName))
         {
           AppData.CustomMessageBox.ShowDialog("禁用键设置", "快击键修改通道编号不可为空！");
           return 0;
         }
       }
-      else if (a6j0T2pVyA.Checked)
+      else if (radioButtonEx8.Checked)
       {
         strLickStyle = "null";
       }
 
       string strDoubleClickStyle = "";
       string strDoubleClickName = "";
-      if (DvY0fJcpK7.Checked)
+      if (radioButtonEx9.Checked)
       {
         strDoubleClickStyle = "none";
       }
-      else if (Slb0ul4Ei1.Checked)
+      else if (radioButtonEx10.Checked)
       {
         strDoubleClickStyle = "detail";
-        strDoubleClickName = R3UnAS4fle.Text;
+        strDoubleClickName = keyMapComboBox.Text;
         if (string.IsNullOrEmpty(strDoubleClickName))
         {
           AppData.CustomMessageBox.ShowDialog("禁用键设置", "双击键修改通道编号不可为空！");
           return 0;
         }
       }
-      else if (Be90aUnfWf.Checked)
+      else if (radioButtonEx11.Checked)
       {
         strDoubleClickStyle = "null";
       }
@@ -203,17 +202,17 @@ namespace DeviceManage
 					AppData.KBConfigTab[AppData.CurKBIndex].name,
 					iPos,
                     iMaxNum,
-                    BLG0p2sKFA.Text,
-                    chH0r7kWIN.Text.ToUpper().Replace("K", ""),
-                    YWZ0NE9c9k.Text,
+                    label3.Text,
+                    label5.Text.ToUpper().Replace("K", ""),
+                    label6.Text,
                     strDeviceVersion,
                     strModel,
                     strLickStyle,
                     strDoubleClickStyle});
       
-      if (!string.IsNullOrEmpty(oik0Zw2Nqt.Text.Trim()))
+      if (!string.IsNullOrEmpty(label4.Text.Trim()))
       {
-        strInfo = strInfo + string.Format(@"<ref name=""{0}"" />", oik0Zw2Nqt.Text.Trim());
+        strInfo = strInfo + string.Format(@"<ref name=""{0}"" />", label4.Text.Trim());
       }
       if (!string.IsNullOrEmpty(strDisableKeyValue))
       {
@@ -281,30 +280,30 @@ namespace DeviceManage
       // bFind starts true and becomes false once a link label matches the referenced group name.
       // The label click handlers are rebound only when no label matched.
       bool bFind = true;
-      foreach (Control con in NDunSXy84n.Controls)
+      foreach (Control con in panel1.Controls)
       {
-        if (con is LinkLabel && con.Text == oik0Zw2Nqt.Text.Trim())
+        if (con is LinkLabel && con.Text == label4.Text.Trim())
         {
           bFind = false;
           // The slot is converted only when the matched label has the enter colour and the slot is
           // still the "detail" add placeholder. The new tag then records "false," followed by the
           // server id.
-          if (((LinkLabel)con).LinkColor == AppData.LABEL_ENTER_COLOR && XCh03PrCGU[ieV0eB2wbQ].PicButton.Tag != null && XCh03PrCGU[ieV0eB2wbQ].PicButton.Tag.ToString() == "detail")
+          if (((LinkLabel)con).LinkColor == AppData.LABEL_ENTER_COLOR && slotItems[currentIndex].PictureObject.Tag != null && slotItems[currentIndex].PictureObject.Tag.ToString() == "detail")
           {
-            XCh03PrCGU[ieV0eB2wbQ].PicButton.Image = Resources.GAME_logo;
-            XCh03PrCGU[ieV0eB2wbQ].PicButton.Tag = "false," + iBlackID.ToString();
-            XCh03PrCGU[ieV0eB2wbQ].TxtButton.Text = BLG0p2sKFA.Text;
+            slotItems[currentIndex].PictureObject.Image = Resources.GAME_logo;
+            slotItems[currentIndex].PictureObject.Tag = "false," + iBlackID.ToString();
+            slotItems[currentIndex].LabelObject.Text = label3.Text;
 
             // The add placeholder moves to the next slot only when one exists. When the last slot
             // is filled, no add button remains.
-            if (ieV0eB2wbQ < XCh03PrCGU.Count - 1)
+            if (currentIndex < slotItems.Count - 1)
             {
-              XCh03PrCGU[ieV0eB2wbQ + 1].PicButton.Image = Resources.add_btn;
-              XCh03PrCGU[ieV0eB2wbQ + 1].PicButton.Tag = "detail";
-              XCh03PrCGU[ieV0eB2wbQ + 1].TxtButton.Text = "";
+              slotItems[currentIndex + 1].PictureObject.Image = Resources.add_btn;
+              slotItems[currentIndex + 1].PictureObject.Tag = "detail";
+              slotItems[currentIndex + 1].LabelObject.Text = "";
             }
 
-            jrO0xCnVHQ.ButtonText = "保存按键";
+            commonButton1.ButtonText = "保存按键";
           }   
           break;
         }
@@ -312,7 +311,7 @@ namespace DeviceManage
 
       if (bFind)
       {
-        bindLabelClick();
+        LoadKeyboardPresets();
       }
 
       // Device settings are written in a fixed order: base settings, shortcut set, strip lighting,
@@ -323,13 +322,13 @@ namespace DeviceManage
       {
         byte byAdd = 0x01;
         byte byDelay = 8;
-        if (NT60wSbsxF.Checked)//ngq设备
+        if (radioButtonEx2.Checked)//ngq设备
         {
           byAdd = 0x02;
           // Only NGQ devices map the operating-mode index to a delay: index 0 gives 8, 1 gives 4,
           // 2 gives 2 and 3 gives 1. Other devices keep address 0x01 and delay 8 whatever is
           // selected.
-          switch (Hk3nCXEgyB.SelectedIndex)
+          switch (comboBoxEx2.SelectedIndex)
           {
             case 0:
               byDelay = 8;
@@ -359,7 +358,7 @@ namespace DeviceManage
         }
 
         //设置快捷键组
-        if (!AppData.TD_KBLib.SetFuncitonSwitch(9, (ushort)uvjn7E0eRM.SelectedIndex, null))
+        if (!AppData.TD_KBLib.SetFuncitonSwitch(9, (ushort)comboBoxEx3.SelectedIndex, null))
         {
           AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备快捷键组失败！");
           this.Cursor = Cursors.Default;
@@ -368,35 +367,35 @@ namespace DeviceManage
 
 
         //灯带灯效
-        if (qiQ0FPRrrk.Checked)
+        if (radioButtonEx3.Checked)
         {
-          if (qiQ0FPRrrk.Tag == null || qiQ0FPRrrk.Tag.ToString().Length <= 0)
+          if (radioButtonEx3.Tag == null || radioButtonEx3.Tag.ToString().Length <= 0)
           {
             AppData.CustomMessageBox.ShowDialog("提示信息", "快捷键修改指令为空！");
             this.Cursor = Cursors.Default;
             return;
           }
 
-          if (!ApplyAroundLedScript(qiQ0FPRrrk.Tag.ToString()))
+          if (!SetKBAroundEffect(radioButtonEx3.Tag.ToString()))
           {
             AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备屏蔽键失败！");
             this.Cursor = Cursors.Default;
             return;
           }
         }
-        else if (Od60YqdmgP.Checked)
+        else if (radioButtonEx4.Checked)
         {
-          string strName = RWtn9EE8FY.Text;
+          string strName = aroundLedModeComboBox.Text;
           // The last item in the list is not an enum mode. It and any later items are treated as
           // file names, so only indexes below count-1 are parsed as built-in modes.
-          if (RWtn9EE8FY.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(ArroundLedModeEnum)) - 1)
+          if (aroundLedModeComboBox.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(ArroundLedModeEnum)) - 1)
           {
             ArroundLedModeEnum mode = (ArroundLedModeEnum)Enum.Parse(typeof(ArroundLedModeEnum), strName);
             MKBLibBase.FWLed fWLed = new MKBLibBase.FWLed();
             // The array always holds 144 key entries, even when only a whole-strip command is
             // sent.
             fWLed.ledKey = new MKBLibBase.FWLedKey[144];
-            fWLed.byCmd = nBZ0cBZ83I[(int)mode];
+            fWLed.byCmd = keyCodeTable[(int)mode];
             fWLed.byBrightness = 100;
             // The strip-off and single-colour-steady modes send Number 0. Every other built-in
             // mode sends 5.
@@ -425,7 +424,7 @@ namespace DeviceManage
               this.Cursor = Cursors.Default;
               return;
             }
-            if (!ApplyAroundLedScript(File.ReadAllText(strFilePath)))
+            if (!SetKBAroundEffect(File.ReadAllText(strFilePath)))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备屏蔽键失败！");
               this.Cursor = Cursors.Default;
@@ -433,11 +432,11 @@ namespace DeviceManage
             }
           }
         }
-        else if (vsG05HBsNF.Checked)//none
+        else if (radioButtonEx5.Checked)//none
         {
           MKBLibBase.FWLed fWLed = new MKBLibBase.FWLed();
           fWLed.ledKey = new MKBLibBase.FWLedKey[144];
-          fWLed.byCmd = nBZ0cBZ83I[0];
+          fWLed.byCmd = keyCodeTable[0];
           fWLed.byBrightness = 100;
           if (!AppData.TD_KBLib.SetAroundLighting(fWLed))
           {
@@ -449,11 +448,11 @@ namespace DeviceManage
 
 
         //效果灯
-        if (fdd0VcATqi.Checked)
+        if (radioButtonEx6.Checked)
         {
-          if (fdd0VcATqi.Text == "效果灯常亮")
+          if (radioButtonEx6.Text == "效果灯常亮")
           {
-            if (!AppData.TD_KBLib.SetEffectLighting(100, DSAPI.FWEffect.Turn_On, 5))
+            if (!AppData.TD_KBLib.SetEffectLighting(100, FWEffect.Turn_On, 5))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");
               this.Cursor = Cursors.Default;
@@ -462,14 +461,14 @@ namespace DeviceManage
           }
           else
           {
-            if (fdd0VcATqi.Tag == null || fdd0VcATqi.Tag.ToString().Length <= 0)
+            if (radioButtonEx6.Tag == null || radioButtonEx6.Tag.ToString().Length <= 0)
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯指令为空！");
               this.Cursor = Cursors.Default;
               return;
             }
 
-            if (!ApplyEffectLedScript(fdd0VcATqi.Tag.ToString()))
+            if (!SetKBGameEffect(radioButtonEx6.Tag.ToString()))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");
               this.Cursor = Cursors.Default;
@@ -477,15 +476,15 @@ namespace DeviceManage
             }
           }
         }
-        else if (SYi08b5YBF.Checked)
+        else if (radioButtonEx7.Checked)
         {
-          string strName = huJnt2mLOJ.Text;
-          // This uses the same rule as the strip list. Indexes below enum count-1 map through the
-          // effect table to a firmware effect, and higher indexes load a script file with a .lts
-          // extension.
-          if (huJnt2mLOJ.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(KeyLedModeEnum)) - 1)
+          string strName = keyLedModeComboBox.Text;
+          // KeyLedModeEnum has no custom member to leave out of the list, so every index below the
+          // enum count maps through the effect table to a firmware effect, and higher indexes load
+          // a script file with a .lts extension.
+          if (keyLedModeComboBox.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(KeyLedModeEnum)))
           {
-            if (!AppData.TD_KBLib.SetEffectLighting(100, (DSAPI.FWEffect)uTl0k8TrfG[huJnt2mLOJ.SelectedIndex], 5))
+            if (!AppData.TD_KBLib.SetEffectLighting(100, (FWEffect)funcCodeTable[keyLedModeComboBox.SelectedIndex], 5))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");
               this.Cursor = Cursors.Default;
@@ -501,7 +500,7 @@ namespace DeviceManage
               this.Cursor = Cursors.Default;
               return;
             }
-            if (!ApplyEffectLedScript(System.IO.File.ReadAllText(strFilePath)))
+            if (!SetKBGameEffect(System.IO.File.ReadAllText(strFilePath)))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");
               this.Cursor = Cursors.Default;
@@ -509,9 +508,9 @@ namespace DeviceManage
             }
           }
         }
-        else if (a6j0T2pVyA.Checked)
+        else if (radioButtonEx8.Checked)
         {
-          if (!AppData.TD_KBLib.SetEffectLighting(100, DSAPI.FWEffect.Turn_Off, 5))
+          if (!AppData.TD_KBLib.SetEffectLighting(100, FWEffect.Turn_Off, 5))
           {
             AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");
             this.Cursor = Cursors.Default;
@@ -521,9 +520,9 @@ namespace DeviceManage
 
         // When the "none" option is checked, the key-remapping script on the device is left
         // untouched.
-        if (!DvY0fJcpK7.Checked)
+        if (!radioButtonEx9.Checked)
         {
-          if (Slb0ul4Ei1.Checked)//脚本
+          if (radioButtonEx10.Checked)//脚本
           {
             try
             {
@@ -533,7 +532,7 @@ namespace DeviceManage
               Form form = ((Drive)AppData.MAIN_FORM.GetForm(0)).GetForm(0);
               if (form is KeyChangeMKB600)
               {
-                if (!((KeyChangeMKB600)form).LoadKeyChangeFile(R3UnAS4fle.Text))
+                if (!((KeyChangeMKB600)form).LoadKeyChangeFile(keyMapComboBox.Text))
                 {
                   this.Cursor = Cursors.Default;
                   return;
@@ -547,7 +546,7 @@ namespace DeviceManage
               return;
             }
           }
-          else if (Be90aUnfWf.Checked)
+          else if (radioButtonEx11.Checked)
           {
             try
             {
@@ -574,19 +573,19 @@ namespace DeviceManage
         // saved lock string: Scroll is 0x01, Caps 0x02, Number 0x04, Win 0x08. For example, Caps
         // plus Win gives 0x0A.
         byte disableKey = 0x00;
-        if (Dg20ITr5SW.Checked)
+        if (checkBoxEx3.Checked)
         {
           disableKey |= 0x01;
         }
-        if (oxI0SsTKGP.Checked)
+        if (checkBoxEx1.Checked)
         {
           disableKey |= 0x02;
         }
-        if (LZF0vLAFZw.Checked)
+        if (checkBoxEx2.Checked)
         {
           disableKey |= 0x04;
         }
-        if (hw70JRQt5G.Checked)
+        if (checkBoxEx4.Checked)
         {
           disableKey |= 0x08;
         }
@@ -609,7 +608,7 @@ namespace DeviceManage
       // reload its view.
       this.Cursor = Cursors.Default;
       AppData.CustomMessageBox.ShowDialog("提示信息", "保存游戏模式成功！");
-      picButton_Click(XCh03PrCGU[ieV0eB2wbQ].PicButton, null);
+      t5_Click(slotItems[currentIndex].PictureObject, null);
 
     }
     #endregion

@@ -6,8 +6,7 @@ using System.Web;
 using System.Runtime.CompilerServices;
 using System.Management;
 using NetServ.Net.Json;
-using MKBLibBase;
-using MKBLib;
+using static DeviceManage.MKBLibBase;
 
 namespace DeviceManage
 {
@@ -20,7 +19,7 @@ namespace DeviceManage
             {
                 // Each 4-byte record is a scan code followed by three colour bytes. Trailing bytes
                 // that do not fill a whole record are skipped by the loop below.
-                byte[] bColors = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.aKtTrURAme(KbpColor);
+                byte[] bColors = CommonUtil.HexToByte(KbpColor);
                 if (bColors == null || bColors.Length == 0)
                 {
                     return false;
@@ -63,7 +62,7 @@ namespace DeviceManage
             {
                 // The layout is a header byte that must be 1, a record count byte, then 4-byte
                 // records starting at offset 2.
-                byte[] bColors = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.aKtTrURAme(AroundColor);
+                byte[] bColors = CommonUtil.HexToByte(AroundColor);
                 if (bColors == null || bColors.Length == 0)
                 {
                     return false;
@@ -82,7 +81,7 @@ namespace DeviceManage
                 _FWAroundLeds.ledKey = new FWLedKey[144];
                 // This first send uses the command byte held in the array and no colour records.
                 // The colours follow in a second send.
-                _FWAroundLeds.byCmd = this.nBZ0cBZ83I[7];
+                _FWAroundLeds.byCmd = this.keyCodeTable[7];
                 _FWAroundLeds.byBrightness = 100; 
                 if (!AppData.TD_KBLib.SetAroundLighting(_FWAroundLeds))
                 {
@@ -113,13 +112,13 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Hk3nCXEgyB_TextChanged(object sender, EventArgs e)
         {
-            this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+            this.label5.Text = this.comboBoxEx2.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uvjn7E0eRM_SelectedValueChanged(object sender, EventArgs e)
         {
-            this.YWZ0NE9c9k.Text = this.uvjn7E0eRM.Text;
+            this.label6.Text = this.comboBoxEx3.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -127,7 +126,7 @@ namespace DeviceManage
         {
             // The button caption picks the action, so it acts as the form's state. "确定" switches
             // it to "保存配置" once a new slot is filled.
-            switch (this.jrO0xCnVHQ.ButtonText)
+            switch (this.commonButton1.ButtonText)
             {
                 case "删配置":
                     if (DialogResult.OK != AppData.CustomMessageBox.ShowDialog("提示", "是否确定要删除选定的游戏模式配置？", MessageBoxButtons.OKCancel))
@@ -136,24 +135,24 @@ namespace DeviceManage
                     }
                     // An empty or missing Tag means the selected slot holds no mode, so nothing is
                     // sent.
-                    if (XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag == null || XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Length <= 0)
+                    if (slotItems[this.currentIndex].PictureObject.Tag == null || slotItems[this.currentIndex].PictureObject.Tag.ToString().Length <= 0)
                     {
                         break;
                     }
-                    string[] sModeInfo = XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Split(',');
+                    string[] sModeInfo = slotItems[this.currentIndex].PictureObject.Tag.ToString().Split(',');
                     if (sModeInfo.Length == 0)
                     {
                         break;
                     }
                     // Only a positive id is sent to the server. A zero or negative parse result
                     // ends here silently.
-                    int nModeId = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(sModeInfo[0]);
+                    int nModeId = CommonUtil.ConvertToInt(sModeInfo[0]);
                     if (nModeId <= 0)
                     {
                         break;
                     }
 
-                    JsonObject jo = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("T0D100", string.Format(@"op=op075&lidm={0}&modeid={1}", AppData.LoginOpenID, nModeId));
+                    JsonObject jo = CommonUtil.GetDataFromServer("T0D100", string.Format(@"op=op075&lidm={0}&modeid={1}", AppData.LoginOpenID, nModeId));
                     // A "-1" reply is treated the same as no reply, as a communication failure.
                     if (jo == null || jo.ToString() == "-1")
                     {
@@ -167,45 +166,45 @@ namespace DeviceManage
                     {
                         // On success the form is refilled from the reply fields, and the vendor
                         // label is moved to sit right after the mode name.
-                        this.BLG0p2sKFA.Text = jo["mode"].ToString();
-                        this.oik0Zw2Nqt.Text = jo["keyboard_name"].ToString();
-                        this.oik0Zw2Nqt.Location = new Point(this.BLG0p2sKFA.Width + this.BLG0p2sKFA.Location.X,
-                            this.oik0Zw2Nqt.Location.Y);
-                        this.chH0r7kWIN.Text = jo["emode"].ToString() + "键盘模式";
-                        this.Hk3nCXEgyB.Text = this.chH0r7kWIN.Text;
-                        this.YWZ0NE9c9k.Text = jo["larmod"].ToString();
-                        this.uvjn7E0eRM.Text = this.YWZ0NE9c9k.Text; 
+                        this.label3.Text = jo["mode"].ToString();
+                        this.label4.Text = jo["keyboard_name"].ToString();
+                        this.label4.Location = new Point(this.label3.Width + this.label3.Location.X,
+                            this.label4.Location.Y);
+                        this.label5.Text = jo["emode"].ToString() + "键盘模式";
+                        this.comboBoxEx2.Text = this.label5.Text;
+                        this.label6.Text = jo["larmod"].ToString();
+                        this.comboBoxEx3.Text = this.label6.Text; 
                         // Only the two known strings select a radio button. Any other value leaves
                         // the current choice as it was.
                         if (jo["ymodules"].ToString() == "单色")
                         {
-                            this.WLR0UUHYsa.Checked = true;
+                            this.radioButtonEx1.Checked = true;
                         }
                         else if (jo["ymodules"].ToString() == "多彩键")
                         {
-                            this.NT60wSbsxF.Checked = true;
+                            this.radioButtonEx2.Checked = true;
                         }
                         // All four background checkboxes are cleared first, because the reply
                         // lists only the ones that are on. Names that are not known are ignored.
-                        this.oxI0SsTKGP.Checked = false;
-                        this.LZF0vLAFZw.Checked = false;
-                        this.Dg20ITr5SW.Checked = false;
-                        this.hw70JRQt5G.Checked = false;
+                        this.checkBoxEx1.Checked = false;
+                        this.checkBoxEx2.Checked = false;
+                        this.checkBoxEx3.Checked = false;
+                        this.checkBoxEx4.Checked = false;
                         foreach (string sCtrl in jo["kdbgm"].ToString().Split(','))
                         {
                             switch (sCtrl)
                             {
                                 case "单色":
-                                    this.oxI0SsTKGP.Checked = true;
+                                    this.checkBoxEx1.Checked = true;
                                     break;
                                 case "多彩键":
-                                    this.LZF0vLAFZw.Checked = true;
+                                    this.checkBoxEx2.Checked = true;
                                     break;
                                 case "动感背光":
-                                    this.Dg20ITr5SW.Checked = true;
+                                    this.checkBoxEx3.Checked = true;
                                     break;
                                 case "跳跃背光":
-                                    this.hw70JRQt5G.Checked = true;
+                                    this.checkBoxEx4.Checked = true;
                                     break;
                             }
                         }
@@ -213,107 +212,107 @@ namespace DeviceManage
                         // and its Tag keeps the colour string.
                         if (jo["valmod"].ToString() == "0")
                         {
-                            this.qiQ0FPRrrk.Checked = true;
-                            this.qiQ0FPRrrk.Text = "六区单色键(" + jo["ccmod"] + ")";
-                            this.qiQ0FPRrrk.Tag = jo["ckc"].ToString();
+                            this.radioButtonEx3.Checked = true;
+                            this.radioButtonEx3.Text = "六区单色键(" + jo["ccmod"] + ")";
+                            this.radioButtonEx3.Tag = jo["ckc"].ToString();
                         }
                         else if (jo["valmod"].ToString() == "单色")
                         {
-                            this.Od60YqdmgP.Checked = true;
-                            this.RWtn9EE8FY.Text = jo["ccmod"].ToString();
+                            this.radioButtonEx4.Checked = true;
+                            this.aroundLedModeComboBox.Text = jo["ccmod"].ToString();
                         }
                         else if (jo["valmod"].ToString() == "多彩键")
                         {
-                            this.vsG05HBsNF.Checked = true;
+                            this.radioButtonEx5.Checked = true;
                         }
                         if (jo["vkcmod"].ToString() == "0")
                         {
-                            this.fdd0VcATqi.Checked = true;
-                            this.fdd0VcATqi.Text = "六区单色键(" + jo["skc"] + ")";
-                            this.fdd0VcATqi.Tag = jo["kc"].ToString();
+                            this.radioButtonEx6.Checked = true;
+                            this.radioButtonEx6.Text = "六区单色键(" + jo["skc"] + ")";
+                            this.radioButtonEx6.Tag = jo["kc"].ToString();
                         }
                         else if (jo["vkcmod"].ToString() == "单色")
                         {
-                            this.SYi08b5YBF.Checked = true;
-                            this.huJnt2mLOJ.Text = jo["skc"].ToString();
+                            this.radioButtonEx7.Checked = true;
+                            this.keyLedModeComboBox.Text = jo["skc"].ToString();
                         }
                         else if (jo["vkcmod"].ToString() == "多彩键")
                         {
-                            this.a6j0T2pVyA.Checked = true;
+                            this.radioButtonEx8.Checked = true;
                         }
                         if (jo["vmod"].ToString() == "0")
                         {
-                            this.DvY0fJcpK7.Checked = true;
+                            this.radioButtonEx9.Checked = true;
                         }
                         else if (jo["vmod"].ToString() == "单色")
                         {
-                            this.Slb0ul4Ei1.Checked = true;
-                            this.R3UnAS4fle.Text = jo["ktmod"].ToString();
+                            this.radioButtonEx10.Checked = true;
+                            this.keyMapComboBox.Text = jo["ktmod"].ToString();
                         }
                         else if (jo["vmod"].ToString() == "多彩键")
                         {
-                            this.Be90aUnfWf.Checked = true;
+                            this.radioButtonEx11.Checked = true;
                         }
                     }
                     break;
                 case "确定":
                     // A non-positive id means nothing was saved, so the slots are left untouched.
-                    int nEntityId = ABypL7RemY();
+                    int nEntityId = AddKeySet();
                     if (nEntityId <= 0)
                     {
                         break;
                     }
                     // bFound stays true only when no link label matches the vendor text. In that
-                    // case NXlpWdebXF is called below.
+                    // case LoadKeyboardPresets is called below.
                     bool bFound = true;
-                    foreach (Control c in this.NDunSXy84n.Controls)
+                    foreach (Control c in this.panel1.Controls)
                     {
-                        if (c is LinkLabel && c.Text == this.oik0Zw2Nqt.Text.Trim())
+                        if (c is LinkLabel && c.Text == this.label4.Text.Trim())
                         {
                             bFound = false;
                             // The slot is filled only while it is still the ADD placeholder and
                             // its label shows the entered colour.
                             if (((LinkLabel)c).LinkColor == AppData.LABEL_ENTER_COLOR
-                                && XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag != null
-                                && XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString() == "ADD"
+                                && slotItems[this.currentIndex].PictureObject.Tag != null
+                                && slotItems[this.currentIndex].PictureObject.Tag.ToString() == "ADD"
                                 )
                             {
-                                XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.GAME_logo;
+                                slotItems[this.currentIndex].PictureObject.Image = DeviceManage.Properties.Resources.GAME_logo;
                                 // The Tag now holds "CONTENT," plus the entity id. "保存配置" later
                                 // reads the id from the second field.
-                                XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag = "CONTENT," + nEntityId.ToString();
-                                XCh03PrCGU[this.ieV0eB2wbQ].GI6X9cXDUJj().Text = this.BLG0p2sKFA.Text;
+                                slotItems[this.currentIndex].PictureObject.Tag = "CONTENT," + nEntityId.ToString();
+                                slotItems[this.currentIndex].LabelObject.Text = this.label3.Text;
 
                                 // The next slot becomes the new ADD placeholder unless the filled
                                 // slot was the last one.
-                                if (this.ieV0eB2wbQ < XCh03PrCGU.Count - 1)
+                                if (this.currentIndex < slotItems.Count - 1)
                                 {
-                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.add_btn;
-                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].qygX92Z3K6H().Tag = "ADD";
-                                    XCh03PrCGU[this.ieV0eB2wbQ + 1].GI6X9cXDUJj().Text = "";
+                                    slotItems[this.currentIndex + 1].PictureObject.Image = DeviceManage.Properties.Resources.add_btn;
+                                    slotItems[this.currentIndex + 1].PictureObject.Tag = "ADD";
+                                    slotItems[this.currentIndex + 1].LabelObject.Text = "";
                                 }
-                                this.jrO0xCnVHQ.ButtonText = "保存配置";
+                                this.commonButton1.ButtonText = "保存配置";
                             }
                             break;
                         }
                     }
                     if (bFound)
                     {
-                        NXlpWdebXF();
+                        LoadKeyboardPresets();
                     }
                     AppData.CustomMessageBox.ShowDialog("提示", "保存成功"); 
                     // The selected slot is re-clicked so the form reloads for its new Tag.
-                    this.AqQpgElTZI(this.XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H(), null);
+                    this.t5_Click(this.slotItems[this.currentIndex].PictureObject, null);
                     break;
                 case "保存配置":
 
-                    if (XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag == null || XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Length <= 0)
+                    if (slotItems[this.currentIndex].PictureObject.Tag == null || slotItems[this.currentIndex].PictureObject.Tag.ToString().Length <= 0)
                     {
                         break;
                     }
-                    string[] sModeInfo1 = XCh03PrCGU[this.ieV0eB2wbQ].qygX92Z3K6H().Tag.ToString().Split(',');
+                    string[] sModeInfo1 = slotItems[this.currentIndex].PictureObject.Tag.ToString().Split(',');
                     // A Tag with no second field, or a non-positive id in it, cannot be saved.
-                    if (sModeInfo1.Length < 2 || GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(sModeInfo1[1]) <= 0)
+                    if (sModeInfo1.Length < 2 || CommonUtil.ConvertToInt(sModeInfo1[1]) <= 0)
                     {
                         AppData.CustomMessageBox.ShowDialog("提示", "找不到选中的游戏模式信息，无法保存配置");
                         break;
@@ -327,7 +326,7 @@ namespace DeviceManage
                         , sModeInfo1[1]
                         );
                    
-                    JsonObject jo1 = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("T0D100", sParam);
+                    JsonObject jo1 = CommonUtil.GetDataFromServer("T0D100", sParam);
                     if (jo1 == null || jo1.ToString() == "-1" || jo1["status"].ToString() != "0")
                     {
                         AppData.CustomMessageBox.ShowDialog("提示", "保存配置失败，原因：" + ((jo1 != null && jo1.ContainsKey("msg")) ? jo1["msg"].ToString() : ""));
@@ -338,35 +337,35 @@ namespace DeviceManage
                         bool bHasAdd = false;
                         // On success the slots after the selection move left by one, and the last
                         // slot is cleared.
-                        for (int n = this.ieV0eB2wbQ; n < XCh03PrCGU.Count; n++)
+                        for (int n = this.currentIndex; n < slotItems.Count; n++)
                         {
-                            if (n + 1 < XCh03PrCGU.Count)
+                            if (n + 1 < slotItems.Count)
                             {
-                                XCh03PrCGU[n].qygX92Z3K6H().Image = XCh03PrCGU[n + 1].qygX92Z3K6H().Image;
-                                XCh03PrCGU[n].qygX92Z3K6H().Tag = XCh03PrCGU[n + 1].qygX92Z3K6H().Tag;
-                                XCh03PrCGU[n].GI6X9cXDUJj().Text = XCh03PrCGU[n + 1].GI6X9cXDUJj().Text;
-                                if (XCh03PrCGU[n + 1].qygX92Z3K6H().Tag != null && XCh03PrCGU[n + 1].qygX92Z3K6H().Tag.ToString() == "ADD")
+                                slotItems[n].PictureObject.Image = slotItems[n + 1].PictureObject.Image;
+                                slotItems[n].PictureObject.Tag = slotItems[n + 1].PictureObject.Tag;
+                                slotItems[n].LabelObject.Text = slotItems[n + 1].LabelObject.Text;
+                                if (slotItems[n + 1].PictureObject.Tag != null && slotItems[n + 1].PictureObject.Tag.ToString() == "ADD")
                                 {
                                     bHasAdd = true;
                                 }
                             }
                             else
                             {
-                                XCh03PrCGU[n].qygX92Z3K6H().Image = null;
-                                XCh03PrCGU[n].qygX92Z3K6H().Tag = null;
-                                XCh03PrCGU[n].GI6X9cXDUJj().Text = "";
+                                slotItems[n].PictureObject.Image = null;
+                                slotItems[n].PictureObject.Tag = null;
+                                slotItems[n].LabelObject.Text = "";
                             }
                         }
                         // If no ADD placeholder moved down during the shift, the last slot becomes
                         // one, so an add slot always stays available.
                         if (!bHasAdd)
                         {
-                            XCh03PrCGU[XCh03PrCGU.Count - 1].qygX92Z3K6H().Image = DeviceManage.Properties.Resources.add_btn;
-                            XCh03PrCGU[XCh03PrCGU.Count - 1].qygX92Z3K6H().Tag = "ADD";
-                            XCh03PrCGU[XCh03PrCGU.Count - 1].GI6X9cXDUJj().Text = "";
+                            slotItems[slotItems.Count - 1].PictureObject.Image = DeviceManage.Properties.Resources.add_btn;
+                            slotItems[slotItems.Count - 1].PictureObject.Tag = "ADD";
+                            slotItems[slotItems.Count - 1].LabelObject.Text = "";
                         }
                         
-                        this.AqQpgElTZI(this.lFYnRaxRwO, null);
+                        this.t5_Click(this.slotPicture1, null);
                     }
                     break;
             }
@@ -380,39 +379,39 @@ namespace DeviceManage
             // unchecked. Only the newly checked one is handled.
             if (rb == null || !rb.Checked)
                 return;
-            if (rb == WLR0UUHYsa)
+            if (rb == radioButtonEx1)
             {
-                this.Hk3nCXEgyB.Text = "";
+                this.comboBoxEx2.Text = "";
                 // Single colour turns off the text box, and multi-colour turns it on. Both clear
                 // the text and copy it to the mirror label.
-                this.Hk3nCXEgyB.Enabled = false;
-                this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+                this.comboBoxEx2.Enabled = false;
+                this.label5.Text = this.comboBoxEx2.Text;
             }
-            else if (rb == NT60wSbsxF)
+            else if (rb == radioButtonEx2)
             {
-                this.Hk3nCXEgyB.Text = "";
-                this.Hk3nCXEgyB.Enabled = true;
-                this.chH0r7kWIN.Text = this.Hk3nCXEgyB.Text;
+                this.comboBoxEx2.Text = "";
+                this.comboBoxEx2.Enabled = true;
+                this.label5.Text = this.comboBoxEx2.Text;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void oik0Zw2Nqt_TextChanged(object sender, EventArgs e)
         {
-            // The text is always reset from FVlnX0RUUR, so edits to this label do not last.
-            this.oik0Zw2Nqt.Text = this.FVlnX0RUUR.Text;
+            // The text is always reset from comboBoxEx1, so edits to this label do not last.
+            this.label4.Text = this.comboBoxEx1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chH0r7kWIN_TextChanged(object sender, EventArgs e)
         {
-            this.oik0Zw2Nqt.Text = this.FVlnX0RUUR.Text;
+            this.label4.Text = this.comboBoxEx1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Sg1nQHSbtg_TextChanged(object sender, EventArgs e)
         {
-            this.BLG0p2sKFA.Text = this.Sg1nQHSbtg.Text;
+            this.label3.Text = this.commonRedTextBox1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,22 +422,22 @@ namespace DeviceManage
                 return;
             // The six-zone and multi-colour options turn off the mode list. Only the single-colour
             // option turns it on.
-            if (rb == qiQ0FPRrrk || rb == vsG05HBsNF)
+            if (rb == radioButtonEx3 || rb == radioButtonEx5)
             {
                 if (rb.Checked)
                 {
-                    this.RWtn9EE8FY.Enabled = false;
+                    this.aroundLedModeComboBox.Enabled = false;
                     return;
                 }
             }
-            if (rb == Od60YqdmgP && rb.Checked)
+            if (rb == radioButtonEx4 && rb.Checked)
             {
-                this.RWtn9EE8FY.Enabled = true;
+                this.aroundLedModeComboBox.Enabled = true;
                 // A default mode is filled in when nothing is selected, so enabling the list never
                 // leaves it blank.
-                if (this.RWtn9EE8FY.SelectedIndex < 0)
+                if (this.aroundLedModeComboBox.SelectedIndex < 0)
                 {
-                    this.RWtn9EE8FY.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
+                    this.aroundLedModeComboBox.Text = ArroundLedModeEnum.灯带单色常亮.ToString();
                 }
             }
         }
@@ -449,20 +448,20 @@ namespace DeviceManage
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null)
                 return;
-            if (rb == fdd0VcATqi || rb == a6j0T2pVyA)
+            if (rb == radioButtonEx6 || rb == radioButtonEx8)
             {
                 if (rb.Checked)
                 {
-                    this.huJnt2mLOJ.Enabled = false;
+                    this.keyLedModeComboBox.Enabled = false;
                     return;
                 }
             }
-            if (rb == SYi08b5YBF && rb.Checked)
+            if (rb == radioButtonEx7 && rb.Checked)
             {
-                this.huJnt2mLOJ.Enabled = true;
-                if (this.huJnt2mLOJ.SelectedIndex < 0)
+                this.keyLedModeComboBox.Enabled = true;
+                if (this.keyLedModeComboBox.SelectedIndex < 0)
                 {
-                    this.huJnt2mLOJ.Text = KeyLedModeEnum.全亮.ToString();
+                    this.keyLedModeComboBox.Text = KeyLedModeEnum.全亮.ToString();
                 }
             }
         }
@@ -473,22 +472,22 @@ namespace DeviceManage
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null)
                 return;
-            if (rb == DvY0fJcpK7 || rb == Be90aUnfWf)
+            if (rb == radioButtonEx9 || rb == radioButtonEx11)
             {
                 if (rb.Checked)
                 {
-                    this.R3UnAS4fle.Enabled = false;
+                    this.keyMapComboBox.Enabled = false;
                     return;
                 }
             }
-            if (rb == Slb0ul4Ei1 && rb.Checked)
+            if (rb == radioButtonEx10 && rb.Checked)
             {
-                this.R3UnAS4fle.Enabled = true;
+                this.keyMapComboBox.Enabled = true;
                 // The items are checked first, because setting SelectedIndex to 0 on an empty list
                 // would throw.
-                if (this.R3UnAS4fle.SelectedIndex < 0 && this.R3UnAS4fle.Items.Count > 0)
+                if (this.keyMapComboBox.SelectedIndex < 0 && this.keyMapComboBox.Items.Count > 0)
                 {
-                    this.R3UnAS4fle.SelectedIndex = 0;
+                    this.keyMapComboBox.SelectedIndex = 0;
                 }
             }
         }
@@ -496,10 +495,10 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            // HZT0D4D7D6 is released only on an explicit dispose, not from the finalizer path.
-            if (disposing && HZT0D4D7D6 != null)
+            // components is released only on an explicit dispose, not from the finalizer path.
+            if (disposing && components != null)
             {
-                HZT0D4D7D6.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -2,7 +2,6 @@ namespace DeviceManage
 {
     using CSharpWin;
     using NetServ.Net.Json;
-    using ngscUW9jbdcwRH7bp3;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -12,7 +11,7 @@ namespace DeviceManage
 
     public partial class GameModeTKM600 : FormBase
     {
-        private List<A5qAhPfIOSu4btXX75> slotItems;
+        private List<UIObject> slotItems;
         private int currentIndex;
         private byte[] keyCodeTable;
         private byte[] funcCodeTable;
@@ -110,10 +109,10 @@ namespace DeviceManage
         public GameModeTKM600()
         {
             // The slot list starts empty. The load handler fills it with the eight slot panels.
-            this.slotItems = new List<A5qAhPfIOSu4btXX75>();
+            this.slotItems = new List<UIObject>();
             this.keyCodeTable = new byte[] { 0xa1, 0x20, 0x21, 0x22, 0x23, 0x24, 0x25, 0x26 };
             this.funcCodeTable = new byte[] { 0x81, 130, 1, 2, 3, 4, 7, 8, 10, 11, 9 };
-            this.do20RkCr8Y();
+            this.InitializeComponent();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,21 +139,21 @@ namespace DeviceManage
         {
             // Slots are added in panel order 1 to 8, so the index in slotItems matches the slot
             // number minus one.
-            A5qAhPfIOSu4btXX75 item = new A5qAhPfIOSu4btXX75(null, this.slotPanel1, this.slotLabel1, this.slotPicture1, null, null, null);
+            UIObject item = new UIObject(null, this.slotPanel1, this.slotLabel1, this.slotPicture1, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel2, this.slotLabel2, this.slotPicture2, null, null, null);
+            item = new UIObject(null, this.slotPanel2, this.slotLabel2, this.slotPicture2, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel3, this.slotLabel3, this.slotPicture3, null, null, null);
+            item = new UIObject(null, this.slotPanel3, this.slotLabel3, this.slotPicture3, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel4, this.slotLabel4, this.slotPicture4, null, null, null);
+            item = new UIObject(null, this.slotPanel4, this.slotLabel4, this.slotPicture4, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel5, this.slotLabel5, this.slotPicture5, null, null, null);
+            item = new UIObject(null, this.slotPanel5, this.slotLabel5, this.slotPicture5, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel6, this.slotLabel6, this.slotPicture6, null, null, null);
+            item = new UIObject(null, this.slotPanel6, this.slotLabel6, this.slotPicture6, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel7, this.slotLabel7, this.slotPicture7, null, null, null);
+            item = new UIObject(null, this.slotPanel7, this.slotLabel7, this.slotPicture7, null, null, null);
             this.slotItems.Add(item);
-            item = new A5qAhPfIOSu4btXX75(null, this.slotPanel8, this.slotLabel8, this.slotPicture8, null, null, null);
+            item = new UIObject(null, this.slotPanel8, this.slotLabel8, this.slotPicture8, null, null, null);
             this.slotItems.Add(item);
         }
 
@@ -202,7 +201,7 @@ namespace DeviceManage
                     Cursor.Current = Cursors.WaitCursor;
                     // The backlight effect files and the key lighting .led files share this
                     // folder, which is keyed by the selected keyboard's name.
-                    string path = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + ("c" + @"s");
+                    string path = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
                     string[] fileNames = FileHelper.GetFileNames(path, "*" + ("c" + @"s"), false);
                     // Each combo box is filled only on its first showing. Later showings only
                     // append local file names not already listed, so a file deleted from disk
@@ -236,7 +235,7 @@ namespace DeviceManage
                                 FileHelper.CreateDirectory(path);
                             }
                             string str4 = $"openid={AppData.LoginOpenID}&kbtype={AppData.KBConfigTab[AppData.CurKBIndex].name}";
-                            JsonObject requestJson = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("http://start.keyboard-vendor.example/users/ledmodelist", str4);
+                            JsonObject requestJson = CommonUtil.GetDataFromServer("http://start.keyboard-vendor.example/users/ledmodelist", str4);
                             if (requestJson != null)
                             {
                                 // A reply is used only when errorcode is "0" and data is present
@@ -255,7 +254,7 @@ namespace DeviceManage
                                             // valid entries are written to disk and listed.
                                             if (((obj3["mode_exe_filename"] != null) && (obj3["mode_exe_filename"].ToString() != "null")) && ((obj3["mode_exe_file"] != null) && (obj3["mode_exe_file"].ToString() != "null")) && IsPlainFileName(obj3["mode_exe_filename"].ToString()))
                                             {
-                                                string str9 = path + obj3["mode_exe_filename"] + ("c" + @"s");
+                                                string str9 = path + obj3["mode_exe_filename"] + "." + ("c" + @"s");
                                                 if (FileHelper.IsExistFile(str9))
                                                 {
                                                     // Any local copy is removed first so the downloaded
@@ -292,7 +291,7 @@ namespace DeviceManage
                     {
                         foreach (string str6 in Enum.GetNames(typeof(KeyLedModeEnum)))
                         {
-                            if (str6 != KeyLedModeEnum.自定义.ToString())
+                            if (str6 != "自定义")
                             {
                                 this.keyLedModeComboBox.Items.Add(str6);
                             }
@@ -311,7 +310,7 @@ namespace DeviceManage
                                 FileHelper.CreateDirectory(path);
                             }
                             string str8 = $"openid={AppData.LoginOpenID}&kbtype={AppData.KBConfigTab[AppData.CurKBIndex].name}";
-                            JsonObject obj4 = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("http://start.keyboard-vendor.example/users/keymodelist", str8);
+                            JsonObject obj4 = CommonUtil.GetDataFromServer("http://start.keyboard-vendor.example/users/keymodelist", str8);
                             if (obj4 != null)
                             {
                                 if (((obj4["errorcode"].ToString() == "0") && (obj4["data"] != null)) && (obj4["data"].ToString() != "null"))
@@ -354,7 +353,7 @@ namespace DeviceManage
                     }
                     // Key remapping presets live under a separate root but are keyed by the same
                     // keyboard name.
-                    path = AppData.KMChangeFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + ("c" + @"s");
+                    path = AppData.KMChangeFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
                     fileNames = FileHelper.GetFileNames(path, "*.cfg", false);
                     if (this.keyMapComboBox.Items.Count <= 0)
                     {
@@ -372,7 +371,7 @@ namespace DeviceManage
                                 FileHelper.CreateDirectory(path);
                             }
                             string str13 = $"openid={AppData.LoginOpenID}&kbtype={AppData.KBConfigTab[AppData.CurKBIndex].name}";
-                            JsonObject obj6 = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3("http://start.keyboard-vendor.example/users/keymodechangelist", str13);
+                            JsonObject obj6 = CommonUtil.GetDataFromServer("http://start.keyboard-vendor.example/users/keymodechangelist", str13);
                             if (obj6 != null)
                             {
                                 if (((obj6["errorcode"].ToString() == "0") && (obj6["data"] != null)) && (obj6["data"].ToString() != "null"))
@@ -398,7 +397,7 @@ namespace DeviceManage
                                             // If mode_exe_key is absent, ToString is called on a
                                             // null lookup result here.
                                             File.WriteAllText(str15, obj7["mode_exe_key"].ToString());
-                                            this.keyMapComboBox.Items.Add(obj7["mode_exe_filename"]);
+                                            this.keyMapComboBox.Items.Add(obj7["mode_exe_filename"].ToString());
                                         }
                                     }
                                 }
@@ -423,8 +422,8 @@ namespace DeviceManage
                     // repeat showing for the same user skips that work.
                     if ((base.Tag == null) || (base.Tag.ToString() != AppData.LoginOpenID))
                     {
-                        this.NXlpWdebXF();
-                        this.CydpYTwZDp(this.linkLabel1, null);
+                        this.LoadKeyboardPresets();
+                        this.PresetLinkLabel_Click(this.linkLabel1, null);
                         base.Tag = AppData.LoginOpenID;
                         Cursor.Current = Cursors.Default;
                     }

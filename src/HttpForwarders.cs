@@ -73,3 +73,29 @@ namespace DeviceManage
         }
     }
 }
+
+namespace DeviceManage
+{
+    // The request helpers of the TKM600 game mode page, forwarding to CommonUtil like the ones above.
+
+    public static partial class HttpUtil
+    {
+        public static JsonObject WebDataPost3Try(string api, string param)
+        {
+            return CommonUtil.GetDataFromServer(api, param);
+        }
+    }
+
+    public static partial class CommonFunc
+    {
+        public static JsonObject GetHttpJsonObj(string api, string param)
+        {
+            return CommonUtil.GetDataFromServer(api, param);
+        }
+
+        public static int ConvertToInt(string value)
+        {
+            return CommonUtil.ConvertToInt(value);
+        }
+    }
+}

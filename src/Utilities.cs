@@ -44,5 +44,34 @@ namespace Utilities
         {
             return CommonUtil.GetAppSetting(key) ?? "";
         }
+
+        /// <summary>
+        /// 名称只含文字、数字和下划线
+        /// </summary>
+        public static bool IsTxt(string text)
+        {
+            foreach (char c in text)
+            {
+                if (!char.IsLetterOrDigit(c) && c != '_')
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 文本或应答里的值转成整数，转不了时为 0
+        /// </summary>
+        public static int StrToInt(object value)
+        {
+            return CommonUtil.ConvertToInt(value);
+        }
+
+        /// <summary>
+        /// 提交正文到服务器并返回应答的 JSON 对象，失败时为 null
+        /// </summary>
+        public static JsonObject LoadJson(string url, string data)
+        {
+            return CommonUtil.GetDataFromServer(url, data);
+        }
     }
 }

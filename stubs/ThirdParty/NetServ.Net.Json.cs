@@ -12,6 +12,8 @@ namespace NetServ.Net.Json
     public interface IJsonType
     {
         JToken ToToken();
+        /// <summary>A member of an object; an array or a plain value has none and throws, as a cast to JsonObject would.</summary>
+        IJsonType this[string key] { get; }
     }
 
     /// <summary>A JSON value that is not an object or an array; ToString gives its plain text.</summary>
@@ -20,6 +22,7 @@ namespace NetServ.Net.Json
         private readonly JValue _value;
         public JsonValue(object value) { _value = new JValue(value); }
         public JToken ToToken() { return _value; }
+        public IJsonType this[string key] { get { throw new InvalidCastException("not a JSON object"); } }
         public override string ToString()
         {
             if (_value.Type == JTokenType.Null) return "null";
@@ -41,6 +44,7 @@ namespace NetServ.Net.Json
 
     public class JsonArray : Collection<IJsonType>, IJsonType
     {
+        public IJsonType this[string key] { get { throw new InvalidCastException("not a JSON object"); } }
         public JToken ToToken()
         {
             JArray a = new JArray();
