@@ -16,9 +16,13 @@ namespace DeviceManage
     /// </summary>
     public static class CommonUtil
     {
+        /// <summary>
+        /// 从配置文件读取，SetAppSetting 刚保存的值也能读到
+        /// </summary>
         public static string GetAppSetting(string key)
         {
-            return ConfigurationManager.AppSettings[key];
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            return setting == null ? null : setting.Value;
         }
 
         public static void SetAppSetting(string key, string value)

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Reflection;
 using System.IO;
 using System.Linq;
@@ -85,21 +83,6 @@ namespace DeviceManage.Tests
             {
                 if (_server == null)
                 {
-                    // DM_TEST_PORT lets test runs side by side use their own port.
-                    string port = Environment.GetEnvironmentVariable("DM_TEST_PORT");
-                    if (!string.IsNullOrEmpty(port))
-                    {
-                        NameValueCollection settings = ConfigurationManager.AppSettings;
-                        typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-                        settings.Set("serverUrl", "http://127.0.0.1:" + port + "/");
-                        if (CommonUtil.GetAppSetting("serverUrl") != settings["serverUrl"])
-                        {
-                            // Mono builds AppSettings afresh on each read: change the section it is built from.
-                            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(system);
-                            config.AppSettings.Settings["serverUrl"].Value = settings["serverUrl"];
-                        }
-                    }
                     string data = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
                     _server = StubServer.Server.Start(CommonUtil.GetAppSetting("serverUrl"), data);
                 }
