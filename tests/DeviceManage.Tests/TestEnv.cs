@@ -24,6 +24,7 @@ namespace DeviceManage.Tests
                 finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
             });
             t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true; // a body stuck on a dialog does not keep the test run alive
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI test body did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
