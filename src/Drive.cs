@@ -29,7 +29,6 @@ namespace DeviceManage
             // 设备页，按页签顺序
             AddPage(new KeyChangeMKB600(), "改键");
             AddPage(new LEDSettingTKM600(), "灯光");
-            AddPage(new LEDSettingTKM300(), "TKM300灯光");
             AddPage(new KeyChangeTKM300(), "TKM300按键");
             AddPage(new GameModeTKM300(), "TKM300游戏");
             AddPage(new GameModeTKM600(), "游戏模式");

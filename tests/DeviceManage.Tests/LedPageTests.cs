@@ -98,7 +98,6 @@ namespace DeviceManage.Tests
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
                     Assert.True(drive.Visible);
                     Assert.IsType<KeyChangeMKB600>(drive.GetForm(0));
-                    Assert.IsType<LEDSettingTKM300>(drive.GetForm(2));
                     Assert.True(LedPage(form).Enabled);
                     Assert.Contains("设备", AllLabels(form));
                 }

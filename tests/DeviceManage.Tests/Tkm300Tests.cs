@@ -303,8 +303,8 @@ namespace DeviceManage.Tests
                     Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
                     KeyChangeTKM300.InitKeyDictionary();
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
-                    KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(3));
-                    Assert.IsType<GameModeTKM300>(drive.GetForm(4));
+                    KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(2));
+                    Assert.IsType<GameModeTKM300>(drive.GetForm(3));
                     TKM300 view = Field<TKM300>(page, "keyboardView");
                     Control keyA = view.GetKeyDictionary()[KeyLocationT300.A].KeyObject;
                     Ui.Answer<KeyChangeSettingKB300>(d =>
