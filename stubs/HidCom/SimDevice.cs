@@ -270,6 +270,57 @@ namespace HID_COM
         {
         }
 
+        private const int AppBase = 0x08004000;
+        private const int AppSizeMax = 0x1C000;
+        private readonly byte[] _firmware = new byte[AppSizeMax];
+        protected bool _iapActive;
+        private int _iapNext;
+
+        /// <summary>What the last firmware update wrote, from the application base on.</summary>
+        public byte[] Firmware { get { return _firmware; } }
+
+        // Firmware update: begin at the application base, then 128-byte blocks at consecutive
+        // addresses (a repeat of the last block is acknowledged again), then end at the address
+        // after the last block.
+        protected void IapBegin(byte reply, byte[] p)
+        {
+            bool valid = p.Length == 4 && U32(p, 0) == AppBase;
+            if (valid)
+            {
+                _iapActive = true;
+                _iapNext = AppBase;
+            }
+            Send(reply, (byte)(valid ? 1 : 0));
+        }
+
+        protected void IapData(byte reply, byte[] p)
+        {
+            if (p.Length < 4)
+            {
+                return;
+            }
+            int addr = (int)U32(p, 0);
+            int length = p.Length - 4;
+            bool valid = _iapActive && length == 128 && addr >= AppBase && addr + length <= AppBase + AppSizeMax
+                && (addr == _iapNext || addr == _iapNext - length);
+            if (valid)
+            {
+                Array.Copy(p, 4, _firmware, addr - AppBase, length);
+                _iapNext = addr + length;
+            }
+            Send(reply, p[0], p[1], p[2], p[3], (byte)(valid ? 1 : 0));
+        }
+
+        protected void IapEnd(byte reply, byte[] p)
+        {
+            bool valid = _iapActive && p.Length == 4 && U32(p, 0) == _iapNext;
+            if (valid)
+            {
+                _iapActive = false;
+            }
+            Send(reply, (byte)(valid ? 1 : 0));
+        }
+
         protected static ushort U16(byte[] data, int index)
         {
             return (ushort)(data[index] | (data[index + 1] << 8));

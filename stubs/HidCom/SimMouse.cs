@@ -19,8 +19,6 @@ namespace HID_COM
         };
         private const string DefaultModel = "TSG660";
         private const ushort Vendor = 0x3151;
-        private const int AppBase = 0x08004000;
-        private const int AppSizeMax = 0x1C000;
         private const int KeyCount = 6;
         private const int LedFiles = 16;
         private const int LedRows = 512;
@@ -61,9 +59,6 @@ namespace HID_COM
         private readonly byte[][][] _ledFiles = new byte[LedFiles][][];
         private readonly byte[][] _remaps = new byte[KeyCount][];
         private readonly byte[][][] _macros = new byte[KeyCount][][];
-        private readonly byte[] _firmware = new byte[AppSizeMax];
-        private bool _iapActive;
-        private int _iapNext;
 
         // Activity
         private int _second;
@@ -273,47 +268,6 @@ namespace HID_COM
             return data;
         }
 
-        // Firmware update: begin at the application base, then 128-byte blocks at consecutive
-        // addresses (a repeat of the last block is acknowledged again), then end at the address
-        // after the last block.
-        private void IapBegin(byte reply, byte[] p)
-        {
-            bool valid = p.Length == 4 && U32(p, 0) == AppBase;
-            if (valid)
-            {
-                _iapActive = true;
-                _iapNext = AppBase;
-            }
-            Send(reply, (byte)(valid ? 1 : 0));
-        }
-
-        private void IapData(byte reply, byte[] p)
-        {
-            if (p.Length < 4)
-            {
-                return;
-            }
-            int addr = (int)U32(p, 0);
-            int length = p.Length - 4;
-            bool valid = _iapActive && length == 128 && addr >= AppBase && addr + length <= AppBase + AppSizeMax
-                && (addr == _iapNext || addr == _iapNext - length);
-            if (valid)
-            {
-                Array.Copy(p, 4, _firmware, addr - AppBase, length);
-                _iapNext = addr + length;
-            }
-            Send(reply, p[0], p[1], p[2], p[3], (byte)(valid ? 1 : 0));
-        }
-
-        private void IapEnd(byte reply, byte[] p)
-        {
-            bool valid = _iapActive && p.Length == 4 && U32(p, 0) == _iapNext;
-            if (valid)
-            {
-                _iapActive = false;
-            }
-            Send(reply, (byte)(valid ? 1 : 0));
-        }
 
         // Activity of one second: a fixed pattern over the seconds counted since the first one.
         protected override void OnSecond()

@@ -16,8 +16,6 @@ namespace HID_COM
         // Product ids are 0x3000 + the index of the model in this list.
         private static readonly string[] ModelNames = { "TPC300" };
         private const ushort Vendor = 0x3151;
-        private const int AppBase = 0x08004000;
-        private const int AppSizeMax = 0x1C000;
         private const int FanCount = 4;
         private const int GestureCount = 4;
         private const byte LedModes = 10;
@@ -49,20 +47,12 @@ namespace HID_COM
         private ushort _frequency = 25000;
         private bool _dataSend;
 
-        // Firmware
-        private readonly byte[] _firmware = new byte[AppSizeMax];
-        private bool _iapActive;
-        private int _iapNext;
-
         private SimPcFan(string model)
         {
             _modelName = model;
         }
 
         public string Version { get { return _modelName + " V1.02"; } }
-
-        /// <summary>What the last firmware update wrote, from the application base on.</summary>
-        public byte[] Firmware { get { return _firmware; } }
 
         protected override void OnUnplugged()
         {
@@ -165,48 +155,6 @@ namespace HID_COM
             {
                 SendSpeeds(0xD6);
             }
-        }
-
-        // Firmware update: begin at the application base, then 128-byte blocks at consecutive
-        // addresses (a repeat of the last block is acknowledged again), then end at the address
-        // after the last block.
-        private void IapBegin(byte reply, byte[] p)
-        {
-            bool valid = p.Length == 4 && U32(p, 0) == AppBase;
-            if (valid)
-            {
-                _iapActive = true;
-                _iapNext = AppBase;
-            }
-            Send(reply, (byte)(valid ? 1 : 0));
-        }
-
-        private void IapData(byte reply, byte[] p)
-        {
-            if (p.Length < 4)
-            {
-                return;
-            }
-            int addr = (int)U32(p, 0);
-            int length = p.Length - 4;
-            bool valid = _iapActive && length == 128 && addr >= AppBase && addr + length <= AppBase + AppSizeMax
-                && (addr == _iapNext || addr == _iapNext - length);
-            if (valid)
-            {
-                Array.Copy(p, 4, _firmware, addr - AppBase, length);
-                _iapNext = addr + length;
-            }
-            Send(reply, p[0], p[1], p[2], p[3], (byte)(valid ? 1 : 0));
-        }
-
-        private void IapEnd(byte reply, byte[] p)
-        {
-            bool valid = _iapActive && p.Length == 4 && U32(p, 0) == _iapNext;
-            if (valid)
-            {
-                _iapActive = false;
-            }
-            Send(reply, (byte)(valid ? 1 : 0));
         }
     }
 }

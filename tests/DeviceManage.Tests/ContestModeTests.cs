@@ -8,6 +8,7 @@ using Newtonsoft.Json.Linq;
 using SkinForm;
 using Timer = System.Windows.Forms.Timer;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -26,36 +27,9 @@ namespace DeviceManage.Tests
             CommonUtil.SetAppSetting("NotShowTrainingTips", "1");
         }
 
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
         private static void Select(ComboBox c, int index)
         {
             c.SelectedIndex = index;
-        }
-
-        /// <summary>Closes the next message box (a plain CustomDialog) with OK and hands back its text.</summary>
-        private static Func<string> AnswerMessage()
-        {
-            string shown = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
-                if (box == null) return;
-                timer.Dispose();
-                shown = F<Label>(box, "label_msg").Text;
-                box.picOK_Click(null, EventArgs.Empty);
-            };
-            timer.Start();
-            return () => shown;
         }
 
         /// <summary>The main window signed in as account with the contest page opened from its navigation and its games listed.</summary>

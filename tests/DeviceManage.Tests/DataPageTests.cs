@@ -4,25 +4,16 @@ using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
     /// <summary>The data pages as MainForm hosts them, signed in at the stand-in server, on the simulated TSG660 and TKM600.</summary>
     public class DataPageTests
     {
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
-
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>The main window, shown and signed in from its menu as account.</summary>

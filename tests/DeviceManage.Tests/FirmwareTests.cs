@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -14,11 +15,6 @@ namespace DeviceManage.Tests
     /// </summary>
     public class FirmwareTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
         /// <summary>Shows the main window, which opens the mouse, on the device page's firmware tab.</summary>
         private static FirmwareUpdate ShowPage()
         {
@@ -32,14 +28,14 @@ namespace DeviceManage.Tests
             Drive drive = (Drive)form.GetForm(0);
             int index = 0;
             while (!(drive.GetForm(index) is FirmwareUpdate)) index++;
-            object ui = Field<object>(drive, "ui");
+            object ui = F<object>(drive, "ui");
             ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { index });
             FirmwareUpdate page = (FirmwareUpdate)drive.GetForm(index);
             Assert.Equal(ProductTypeEnum.Mouse, AppData.CurProductType);
             // The mouse answers the page's version request; the check for a newer version goes
             // to a route hidden in the string table and fails, which the page shows as no update.
-            Assert.True(Ui.Until(() => Field<Label>(page, "lblCurrentVersion").Text == "V1.0.3"));
-            Assert.Equal(StringProtection.StringTable.Get(54362), Field<Label>(page, "lblLatestVersion").Text);
+            Assert.True(Ui.Until(() => F<Label>(page, "lblCurrentVersion").Text == "V1.0.3"));
+            Assert.Equal(StringProtection.StringTable.Get(54362), F<Label>(page, "lblLatestVersion").Text);
             return page;
         }
 
@@ -62,7 +58,7 @@ namespace DeviceManage.Tests
                     if (progress != null)
                     {
                         ProgressShown++;
-                        Progress = Math.Max(Progress, Field<ProgressBar>(progress, "progressBar").Value);
+                        Progress = Math.Max(Progress, F<ProgressBar>(progress, "progressBar").Value);
                     }
                     CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
                     if (box == null) return;
@@ -96,7 +92,7 @@ namespace DeviceManage.Tests
         private static Dialogs Update(FirmwareUpdate page, string file)
         {
             // The address of the firmware file, as the version check's reply would give it.
-            Field<LinkLabel>(page, "lnkUpdate").Tag = new Uri(file).AbsoluteUri;
+            F<LinkLabel>(page, "lnkUpdate").Tag = new Uri(file).AbsoluteUri;
             Dialogs dialogs = new Dialogs();
             page.UpdateFirm();
             return dialogs;
@@ -117,8 +113,8 @@ namespace DeviceManage.Tests
                 Assert.True(File.Exists(file), "the user's file is kept; only the copy flashed is deleted");
                 // The page talks to the mouse again afterwards.
                 Assert.True(AppData.Td_mouse.IsDeviceOpened());
-                Field<Label>(page, "lblCurrentVersion").Text = "";
-                Assert.True(Ui.Until(() => Field<Label>(page, "lblCurrentVersion").Text == "V1.0.3"));
+                F<Label>(page, "lblCurrentVersion").Text = "";
+                Assert.True(Ui.Until(() => F<Label>(page, "lblCurrentVersion").Text == "V1.0.3"));
             });
             File.Delete(file);
         }

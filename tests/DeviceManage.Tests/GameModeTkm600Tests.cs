@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CSharpWin;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -22,11 +23,6 @@ namespace DeviceManage.Tests
             AppData.KMChangeFilePath = dir + "KMChange/";
             AppData.KLedFilePath = dir + "KLed/";
             AppData.LoginOpenID = openId;
-        }
-
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         private static void Call(object o, string name, params object[] args)

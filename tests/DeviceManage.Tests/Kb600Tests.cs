@@ -6,6 +6,8 @@ using System.Text;
 using System.Windows.Forms;
 using KeyboardHook;
 using Xunit;
+using static DeviceManage.Tests.LedPageTests;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -19,11 +21,6 @@ namespace DeviceManage.Tests
             AppData.KMChangeFilePath = dir + "KMChange/";
             AppData.KLedFilePath = dir + "KLed/";
             AppData.LoginOpenID = "";
-        }
-
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         private static object Call(object o, string name, params object[] args)
@@ -263,19 +260,6 @@ namespace DeviceManage.Tests
                     Close(form);
                 }
             });
-        }
-            private static MKBLibBase.FWLed ReadStrip(bool colours)
-        {
-            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
-            Assert.True(AppData.TD_KBLib.GetAroundLighting(ref led, colours));
-            return led;
-        }
-
-        private static MKBLibBase.FWLed ReadKeys()
-        {
-            MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
-            Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref led));
-            return led;
         }
 
         private static uint KeyColour(KeyLocationEnum key)

@@ -7,17 +7,13 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DeviceManage.Controls;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
     /// <summary>The TKM600 lighting page as MainForm hosts it (设备 → 灯光), against the SDKDLL stand-in.</summary>
     public class LedPageTests
     {
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
@@ -57,14 +53,14 @@ namespace DeviceManage.Tests
             return (LEDSettingTKM600)((Drive)form.GetForm(0)).GetForm(1);
         }
 
-        private static MKBLibBase.FWLed ReadStrip(bool colours)
+        internal static MKBLibBase.FWLed ReadStrip(bool colours)
         {
             MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
             Assert.True(AppData.TD_KBLib.GetAroundLighting(ref led, colours));
             return led;
         }
 
-        private static MKBLibBase.FWLed ReadKeys()
+        internal static MKBLibBase.FWLed ReadKeys()
         {
             MKBLibBase.FWLed led = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
             Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref led));

@@ -8,6 +8,7 @@ using DeviceManage.model;
 using NetServ.Net.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -19,11 +20,6 @@ namespace DeviceManage.Tests
     {
         /// <summary>The reply codes the mouse sent, noted after the page has handled each.</summary>
         private static readonly List<byte> Replies = new List<byte>();
-
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
 
         private static string Text(MouseSensitivity page, string label)
         {

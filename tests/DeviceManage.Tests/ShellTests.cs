@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -103,11 +104,6 @@ namespace DeviceManage.Tests
                 form.CloseForm = true;
                 form.Close();
             });
-        }
-
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         private static Label FindLabel(Control root, string text)

@@ -57,6 +57,35 @@ namespace DeviceManage.Tests
             return true;
         }
 
+        /// <summary>A field of a page or control, public or not.</summary>
+        public static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>A click on a control, as the user's click raises it.</summary>
+        public static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Closes the next message box (a plain CustomDialog) with OK and hands back its text.</summary>
+        public static Func<string> AnswerMessage()
+        {
+            string shown = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
+                if (box == null) return;
+                timer.Dispose();
+                shown = F<Label>(box, "label_msg").Text;
+                box.picOK_Click(null, EventArgs.Empty);
+            };
+            timer.Start();
+            return () => shown;
+        }
+
         /// <summary>Answers the next modal dialog of type T once it is shown.</summary>
         public static void Answer<T>(Action<T> answer) where T : Form
         {

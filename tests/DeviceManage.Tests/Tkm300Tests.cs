@@ -9,6 +9,7 @@ using HID_COM;
 using Timer = System.Windows.Forms.Timer;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -45,23 +46,6 @@ namespace DeviceManage.Tests
             return Tuple.Create(func, value);
         }
 
-        /// <summary>Closes the next message box (a plain CustomDialog) and hands back its text.</summary>
-        private static Func<string> AnswerMessage()
-        {
-            string shown = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                CustomDialog box = Application.OpenForms.OfType<CustomDialog>().FirstOrDefault(f => f.Visible && f.GetType() == typeof(CustomDialog));
-                if (box == null) return;
-                timer.Dispose();
-                shown = Field<Label>(box, "label_msg").Text;
-                box.picOK_Click(null, EventArgs.Empty);
-            };
-            timer.Start();
-            return () => shown;
-        }
-
         /// <summary>A macro file that types the keys, with the delay after each press.</summary>
         private static void WriteMacro(string name, double delay, params Keys[] keys)
         {
@@ -82,11 +66,6 @@ namespace DeviceManage.Tests
             string sn = null;
             Assert.True(lib.OpenDevice(Config.vid, Config.pid, ref sn));
             return lib;
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private static void Call(object target, string name, params object[] args)
@@ -260,25 +239,25 @@ namespace DeviceManage.Tests
                 {
                     GameModeTKM300 page = new GameModeTKM300();
                     page.Show();
-                    Assert.Equal("竞技", Field<LinkLabel>(page, "lnk_tkm300_Selected").Text);
-                    Assert.Contains("竞技", Field<CSharpWin.ComboBoxEx>(page, "cbx_lightPresets").Items.Cast<object>());
+                    Assert.Equal("竞技", F<LinkLabel>(page, "lnk_tkm300_Selected").Text);
+                    Assert.Contains("竞技", F<CSharpWin.ComboBoxEx>(page, "cbx_lightPresets").Items.Cast<object>());
 
                     // A slot as the profile's game list fills it: game index 3, guide index 2.
-                    PictureBox slot = Field<PictureBox>(page, "PictureBox4");
+                    PictureBox slot = F<PictureBox>(page, "PictureBox4");
                     slot.Image = new Bitmap(4, 4);
                     slot.Tag = "3,2";
                     Call(page, "picGuide_Click", slot, EventArgs.Empty);
-                    Assert.Equal(1, Field<int>(page, "_curSlotIndex"));
-                    Assert.Equal("7", Field<Label>(page, "label1").Text);
-                    Assert.Equal("lol.png", Field<Label>(page, "label5").Text);
-                    Assert.True(Field<RadioButtonEx>(page, "radCustom").Checked);
-                    Assert.True(Field<CheckBoxEx>(page, "checkBoxEx1").Checked && Field<CheckBoxEx>(page, "checkBoxEx4").Checked);
-                    Assert.False(Field<CheckBoxEx>(page, "checkBoxEx2").Checked);
-                    Assert.Equal("夜光", Field<CSharpWin.ComboBoxEx>(page, "comboBoxEx3").Text);
+                    Assert.Equal(1, F<int>(page, "_curSlotIndex"));
+                    Assert.Equal("7", F<Label>(page, "label1").Text);
+                    Assert.Equal("lol.png", F<Label>(page, "label5").Text);
+                    Assert.True(F<RadioButtonEx>(page, "radCustom").Checked);
+                    Assert.True(F<CheckBoxEx>(page, "checkBoxEx1").Checked && F<CheckBoxEx>(page, "checkBoxEx4").Checked);
+                    Assert.False(F<CheckBoxEx>(page, "checkBoxEx2").Checked);
+                    Assert.Equal("夜光", F<CSharpWin.ComboBoxEx>(page, "comboBoxEx3").Text);
                     Assert.Equal("A1B2C3", File.ReadAllText(ledFile));
-                    Assert.True(Field<RadioButtonEx>(page, "radioButtonEx4").Checked);
-                    Assert.Equal("Open【bat】", Field<RadioButtonEx>(page, "radioButtonEx4").Text);
-                    Assert.True(Field<RadioButtonEx>(page, "radioButtonEx9").Checked);
+                    Assert.True(F<RadioButtonEx>(page, "radioButtonEx4").Checked);
+                    Assert.Equal("Open【bat】", F<RadioButtonEx>(page, "radioButtonEx4").Text);
+                    Assert.True(F<RadioButtonEx>(page, "radioButtonEx9").Checked);
                 }
                 finally
                 {
@@ -305,14 +284,14 @@ namespace DeviceManage.Tests
                     Drive drive = Assert.IsType<Drive>(form.GetForm(0));
                     KeyChangeTKM300 page = Assert.IsType<KeyChangeTKM300>(drive.GetForm(2));
                     Assert.IsType<GameModeTKM300>(drive.GetForm(3));
-                    TKM300 view = Field<TKM300>(page, "keyboardView");
+                    TKM300 view = F<TKM300>(page, "keyboardView");
                     Control keyA = view.GetKeyDictionary()[KeyLocationT300.A].KeyObject;
                     Ui.Answer<KeyChangeSettingKB300>(d =>
                     {
-                        Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "按键功能";
+                        F<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "按键功能";
                         Win32API.keybd_event((byte)Keys.B, sendkey.key.MapVirtualKey((uint)Keys.B, 0), 0, 0);
                         Win32API.keybd_event((byte)Keys.B, sendkey.key.MapVirtualKey((uint)Keys.B, 0), 2, 0);
-                        Assert.True(Ui.Until(() => Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text == "B"));
+                        Assert.True(Ui.Until(() => F<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text == "B"));
                         d.picOK_Click(null, EventArgs.Empty);
                     });
                     Call(view, "pbKeyCap_Click", keyA, EventArgs.Empty);
@@ -320,7 +299,7 @@ namespace DeviceManage.Tests
                     Assert.Equal(Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), KeyFunc(lib, KeyLocationT300.A));
                     Assert.Equal(KeyLocationT300.B, KeyChangeTKM300.DicKeyFunc[KeyLocationT300.A].ReKeyLocation);
                     Assert.Equal(AppData.LABEL_ENTER_COLOR, keyA.BackColor);
-                    Assert.Equal("A：B", Field<Label>(page, "lblKeyFunc").Text);
+                    Assert.Equal("A：B", F<Label>(page, "lblKeyFunc").Text);
                 }
                 finally
                 {
@@ -342,11 +321,11 @@ namespace DeviceManage.Tests
                     KeyChangeTKM300.InitKeyDictionary();
                     KeyChangeTKM300 page = new KeyChangeTKM300();
                     page.Show();
-                    TKM300 view = Field<TKM300>(page, "keyboardView");
+                    TKM300 view = F<TKM300>(page, "keyboardView");
                     Ui.Answer<KeyChangeSettingKB300>(d =>
                     {
-                        Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
-                        Assert.Equal("连发", Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text);
+                        F<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
+                        Assert.Equal("连发", F<CSharpWin.ComboBoxEx>(d, "comboBoxEx2").Text);
                         d.picOK_Click(null, EventArgs.Empty);
                     });
                     Call(view, "pbKeyCap_Click", view.GetKeyDictionary()[KeyLocationT300.F5].KeyObject, EventArgs.Empty);
@@ -386,7 +365,7 @@ namespace DeviceManage.Tests
                         Func<string> shown = null;
                         Ui.Answer<KeyChangeSettingKB300>(d =>
                         {
-                            Field<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
+                            F<CSharpWin.ComboBoxEx>(d, "comboBoxEx1").Text = "宏指令功能";
                             shown = AnswerMessage();
                             d.picOK_Click(null, EventArgs.Empty);
                             d.picCancel_Click(null, EventArgs.Empty);

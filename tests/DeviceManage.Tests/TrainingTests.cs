@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Ultra.OpenChart;
 using Xunit;
+using static DeviceManage.Tests.Ui;
 
 namespace DeviceManage.Tests
 {
@@ -14,17 +15,6 @@ namespace DeviceManage.Tests
     /// </summary>
     public class TrainingTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        /// <summary>A click on a control, as the user's click raises it.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>The main window with its navigation's page of type T made the current page.</summary>
         private static T ShowMain<T>(out MainForm main) where T : Form
         {
@@ -32,7 +22,7 @@ namespace DeviceManage.Tests
             main.Show();
             int index = 0;
             while (!(main.GetForm(index) is T)) index++;
-            object ui = Field<object>(main, "ui");
+            object ui = F<object>(main, "ui");
             ui.GetType().GetMethod("SetCheck").Invoke(ui, new object[] { index });
             Application.DoEvents();
             return (T)main.GetForm(index);
@@ -67,7 +57,7 @@ namespace DeviceManage.Tests
                     TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
                     Assert.True(start.Enabled);
 
-                    Click(Field<PictureBox>(start, "picStart"));
+                    Click(F<PictureBox>(start, "picStart"));
                     TrainingHandle engine = AppData.TrainingEngine;
                     Assert.Equal(TrainingStatusEnum.Normal, engine.TrainingStatus);
                     Assert.False(main.Visible);
@@ -85,7 +75,7 @@ namespace DeviceManage.Tests
                     Assert.Equal(3, engine.TotalClickCountK);
                     Assert.True(engine.TotalClickCountM > 0);
 
-                    Click(Field<PictureBox>(start, "picStart"));
+                    Click(F<PictureBox>(start, "picStart"));
                     Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
                     Assert.False(AppData.MINI_FORM.Visible);
                     Assert.Single(training.Controls.OfType<TrainingTestOver>());
@@ -153,15 +143,15 @@ namespace DeviceManage.Tests
 
                 training.ShowTrainingTest();
                 TrainingTestOver over = training.Controls.OfType<TrainingTestOver>().Single(f => !f.IsDisposed);
-                Assert.True(Ui.Until(() => Field<Chart>(over, "lbChart").ChartArea.Data != null));
-                Assert.Equal("240", Field<Label>(over, "lblAvgMouseApm").Text);
-                Assert.Equal("75", Field<Label>(over, "lblAvgHr").Text);
-                System.Data.DataTable curve = Field<Chart>(over, "lbChart").ChartArea.Data;
+                Assert.True(Ui.Until(() => F<Chart>(over, "lbChart").ChartArea.Data != null));
+                Assert.Equal("240", F<Label>(over, "lblAvgMouseApm").Text);
+                Assert.Equal("75", F<Label>(over, "lblAvgHr").Text);
+                System.Data.DataTable curve = F<Chart>(over, "lbChart").ChartArea.Data;
                 Assert.Equal(new[] { 120, 180, 240 }, curve.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["mouseApm"]));
                 Assert.Equal(new[] { 60, 60, 60 }, curve.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["kbApm"]));
                 Assert.Equal(new[] { 0d, 1d, 2d }, curve.Rows.Cast<System.Data.DataRow>().Select(r => Math.Round((double)r["minute"])));
 
-                Click(Field<Button>(over, "btnConfirm"));
+                Click(F<Button>(over, "btnConfirm"));
                 Assert.Null(AppData.TrainingEngine);
                 Assert.True(Ui.Until(() => training.Controls.OfType<TrainingStart>().Any(f => f.Visible)));
                 Close(main);
@@ -178,9 +168,9 @@ namespace DeviceManage.Tests
                 TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 zhiboForm overlay = (zhiboForm)AppData.MINI_FORM;
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
-                Click(Field<PictureBox>(zhubo, "picStart"));
+                Click(F<PictureBox>(zhubo, "picStart"));
                 Assert.True(overlay.Visible);
-                Assert.True(Ui.Until(() => Field<int>(overlay, "heartrate") > 0 && Field<int>(overlay, "macal") >= 120, 6000));
+                Assert.True(Ui.Until(() => F<int>(overlay, "heartrate") > 0 && F<int>(overlay, "macal") >= 120, 6000));
 
                 main.ChangeWindowsMode();
                 Assert.False(main.Visible);
@@ -191,7 +181,7 @@ namespace DeviceManage.Tests
 
                 // The tray menu's stop item ends the session and hides the overlay.
                 overlay.Show();
-                Field<ContextMenuStrip>(overlay, "contextMenuStrip1").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "停止(&T)").PerformClick();
+                F<ContextMenuStrip>(overlay, "contextMenuStrip1").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "停止(&T)").PerformClick();
                 Assert.Equal(TrainingStatusEnum.Stop, AppData.TrainingEngine.TrainingStatus);
                 Assert.False(overlay.Visible);
                 Close(main);
@@ -206,16 +196,16 @@ namespace DeviceManage.Tests
                 MainForm main;
                 TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
-                Click(Field<PictureBox>(zhubo, "picStart"));
+                Click(F<PictureBox>(zhubo, "picStart"));
                 TrainingHandle engine = AppData.TrainingEngine;
                 Assert.True(Ui.Until(() => engine.TotalClickCountM > 0, 4000));
 
                 Ui.Answer<CustomDialog>(d => d.picOK_Click(null, null));
-                Click(Field<Control>(zhubo, "panelStop"));
+                Click(F<Control>(zhubo, "panelStop"));
                 Assert.NotSame(engine, AppData.TrainingEngine);
                 Assert.Equal(TrainingStatusEnum.Stop, AppData.TrainingEngine.TrainingStatus);
                 Assert.Equal(engine.TotalClickCountM, AppData.TrainingEngine.TotalClickCountM);
-                Assert.True(Field<Panel>(zhubo, "panelStart").Visible);
+                Assert.True(F<Panel>(zhubo, "panelStart").Visible);
                 Close(main);
             });
         }
@@ -230,7 +220,7 @@ namespace DeviceManage.Tests
                 MainForm main;
                 TrainingStartZhubo zhubo = ShowMain<TrainingStartZhubo>(out main);
                 Ui.Answer<TrainingTips>(d => d.picOK_Click(null, null));
-                Click(Field<PictureBox>(zhubo, "picStart"));
+                Click(F<PictureBox>(zhubo, "picStart"));
                 TrainingHandle engine = AppData.TrainingEngine;
                 Feed(engine, 120, 70);
                 typeof(TrainingStartZhubo).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(zhubo, DateTime.Now.AddSeconds(-200));
@@ -243,12 +233,12 @@ namespace DeviceManage.Tests
                     Ui.Answer<InputName>(i => { i.FullName = "trainer"; i.picOK_Click(null, null); });
                     d.picOK_Click(null, null);
                 });
-                Click(Field<Control>(zhubo, "panelStop"));
+                Click(F<Control>(zhubo, "panelStop"));
                 Assert.Equal(StubServer.Server.OpenIdOf("trainer"), AppData.LoginOpenID);
                 Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
                 Assert.Equal(2, engine.ChartData.Rows.Count);
-                Assert.True(Ui.Until(() => AppData.TrainingEngine != engine && Field<Panel>(zhubo, "panelStart").Visible, 10000));
-                Assert.False(Field<Panel>(zhubo, "panelResult").Visible);
+                Assert.True(Ui.Until(() => AppData.TrainingEngine != engine && F<Panel>(zhubo, "panelStart").Visible, 10000));
+                Assert.False(F<Panel>(zhubo, "panelResult").Visible);
                 Close(main);
             });
         }
@@ -261,12 +251,12 @@ namespace DeviceManage.Tests
                 MainForm main;
                 Training training = ShowMain<Training>(out main);
                 TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
-                Click(Field<Label>(start, "lblMiniTraining"));
+                Click(F<Label>(start, "lblMiniTraining"));
                 Assert.IsType<MiniForm>(AppData.MINI_FORM);
                 AppData.MINI_FORM.Show();
                 AppData.MINI_FORM.Location = new Point(321, 234);
 
-                Click(Field<Label>(start, "lblRsvTraining"));
+                Click(F<Label>(start, "lblRsvTraining"));
                 Assert.IsType<zhiboForm>(AppData.MINI_FORM);
                 AppData.MINI_FORM.Show();
                 Application.DoEvents();
