@@ -617,6 +617,7 @@ namespace DeviceManage
         /// </summary>
         public void ChangeWindowsMode()
         {
+            AppData.IS_ZHIBO = AppData.MINI_FORM is zhiboForm; // 模式标志随悬浮窗的种类，训练页按它转换悬浮窗
             if (Visible)
             {
                 Hide();

@@ -13,6 +13,7 @@ namespace DeviceManage
     private object _lockerRefreshUI = new object();
     private Training _frmTraining;
     private int _counter = 0;
+    private DateTime _startTime;
 
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Button btnSave;
@@ -192,6 +193,7 @@ namespace DeviceManage
         AppData.TrainingEngine = new TrainingHandle();
         AppData.TrainingEngine.StartTraining();
         AppData.LastMouseTickCount = Environment.TickCount;
+        _startTime = DateTime.Now;
         AppData.MAIN_FORM.ChangeWindowsMode();
         if (AppData.MINI_FORM != null)
         {
@@ -222,6 +224,7 @@ namespace DeviceManage
       }
       else
       {
+        AppData.TrainingEngine.RealTrainingTime = DateTime.Now - _startTime;
         AppData.TrainingEngine.StopTraining();
         if (AppData.MINI_FORM != null)
         {

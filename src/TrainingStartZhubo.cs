@@ -20,6 +20,8 @@ namespace DeviceManage
 
 		private DateTime startTime;
 
+		private TrainingHandle sessionEngine;
+
 		private GameModeEnum gameMode;
 
 		private int tickCounter;
@@ -176,6 +178,7 @@ namespace DeviceManage
 					return;
 				}
 				AppData.TrainingEngine = new TrainingHandle();
+				this.sessionEngine = AppData.TrainingEngine;
 				AppData.TrainingEngine.GameMode = this.gameMode;
 				switch (AppData.TrainingEngine.GameMode)
 				{
@@ -283,7 +286,8 @@ namespace DeviceManage
 				// tick 0 refreshes the overlay figures and clears the instant data, so the overlay
 				// values change once a second while the other ticks pass only the phase.
 				this.tickCounter %= 8;
-				if (AppData.TrainingEngine == null)
+				// The overlay and the engine are left alone while a session of another page runs.
+				if (AppData.TrainingEngine == null || AppData.TrainingEngine != this.sessionEngine)
 				{
 					return;
 				}

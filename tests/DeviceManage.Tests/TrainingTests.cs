@@ -44,51 +44,93 @@ namespace DeviceManage.Tests
             }
         }
 
-        [Fact]
-        public void TrainingStartSessionCountsMouseFramesAndKeyPresses()
+        /// <summary>A body run with the TSG600 mouse plugged, the model the 训练 page is enabled for.</summary>
+        private static void RunWithTsg600(Action body)
         {
             Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TSG600");
             try
             {
-                Ui.Run(() =>
-                {
-                    MainForm main;
-                    Training training = ShowMain<Training>(out main);
-                    TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
-                    Assert.True(start.Enabled);
-
-                    Click(F<PictureBox>(start, "picStart"));
-                    TrainingHandle engine = AppData.TrainingEngine;
-                    Assert.Equal(TrainingStatusEnum.Normal, engine.TrainingStatus);
-                    Assert.False(main.Visible);
-                    Assert.True(AppData.MINI_FORM.Visible);
-
-                    Ui.Until(() => engine.RealData.Rows.Count > 0);
-                    for (int i = 0; i < 3; i++)
-                    {
-                        Win32API.keybd_event((byte)Keys.ShiftKey, 0, 0, 0);
-                        Win32API.keybd_event((byte)Keys.ShiftKey, 0, 2, 0);
-                    }
-                    // Each second's presses become that second's keyboard APM.
-                    Assert.True(Ui.Until(() => engine.RealData.Rows.Cast<System.Data.DataRow>().Sum(r => Convert.ToInt32(r["KEYBOARDAPM"])) == 3 * 60, 5000));
-                    Assert.True(engine.RealData.Rows.Cast<System.Data.DataRow>().All(r => Convert.ToInt32(r["MOUSEAPM"]) >= 120));
-                    Assert.Equal(3, engine.TotalClickCountK);
-                    Assert.True(engine.TotalClickCountM > 0);
-
-                    Click(F<PictureBox>(start, "picStart"));
-                    Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
-                    Assert.False(AppData.MINI_FORM.Visible);
-                    Assert.Single(training.Controls.OfType<TrainingTestOver>());
-                    int rows = engine.RealData.Rows.Count;
-                    Ui.Until(() => false, 1500);
-                    Assert.Equal(rows, engine.RealData.Rows.Count);
-                    Close(main);
-                });
+                Ui.Run(body);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
             }
+        }
+
+        [Fact]
+        public void TrainingStartSessionCountsMouseFramesAndKeyPresses()
+        {
+            RunWithTsg600(() =>
+            {
+                MainForm main;
+                Training training = ShowMain<Training>(out main);
+                TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
+                Assert.True(start.Enabled);
+                zhiboForm overlay = (zhiboForm)AppData.MINI_FORM;
+                // The streamer page, made with the main window, runs its own timer all along.
+                Ui.Until(() => false, 2000);
+
+                Click(F<PictureBox>(start, "picStart"));
+                DateTime begun = DateTime.Now;
+                TrainingHandle engine = AppData.TrainingEngine;
+                Assert.Equal(TrainingStatusEnum.Normal, engine.TrainingStatus);
+                Assert.False(main.Visible);
+                Assert.True(overlay.Visible);
+
+                // Once it shows, the overlay keeps the mouse APM of each second.
+                Assert.True(Ui.Until(() => F<int>(overlay, "macal") > 0, 3000));
+                int shown = 0;
+                for (int i = 0; i < 12; i++)
+                {
+                    Ui.Until(() => false, 250);
+                    if (F<int>(overlay, "macal") > 0) shown++;
+                }
+                Assert.True(shown >= 9, shown + " of 12");
+
+                Ui.Until(() => engine.RealData.Rows.Count > 0);
+                for (int i = 0; i < 3; i++)
+                {
+                    Win32API.keybd_event((byte)Keys.ShiftKey, 0, 0, 0);
+                    Win32API.keybd_event((byte)Keys.ShiftKey, 0, 2, 0);
+                }
+                // Each second's presses become that second's keyboard APM.
+                Assert.True(Ui.Until(() => engine.RealData.Rows.Cast<System.Data.DataRow>().Sum(r => Convert.ToInt32(r["KEYBOARDAPM"])) == 3 * 60, 5000));
+                Assert.True(engine.RealData.Rows.Cast<System.Data.DataRow>().All(r => Convert.ToInt32(r["MOUSEAPM"]) >= 120));
+                Assert.Equal(3, engine.TotalClickCountK);
+                Assert.True(engine.TotalClickCountM > 0);
+
+                Click(F<PictureBox>(start, "picStart"));
+                Assert.Equal(TrainingStatusEnum.Stop, engine.TrainingStatus);
+                double took = (DateTime.Now - begun).TotalSeconds;
+                Assert.InRange(engine.RealTrainingTime.TotalSeconds, took - 1, took + 0.5);
+                Assert.False(AppData.MINI_FORM.Visible);
+                Assert.Single(training.Controls.OfType<TrainingTestOver>());
+                int rows = engine.RealData.Rows.Count;
+                Ui.Until(() => false, 1500);
+                Assert.Equal(rows, engine.RealData.Rows.Count);
+                Close(main);
+            });
+        }
+
+        [Fact]
+        public void TrainingStopsAndShowsItsResultAfterTheOverlaysPassThroughItem()
+        {
+            RunWithTsg600(() =>
+            {
+                MainForm main;
+                Training training = ShowMain<Training>(out main);
+                TrainingStart start = training.Controls.OfType<TrainingStart>().Single();
+                Click(F<PictureBox>(start, "picStart"));
+                F<ContextMenuStrip>(AppData.MINI_FORM, "contextMenuStrip1").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "透明度鼠标穿透(&U)").PerformClick();
+                Assert.True(main.Visible);
+                Ui.Until(() => false, 500);
+
+                Click(F<PictureBox>(start, "picStart"));
+                Assert.Equal(TrainingStatusEnum.Stop, AppData.TrainingEngine.TrainingStatus);
+                Assert.Single(training.Controls.OfType<TrainingTestOver>());
+                Close(main);
+            });
         }
 
         [Fact]
