@@ -40,6 +40,10 @@ namespace DeviceManage.HookEngine
         /// 按键按下，Flags 同时是这个键的 KBDLLHOOKSTRUCT.flags
         /// </summary>
         public event KeyEventHandler KeyDown;
+        /// <summary>
+        /// 按键松开
+        /// </summary>
+        public event KeyEventHandler KeyUp;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseUpdateEventHandler MouseMove;
@@ -108,6 +112,10 @@ namespace DeviceManage.HookEngine
                         Flags = flags;
                         KeyDown?.Invoke(this, new KeyEventArgs(key));
                     });
+                }
+                else
+                {
+                    Raise(() => KeyUp?.Invoke(this, new KeyEventArgs(key)));
                 }
                 Func<Keys, int, bool> change = KeyboardChange;
                 if ((flags & LLKHF_INJECTED) == 0 && change != null && change(key, down ? 0 : 2)) return (IntPtr)1;

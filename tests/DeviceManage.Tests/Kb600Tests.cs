@@ -262,6 +262,110 @@ namespace DeviceManage.Tests
             });
         }
 
+        /// <summary>The 宏设置 tab's macro editor, shown as the user selects the tab.</summary>
+        private static MacroDefine ShowMacroTab(KeyChangeMKB600 page)
+        {
+            Click(F<Label>(page, "labelTab2"));
+            MacroDefine md = F<Panel>(page, "panelTab2").Controls.OfType<MacroDefine>().First();
+            Assert.True(Until(() => md.Visible));
+            return md;
+        }
+
+        /// <summary>A click on the editor's button of that caption.</summary>
+        private static void Press(MacroDefine md, string caption)
+        {
+            Click(md.Controls.OfType<CommonButton>().Single(b => b.ButtonText == caption).Controls[0]);
+        }
+
+        private static void NewMacro(MacroDefine md, string name)
+        {
+            Answer<InputName>(d => { d.FullName = name; d.picOK_Click(null, null); });
+            Press(md, "新建宏");
+        }
+
+        /// <summary>Records the keys typed on the display (X keysyms) and stops.</summary>
+        private static string[] Record(MacroDefine md, int steps, params uint[] keysyms)
+        {
+            ListBox list = F<ListBox>(md, "lstMacro");
+            Press(md, "录制");
+            foreach (uint k in keysyms) MacroTests.Display.Key(k);
+            Assert.True(Until(() => list.Items.Count == steps), list.Items.Count + " steps");
+            Press(md, "停止录制");
+            return list.Items.Cast<string>().ToArray();
+        }
+
+        [Fact]
+        public void MacroRecordedOnTheMacroTabIsSavedReopenedAndOfferedToAKey()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    MacroDefine md = ShowMacroTab(page);
+                    Func<string> refused = AnswerMessage();
+                    NewMacro(md, "");
+                    Assert.Equal("宏名称为空", refused());
+                    NewMacro(md, "abc");
+                    string[] steps = Record(md, 7, 0x61, 0x62);
+                    Assert.Equal(new[] { "A 键 按下", "A 键 松开", "B 键 按下", "B 键 松开" }, steps.Where((s, i) => i % 2 == 0));
+                    Assert.All(steps.Where((s, i) => i % 2 == 1), s => Assert.StartsWith("延时 ", s));
+
+                    ListBox list = F<ListBox>(md, "lstMacro");
+                    list.SelectedIndex = 1;
+                    F<TextBox>(md, "txtDelay").Text = "0.5";
+                    Press(md, "修改延时");
+                    steps[1] = "延时 0.5 秒";
+                    Assert.Equal(steps, list.Items.Cast<string>());
+                    Func<string> saved = AnswerMessage();
+                    Press(md, "保存宏");
+                    Assert.Equal("保存成功！", saved());
+
+                    NewMacro(md, "other");
+                    Assert.Empty(list.Items);
+                    Answer<SelectMacroFile>(d => { F<ListBox>(d, "lstbx_FileName").SelectedItem = "abc"; d.picOK_Click(null, null); });
+                    Press(md, "打开宏");
+                    Assert.Equal(steps, list.Items.Cast<string>());
+
+                    using (AnswerBoxesOk()) Remap(page, KeyLocationEnum.G, "宏命令", "abc");
+                    Assert.Equal("MacroName abc", Func(KeyLocationEnum.G));
+                    Call(page, "SetFuncState", F<PictureBox>(page, "pictureBoxKey33"), EventArgs.Empty);
+                    Assert.Equal("abc", F<Label>(page, "label8").Text);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void MacroOfTheMacroTabUploadsToTheSignedInAccount()
+        {
+            StubServer.Server server = TestServer.Instance;
+            Ui.Run(() =>
+            {
+                AppData.LoginOpenID = StubServer.Server.OpenIdOf("macro-tab-user");
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    MacroDefine md = ShowMacroTab(page);
+                    NewMacro(md, "cloudabc");
+                    Record(md, 3, 0x71);
+                    Func<string> answer = AnswerMessage();
+                    Press(md, "上传宏");
+                    Assert.Equal("上传成功！", answer());
+                    var kept = server.Store.List("macros").Single(m => (string)m["open_id"] == AppData.LoginOpenID && (string)m["macroName"] == "cloudabc");
+                    Assert.Contains("Keyboard|Q|0", (string)kept["macro_content"]);
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    Close(form);
+                }
+            });
+        }
+
         private static uint KeyColour(KeyLocationEnum key)
         {
             MKBLibBase.FWLed led = ReadKeys();

@@ -32,7 +32,7 @@ namespace DeviceManage.Tests
         }
 
         /// <summary>Input from another X client, as from the user's own keyboard and mouse: the hook reports it as not injected.</summary>
-        private static class Display
+        internal static class Display
         {
             [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
             [DllImport("libX11.so.6")] private static extern byte XKeysymToKeycode(IntPtr display, UIntPtr keysym);
