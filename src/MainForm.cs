@@ -26,7 +26,7 @@ namespace DeviceManage
         private Label lblTopMsg;
         private Timer timerTopMsg;
         private NotifyIcon notifyIcon1;
-        private ContextMenuStrip contextMenuTray;
+        private CustomMenuStrip contextMenuTray;
         private bool _preventFlicker;
         /// <summary>
         /// 代替 USB 插拔监视：每秒查询一次 HID 设备列表
@@ -75,7 +75,7 @@ namespace DeviceManage
             lblTopMsg = new Label();
             timerTopMsg = new Timer();
             notifyIcon1 = new NotifyIcon();
-            contextMenuTray = new ContextMenuStrip();
+            contextMenuTray = new CustomMenuStrip();
             timerUsb = new Timer();
             timerKeyboard = new Timer();
 

@@ -21,44 +21,28 @@ namespace HID_COM
             GetVersion = 0x01,
             /// <summary>0-3：125/250/500/1000 Hz（竞技模式回报率列表的下标）</summary>
             SetReturnRate = 0x10,
-            GetReturnRate = 0x11,
             /// <summary>0-3</summary>
             SetRepeatSpeed = 0x12,
-            GetRepeatSpeed = 0x13,
             /// <summary>0 六键无冲，1 全键无冲</summary>
             SetNoRushMode = 0x14,
-            GetNoRushMode = 0x15,
             /// <summary>位 0 Alt+Tab，位 1 Alt+F4，位 2 Shift+Tab</summary>
             SetCombineKeyDisable = 0x16,
-            GetCombineKeyDisable = 0x17,
             /// <summary>0/1</summary>
             SetLockWin = 0x18,
-            GetLockWin = 0x19,
             /// <summary>0 灭，1 单色常亮，其余为 ArroundLedModeEnumT300</summary>
             SetArLedMode = 0x20,
-            GetArLedMode = 0x21,
             /// <summary>R G B</summary>
             SetArLedColor = 0x22,
-            GetArLedColor = 0x23,
             /// <summary>0 灭，6 自定义，7 默认，其余为 KeycapLedModeEnumT300</summary>
             SetKeycapLedMode = 0x24,
-            GetKeycapLedMode = 0x25,
             /// <summary>偏移（低字节在前）+ 数据：自定义键帽颜色表，每个键位 3 字节 R G B</summary>
             WriteCustomKeyLed = 0x26,
-            /// <summary>偏移 + 字节数 → 偏移 + 数据</summary>
-            ReadCustomKeyLed = 0x27,
             /// <summary>键位 + 功能类型（KeyFunctionT300）+ 值</summary>
             SetKeyFunc = 0x30,
-            /// <summary>键位 → 结果 + 键位 + 功能类型 + 值</summary>
-            GetKeyFunc = 0x31,
             /// <summary>宏号 + 偏移 + 数据：宏内容写入宏号的缓冲区</summary>
             WriteMacroData = 0x32,
-            /// <summary>宏号 + 偏移 + 字节数 → 宏号 + 偏移 + 数据</summary>
-            ReadMacroData = 0x33,
             /// <summary>键位 + 宏号 + 名称长度 + 名称 + 内容长度（低字节在前）：生效并把键设为这个宏</summary>
             SetMacro = 0x34,
-            /// <summary>宏号 → 结果 + 宏号 + 名称长度 + 名称 + 内容长度</summary>
-            GetMacro = 0x35,
         }
 
         public const int ReplyTimeout = 500;
@@ -192,76 +176,6 @@ namespace HID_COM
             para.Add((byte)content.Length);
             para.Add((byte)(content.Length >> 8));
             return Set(Cmd.SetMacro, para.ToArray());
-        }
-
-        /// <summary>
-        /// 读一个单字节设置（GetReturnRate、GetRepeatSpeed、GetNoRushMode、GetCombineKeyDisable、
-        /// GetLockWin、GetArLedMode、GetKeycapLedMode），读不到时为 -1
-        /// </summary>
-        public int GetSetting(Cmd cmd)
-        {
-            byte[] reply = Query(cmd);
-            return reply != null && reply.Length == 1 ? reply[0] : -1;
-        }
-
-        public bool GetArLedColor(out Color color)
-        {
-            byte[] reply = Query(Cmd.GetArLedColor);
-            color = reply != null && reply.Length == 3 ? Color.FromArgb(reply[0], reply[1], reply[2]) : Color.Empty;
-            return reply != null && reply.Length == 3;
-        }
-
-        /// <summary>
-        /// 读回整张自定义键帽颜色表
-        /// </summary>
-        public byte[] GetAllCustomKeyLed()
-        {
-            List<byte> data = new List<byte>();
-            for (int offset = 0; offset < CustomKeyLedSize; offset += Chunk)
-            {
-                int count = System.Math.Min(Chunk, CustomKeyLedSize - offset);
-                byte[] reply = Query(Cmd.ReadCustomKeyLed, (byte)offset, (byte)(offset >> 8), (byte)count);
-                if (reply == null || reply.Length != 2 + count)
-                    return null;
-                for (int i = 2; i < reply.Length; i++)
-                    data.Add(reply[i]);
-            }
-            return data.ToArray();
-        }
-
-        public bool GetKeyFunc(KeyLocationT300 key, out KeyFunctionT300 func, out byte value)
-        {
-            byte[] reply = Query(Cmd.GetKeyFunc, (byte)key);
-            bool ok = reply != null && reply.Length == 4 && reply[0] == 1;
-            func = ok ? (KeyFunctionT300)reply[2] : KeyFunctionT300.Default;
-            value = ok ? reply[3] : (byte)0;
-            return ok;
-        }
-
-        /// <summary>
-        /// 读回宏号 number 的名称和内容，没有宏或读不到时为 false
-        /// </summary>
-        public bool GetMacro(int number, out byte[] name, out byte[] content)
-        {
-            name = content = null;
-            byte[] reply = Query(Cmd.GetMacro, (byte)number);
-            if (reply == null || reply.Length < 5 || reply[0] != 1 || reply.Length != 5 + reply[2])
-                return false;
-            name = new byte[reply[2]];
-            System.Array.Copy(reply, 3, name, 0, name.Length);
-            int length = reply[3 + name.Length] | (reply[4 + name.Length] << 8);
-            List<byte> data = new List<byte>();
-            for (int offset = 0; offset < length; offset += Chunk)
-            {
-                int count = System.Math.Min(Chunk, length - offset);
-                byte[] part = Query(Cmd.ReadMacroData, (byte)number, (byte)offset, (byte)(offset >> 8), (byte)count);
-                if (part == null || part.Length != 3 + count)
-                    return false;
-                for (int i = 3; i < part.Length; i++)
-                    data.Add(part[i]);
-            }
-            content = data.ToArray();
-            return true;
         }
 
         private bool SetKeyFunc(KeyLocationT300 key, KeyFunctionT300 func, byte value)

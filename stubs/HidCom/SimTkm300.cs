@@ -1,6 +1,6 @@
 // Part of the stand-in for HID_COM.HidCom: a simulated TKM300 keyboard. It answers the frames of
 // HidComT300 (reply code = request | 0x80) from the state it keeps, as the keyboard keeps it in
-// flash: a Set stores and answers 1 (0 when refused), a Get returns what was stored. It keeps the
+// flash: a Set stores and answers 1 (0 when refused). It keeps the
 // report rate, repeat speed, rush mode, combined-key disables, Win lock, strip and keycap modes and
 // colours, the custom key colours, each key's function (default, disabled, another key, a mouse,
 // media, system or browser function, a macro) and ten macro slots.
@@ -71,29 +71,17 @@ namespace HID_COM
                 case 0x00: Send(reply); break;
                 case 0x01: Send(reply, LE(Version, 2)); break;
                 case 0x10: Ack(reply, One(p) && p[0] <= 3, () => _returnRate = p[0]); break;
-                case 0x11: Send(reply, _returnRate); break;
                 case 0x12: Ack(reply, One(p) && p[0] <= 3, () => _repeatSpeed = p[0]); break;
-                case 0x13: Send(reply, _repeatSpeed); break;
                 case 0x14: Ack(reply, One(p) && p[0] <= 1, () => _rushMode = p[0]); break;
-                case 0x15: Send(reply, _rushMode); break;
                 case 0x16: Ack(reply, One(p) && p[0] <= 7, () => _combineKeyDisable = p[0]); break;
-                case 0x17: Send(reply, _combineKeyDisable); break;
                 case 0x18: Ack(reply, One(p) && p[0] <= 1, () => _lockWin = p[0]); break;
-                case 0x19: Send(reply, _lockWin); break;
                 case 0x20: Ack(reply, One(p) && p[0] <= 6, () => _arLedMode = p[0]); break;
-                case 0x21: Send(reply, _arLedMode); break;
                 case 0x22: Ack(reply, p.Length == 3, () => _arLedColor = p); break;
-                case 0x23: Send(reply, _arLedColor); break;
                 case 0x24: Ack(reply, One(p) && p[0] <= 7, () => _keycapLedMode = p[0]); break;
-                case 0x25: Send(reply, _keycapLedMode); break;
                 case 0x26: WriteBlock(reply, p, 0, _customKeyLed); break;
-                case 0x27: ReadBlock(reply, p, 0, _customKeyLed, CustomLedSize); break;
                 case 0x30: SetKeyFunc(reply, p); break;
-                case 0x31: GetKeyFunc(reply, p); break;
                 case 0x32: if (p.Length >= 1 && p[0] < Macros) WriteBlock(reply, p, 1, _macroData[p[0]]); else Send(reply, 0); break;
-                case 0x33: if (p.Length == 4 && p[0] < Macros) ReadBlock(reply, p, 1, _macroData[p[0]], _macroLength[p[0]]); else Send(reply, 0); break;
                 case 0x34: SetMacro(reply, p); break;
-                case 0x35: GetMacro(reply, p); break;
             }
         }
 
@@ -122,31 +110,6 @@ namespace HID_COM
                 Array.Copy(p, at + 2, block, offset, count);
             }
             Send(reply, (byte)(valid ? 1 : 0));
-        }
-
-        // [prefix] offset (LE16) count -> [prefix] offset data; nothing past the end of what is kept
-        private void ReadBlock(byte reply, byte[] p, int at, byte[] block, int size)
-        {
-            if (p.Length != at + 3)
-            {
-                return;
-            }
-            int offset = U16(p, at), count = p[at + 2];
-            if (offset + count > size)
-            {
-                Send(reply, 0);
-                return;
-            }
-            List<byte> data = new List<byte>();
-            for (int i = 0; i < at + 2; i++)
-            {
-                data.Add(p[i]);
-            }
-            for (int i = 0; i < count; i++)
-            {
-                data.Add(block[offset + i]);
-            }
-            Send(reply, data.ToArray());
         }
 
         // key, type, value -> 1/0. A macro is bound only by SetMacro.
@@ -179,21 +142,6 @@ namespace HID_COM
             Send(reply, (byte)(valid ? 1 : 0));
         }
 
-        private void GetKeyFunc(byte reply, byte[] p)
-        {
-            if (p.Length != 1)
-            {
-                return;
-            }
-            bool valid = IsKey(p[0]);
-            byte[] func;
-            if (!valid || !_keyFuncs.TryGetValue(p[0], out func))
-            {
-                func = new[] { FuncDefault, (byte)0 };
-            }
-            Send(reply, (byte)(valid ? 1 : 0), p[0], func[0], func[1]);
-        }
-
         // key, slot, name length, name, content length (LE16) -> 1/0. The content must already be
         // in the slot's buffer and be whole 4-byte steps.
         private void SetMacro(byte reply, byte[] p)
@@ -210,23 +158,6 @@ namespace HID_COM
                 _keyFuncs[p[0]] = new[] { FuncMacro, slot };
             }
             Send(reply, (byte)(valid ? 1 : 0));
-        }
-
-        private void GetMacro(byte reply, byte[] p)
-        {
-            if (p.Length != 1)
-            {
-                return;
-            }
-            if (p[0] >= Macros || _macroNames[p[0]] == null)
-            {
-                Send(reply, 0, p[0], 0, 0, 0);
-                return;
-            }
-            List<byte> data = new List<byte> { 1, p[0], (byte)_macroNames[p[0]].Length };
-            data.AddRange(_macroNames[p[0]]);
-            data.AddRange(LE((ulong)_macroLength[p[0]], 2));
-            Send(reply, data.ToArray());
         }
     }
 }

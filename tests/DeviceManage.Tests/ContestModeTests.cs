@@ -272,14 +272,10 @@ namespace DeviceManage.Tests
                     Assert.Equal("TKM300", (string)Stored("星际争霸2")["kb_config_info"]["model"]);
                     Click(F<ButtonEx>(page, "btApply"));
 
-                    HID_COM.HidComT300 kb = AppData.TD_T300Lib;
-                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetReturnRate));
-                    Assert.Equal(2, kb.GetSetting(HID_COM.HidComT300.Cmd.GetRepeatSpeed));
-                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetNoRushMode));
-                    Assert.Equal(0x02, kb.GetSetting(HID_COM.HidComT300.Cmd.GetCombineKeyDisable));
-                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetLockWin));
-                    Assert.Equal((int)HID_COM.ArroundLedModeEnumT300.彩虹常亮变色, kb.GetSetting(HID_COM.HidComT300.Cmd.GetArLedMode));
-                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetKeycapLedMode));
+                    KeyboardConfig t300 = AppData.KBConfigTab[(int)KeyboardModel.TKM300];
+                    object kb = HID_COM.SimDevice.Find(t300.vid, t300.pid);
+                    Assert.Equal(new byte[] { 1, 2, 0, 0x02, 1, (byte)HID_COM.ArroundLedModeEnumT300.彩虹常亮变色, 0 },
+                        new[] { "_returnRate", "_repeatSpeed", "_rushMode", "_combineKeyDisable", "_lockWin", "_arLedMode", "_keycapLedMode" }.Select(f => (byte)Sim(kb, f)));
                     Close(form);
                 });
             }

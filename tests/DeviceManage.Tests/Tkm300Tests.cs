@@ -38,12 +38,22 @@ namespace DeviceManage.Tests
             return AppData.TD_T300Lib;
         }
 
-        private static Tuple<KeyFunctionT300, byte> KeyFunc(HidComT300 lib, KeyLocationT300 key)
+        /// <summary>The simulated keyboard's own state: a field of SimTkm300.</summary>
+        private static T Board<T>(string field)
         {
-            KeyFunctionT300 func;
-            byte value;
-            Assert.True(lib.GetKeyFunc(key, out func, out value));
-            return Tuple.Create(func, value);
+            return F<T>(SimDevice.Find(Config.vid, Config.pid), field);
+        }
+
+        private static Tuple<KeyFunctionT300, byte> KeyFunc(KeyLocationT300 key)
+        {
+            byte[] func;
+            return Board<System.Collections.Generic.Dictionary<byte, byte[]>>("_keyFuncs").TryGetValue((byte)key, out func) ? Tuple.Create((KeyFunctionT300)func[0], func[1]) : Tuple.Create(KeyFunctionT300.Default, (byte)0);
+        }
+
+        /// <summary>The name and content the keyboard keeps in a macro slot.</summary>
+        private static Tuple<byte[], byte[]> MacroSlot(int slot)
+        {
+            return Tuple.Create(Board<byte[][]>("_macroNames")[slot], Board<byte[][]>("_macroData")[slot].Take(Board<int[]>("_macroLength")[slot]).ToArray());
         }
 
         /// <summary>A macro file that types the keys, with the delay after each press.</summary>
@@ -88,18 +98,13 @@ namespace DeviceManage.Tests
                 Assert.True(lib.SetArLedMode((byte)ArroundLedModeEnumT300.彩虹流动));
                 Assert.True(lib.SetArLedColor(Color.FromArgb(0x12, 0x34, 0x56)));
                 Assert.True(lib.SetKeycapLedMode(6));
-                Assert.Equal(new[] { 2, 3, 0, 5, 1, (int)ArroundLedModeEnumT300.彩虹流动, 6 }, new[]
-                {
-                    HidComT300.Cmd.GetReturnRate, HidComT300.Cmd.GetRepeatSpeed, HidComT300.Cmd.GetNoRushMode, HidComT300.Cmd.GetCombineKeyDisable,
-                    HidComT300.Cmd.GetLockWin, HidComT300.Cmd.GetArLedMode, HidComT300.Cmd.GetKeycapLedMode,
-                }.Select(lib.GetSetting));
-                Color color;
-                Assert.True(lib.GetArLedColor(out color));
-                Assert.Equal(Color.FromArgb(0x12, 0x34, 0x56).ToArgb(), color.ToArgb());
+                Assert.Equal(new byte[] { 2, 3, 0, 5, 1, (byte)ArroundLedModeEnumT300.彩虹流动, 6 },
+                    new[] { "_returnRate", "_repeatSpeed", "_rushMode", "_combineKeyDisable", "_lockWin", "_arLedMode", "_keycapLedMode" }.Select(Board<byte>));
+                Assert.Equal(new byte[] { 0x12, 0x34, 0x56 }, Board<byte[]>("_arLedColor"));
 
                 byte[] leds = Enumerable.Range(0, HidComT300.CustomKeyLedSize).Select(i => (byte)(i * 7)).ToArray();
                 Assert.True(lib.SetAllCustomKeyLed(leds));
-                Assert.Equal(leds, lib.GetAllCustomKeyLed());
+                Assert.Equal(leds, Board<byte[]>("_customKeyLed"));
 
                 Assert.True(lib.SetKeyToRekey(KeyLocationT300.A, KeyLocationT300.B));
                 Assert.True(lib.SetKeyToMousekey(KeyLocationT300.F1, MouseFuncT300.右键));
@@ -121,23 +126,13 @@ namespace DeviceManage.Tests
                     Tuple.Create(KeyLocationT300.Space, KeyFunctionT300.MacroFunc, (byte)3),
                 };
                 foreach (var item in expected)
-                {
-                    KeyFunctionT300 func;
-                    byte value;
-                    Assert.True(lib.GetKeyFunc(item.Item1, out func, out value));
-                    Assert.Equal(Tuple.Create(item.Item2, item.Item3), Tuple.Create(func, value));
-                }
-                byte[] nameBack, contentBack;
-                Assert.True(lib.GetMacro(3, out nameBack, out contentBack));
-                Assert.Equal(name, nameBack);
-                Assert.Equal(content, contentBack);
+                    Assert.Equal(Tuple.Create(item.Item2, item.Item3), KeyFunc(item.Item1));
+                Assert.Equal(name, MacroSlot(3).Item1);
+                Assert.Equal(content, MacroSlot(3).Item2);
 
                 foreach (var item in expected)
                     Assert.True(lib.SetKeyDefaultFunc(item.Item1));
-                KeyFunctionT300 reset;
-                byte resetValue;
-                Assert.True(lib.GetKeyFunc(KeyLocationT300.Space, out reset, out resetValue));
-                Assert.Equal(KeyFunctionT300.Default, reset);
+                Assert.Equal(KeyFunctionT300.Default, KeyFunc(KeyLocationT300.Space).Item1);
             }
             finally
             {
@@ -154,17 +149,14 @@ namespace DeviceManage.Tests
                 Assert.True(lib.SetKeyDefaultFunc(KeyLocationT300.A));
                 Assert.True(lib.SetReturnRate(1));
                 Assert.False(lib.SetReturnRate(4));
-                Assert.Equal(1, lib.GetSetting(HidComT300.Cmd.GetReturnRate));
+                Assert.Equal(1, Board<byte>("_returnRate"));
                 Assert.False(lib.SetKeyToRekey(KeyLocationT300.A, KeyLocationT300.KeyLocationNull));
                 Assert.False(lib.SetMacro(KeyLocationT300.A, HidComT300.MacroCount, new byte[1], new byte[4]));
                 Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[HidComT300.MacroNameMax + 1], new byte[4]));
                 Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[1], new byte[HidComT300.MacroContentMax + 4]));
                 Assert.False(lib.SetMacro(KeyLocationT300.A, 0, new byte[1], new byte[6]));
                 Assert.False(lib.SetAllCustomKeyLed(new byte[HidComT300.CustomKeyLedSize + 1]));
-                KeyFunctionT300 func;
-                byte value;
-                Assert.True(lib.GetKeyFunc(KeyLocationT300.A, out func, out value));
-                Assert.Equal(KeyFunctionT300.Default, func);
+                Assert.Equal(KeyFunctionT300.Default, KeyFunc(KeyLocationT300.A).Item1);
 
                 Environment.SetEnvironmentVariable("DM_HID_DEVICES", "none");
                 Assert.False(lib.IsDeviceOpened());
@@ -296,7 +288,7 @@ namespace DeviceManage.Tests
                     });
                     Call(view, "pbKeyCap_Click", keyA, EventArgs.Empty);
 
-                    Assert.Equal(Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), KeyFunc(lib, KeyLocationT300.A));
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), KeyFunc(KeyLocationT300.A));
                     Assert.Equal(KeyLocationT300.B, KeyChangeTKM300.DicKeyFunc[KeyLocationT300.A].ReKeyLocation);
                     Assert.Equal(AppData.LABEL_ENTER_COLOR, keyA.BackColor);
                     Assert.Equal("A：B", F<Label>(page, "lblKeyFunc").Text);
@@ -333,11 +325,9 @@ namespace DeviceManage.Tests
                     // A down + 0.5 s, A up, VolumeUp down + 0.5 s, VolumeUp up: 4-byte words, high byte first.
                     byte up = (byte)MediaKeyT300.VolumeUp;
                     byte[] packed = { 0x32, 0xA0, 0x02, 0x04, 0x00, 0x20, 0x02, 0x04, 0x32, 0xA0, 0x01, up, 0x00, 0x20, 0x01, up };
-                    Assert.Equal(Tuple.Create(KeyFunctionT300.MacroFunc, (byte)0), KeyFunc(lib, KeyLocationT300.F5));
-                    byte[] name, content;
-                    Assert.True(lib.GetMacro(0, out name, out content));
-                    Assert.Equal("连发", Encoding.UTF8.GetString(name));
-                    Assert.Equal(packed, content);
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.MacroFunc, (byte)0), KeyFunc(KeyLocationT300.F5));
+                    Assert.Equal("连发", Encoding.UTF8.GetString(MacroSlot(0).Item1));
+                    Assert.Equal(packed, MacroSlot(0).Item2);
                     Assert.Equal("连发", KeyChangeTKM300.DicKeyFunc[KeyLocationT300.F5].MacroName);
                 }
                 finally
@@ -373,7 +363,7 @@ namespace DeviceManage.Tests
                         Assert.NotEqual(DialogResult.OK, dlg.ShowDialog("", "", MessageBoxButtons.OKCancel));
                         Assert.Equal(refused.Item2, shown());
                     }
-                    Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(lib, KeyLocationT300.F6));
+                    Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(KeyLocationT300.F6));
                     Assert.Equal(KeyFunctionT300.Default, KeyChangeTKM300.DicKeyFunc[KeyLocationT300.F6].SetFunc);
                 }
                 finally
@@ -405,11 +395,11 @@ namespace DeviceManage.Tests
                     {
                         Tuple.Create(KeyFunctionT300.KeyFunc, (byte)KeyLocationT300.B), Tuple.Create(KeyFunctionT300.Disable, (byte)0),
                         Tuple.Create(KeyFunctionT300.MouseFunc, (byte)MouseFuncT300.右键), Tuple.Create(KeyFunctionT300.MacroFunc, (byte)0),
-                    }, keys.Select(k => KeyFunc(lib, k)));
+                    }, keys.Select(k => KeyFunc(k)));
                     Assert.Equal("连发", KeyChangeTKM300.DicKeyFunc[KeyLocationT300.Space].MacroName);
 
                     Assert.True(keyChange.ResetKeyChange());
-                    Assert.All(keys, k => Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(lib, k)));
+                    Assert.All(keys, k => Assert.Equal(Tuple.Create(KeyFunctionT300.Default, (byte)0), KeyFunc(k)));
                     Assert.All(KeyChangeTKM300.DicKeyFunc.Values, f => Assert.Equal(KeyFunctionT300.Default, f.SetFunc));
                 }
                 finally
