@@ -416,7 +416,7 @@ namespace DeviceManage
           }
           else
           {
-            string strFilePath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\xml\\" + strName + ".xml";
+            string strFilePath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\" + strName + ".cs";
 
             if (!FileHelper.IsExistFile(strFilePath))
             {
@@ -479,9 +479,11 @@ namespace DeviceManage
         else if (radioButtonEx7.Checked)
         {
           string strName = keyLedModeComboBox.Text;
+          // The item shown is the one saved, also a default set while the list was still empty.
+          keyLedModeComboBox.SelectedIndex = keyLedModeComboBox.FindStringExact(strName);
           // KeyLedModeEnum has no custom member to leave out of the list, so every index below the
           // enum count maps through the effect table to a firmware effect, and higher indexes load
-          // a script file with a .lts extension.
+          // the .led file the key-light list downloaded.
           if (keyLedModeComboBox.SelectedIndex < EnumUtil.GetEnumItemCount(typeof(KeyLedModeEnum)))
           {
             if (!AppData.TD_KBLib.SetEffectLighting(100, (FWEffect)funcCodeTable[keyLedModeComboBox.SelectedIndex], 5))
@@ -493,7 +495,7 @@ namespace DeviceManage
           }
           else
           {
-            string strFilePath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\xml\\" + strName + ".lts";
+            string strFilePath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\" + strName + ".led";
             if (!FileHelper.IsExistFile(strFilePath))
             {
               AppData.CustomMessageBox.ShowDialog("提示信息", "设置设备效果灯失败！");

@@ -203,6 +203,7 @@ namespace DeviceManage
                     // folder, which is keyed by the selected keyboard's name.
                     string path = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
                     string[] fileNames = FileHelper.GetFileNames(path, "*" + ("c" + @"s"), false);
+                    string[] ledFileNames = FileHelper.GetFileNames(path, "*.led", false);
                     // Each combo box is filled only on its first showing. Later showings only
                     // append local file names not already listed, so a file deleted from disk
                     // stays in the list until the form is recreated.
@@ -284,9 +285,9 @@ namespace DeviceManage
                             }
                         }
                     }
-                    // The same folder is searched again, this time for key lighting files. The
-                    // result replaces the earlier file list.
-                    fileNames = FileHelper.GetFileNames(path, "*.led", false);
+                    // The key lighting files of the same folder, listed before the strip branch
+                    // could create it, replace the earlier file list.
+                    fileNames = ledFileNames;
                     if (this.keyLedModeComboBox.Items.Count <= 0)
                     {
                         foreach (string str6 in Enum.GetNames(typeof(KeyLedModeEnum)))
@@ -354,7 +355,7 @@ namespace DeviceManage
                     // Key remapping presets live under a separate root but are keyed by the same
                     // keyboard name.
                     path = AppData.KMChangeFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "\\";
-                    fileNames = FileHelper.GetFileNames(path, "*.cfg", false);
+                    fileNames = FileHelper.GetFileNames(path, "*.config", false);
                     if (this.keyMapComboBox.Items.Count <= 0)
                     {
                         if (fileNames != null)
@@ -389,7 +390,7 @@ namespace DeviceManage
                                             {
                                                 continue;
                                             }
-                                            string str15 = path + obj7["mode_exe_filename"] + ".cfg";
+                                            string str15 = path + obj7["mode_exe_filename"] + ".config";
                                             if (FileHelper.IsExistFile(str15))
                                             {
                                                 File.Delete(str15);

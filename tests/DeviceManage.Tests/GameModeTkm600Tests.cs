@@ -99,6 +99,7 @@ namespace DeviceManage.Tests
         public void ListsComeFromTheServerOnceAndFromDiskAfterwards()
         {
             server.Store.Add("deviceConfig", new JObject { ["open_id"] = openId, ["device_type"] = "2", ["device_model"] = "TKM600", ["config_type"] = "2", ["config_name"] = "流光", ["config_content"] = "0124" });
+            server.Store.Add("deviceConfig", new JObject { ["open_id"] = openId, ["device_type"] = "2", ["device_model"] = "TKM600", ["config_type"] = "3", ["config_name"] = "红键", ["config_content"] = "04FF0000" });
             server.Store.Add("keyChanges", new JObject { ["openid"] = openId, ["kb"] = "TKM600", ["name"] = "swapAB", ["data"] = Remap(KeyLocationEnum.A, KeyLocationEnum.B) });
             Ui.Run(() =>
             {
@@ -108,7 +109,7 @@ namespace DeviceManage.Tests
                 {
                     Assert.True(page.Enabled);
                     Assert.Equal(Enum.GetNames(typeof(ArroundLedModeEnum)).Take(7).Concat(new[] { "流光" }), Items(page, "aroundLedModeComboBox"));
-                    Assert.Equal(Enum.GetNames(typeof(KeyLedModeEnum)), Items(page, "keyLedModeComboBox"));
+                    Assert.Equal(Enum.GetNames(typeof(KeyLedModeEnum)).Concat(new[] { "红键" }), Items(page, "keyLedModeComboBox"));
                     Assert.Equal(new[] { "swapAB" }, Items(page, "keyMapComboBox"));
                     // shown again after another tab: the files on disk are already listed
                     SelectTab<LEDSettingTKM600>((Drive)form.GetForm(0));
@@ -196,8 +197,7 @@ namespace DeviceManage.Tests
                 var shown = new System.Collections.Generic.List<string>();
                 try
                 {
-                    // the key page's own export of the map, which it loads by name
-                    File.WriteAllText(AppData.KMChangeFilePath + "TKM600\\swapAB.config", Remap(KeyLocationEnum.A, KeyLocationEnum.B));
+                    // the map as the list downloaded it
                     FillNewSlot(page, "swapAB");
                     using (AnswerBoxesOk(shown))
                         Call(page, "btnSaveKeySet_Click", null, EventArgs.Empty);
@@ -238,10 +238,39 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void SavingWithThePageDefaultsStoresAndAppliesTheGame()
+        {
+            StoreSetting("CSGO", "游戏自定义");
+            Ui.Run(() =>
+            {
+                GameModeTKM600 page;
+                MainForm form = ShowPage(out page);
+                var shown = new System.Collections.Generic.List<string>();
+                try
+                {
+                    Call(page, "t5_Click", F<PictureBox>(page, "slotPicture2"), EventArgs.Empty);
+                    F<CommonRedTextBox>(page, "commonRedTextBox1").Text = "Dota";
+                    F<ComboBoxEx>(page, "comboBoxEx1").Text = "游戏自定义";
+                    F<ComboBoxEx>(page, "comboBoxEx2").SelectedIndex = 3;
+                    F<ComboBoxEx>(page, "comboBoxEx3").SelectedIndex = 0;
+                    Assert.True(AppData.TD_KBLib.SetEffectLighting(100, FWEffect.Turn_Off, 5));
+                    using (AnswerBoxesOk(shown))
+                        Call(page, "btnSaveKeySet_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "保存游戏模式成功！" }, shown);
+                    Assert.Equal(KeyLedModeEnum.全亮.ToString(), (string)server.Store.List("gameKeySettings").Single(s => (string)s["uid"] == openId && (string)s["line"] == "Dota")["lick_name"]);
+                    MKBLibBase.FWLed keys = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+                    Assert.True(AppData.TD_KBLib.GetBackgroundLighting(ref keys));
+                    Assert.Equal((byte)FWEffect.Turn_On, keys.ledKey[0].scanCode);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
         public void AKeyMapThatCannotBeLoadedStopsTheSaveBeforeTheDisabledKeys()
         {
             StoreSetting("CSGO", "游戏自定义");
-            // a map on the server that the key page never exported on this machine
+            // a listed map whose file is gone from this machine by the time the game is saved
             server.Store.Add("keyChanges", new JObject { ["openid"] = openId, ["kb"] = "TKM600", ["name"] = "gone", ["data"] = Remap(KeyLocationEnum.A, KeyLocationEnum.B) });
             Ui.Run(() =>
             {
@@ -250,6 +279,7 @@ namespace DeviceManage.Tests
                 var shown = new System.Collections.Generic.List<string>();
                 try
                 {
+                    File.Delete(AppData.KMChangeFilePath + "TKM600\\gone.config");
                     FillNewSlot(page, "gone");
                     using (AnswerBoxesOk(shown))
                         Call(page, "btnSaveKeySet_Click", null, EventArgs.Empty);
