@@ -105,6 +105,7 @@ namespace DeviceManage
             cbbKeycapLedPlan.Visible = false;
             cbbKeyboardKeyChange.SelectedIndex = 0;
             cbbKeyboardKeychangePlan.Visible = false;
+            lblMouseDpiText.Tag = lblMouseLedText.Tag = lblArroundLedText.Tag = lblKeycapLedText.Tag = null;
             cbForbideAltF4.Checked = false;
             cbForbideAltTab.Checked = false;
             cbForbideShiftTab.Checked = false;

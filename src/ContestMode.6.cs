@@ -453,7 +453,8 @@ namespace DeviceManage
                         if (string.IsNullOrEmpty(cbbKeyboardKeychangePlan.Text))
                             throw new Exception(Resources.Msg_改键方案错误);
                     }
-                    KeyChangeTKM300 keyChange = new KeyChangeTKM300();
+                    // The TKM300 key page of the device pages, so it marks the keys the plan changes.
+                    KeyChangeTKM300 keyChange = (KeyChangeTKM300)((Drive)AppData.MAIN_FORM.GetForm(0)).GetForm(2);
                     if (KeyChangeTKM300.DicKeyFunc.Count <= 0)
                         KeyChangeTKM300.InitKeyDictionary();
                     if (cbbKeyboardKeyChange.SelectedIndex == 1)

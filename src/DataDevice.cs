@@ -508,7 +508,7 @@ namespace DeviceManage
                         }
                         labelHand2.Text += d2.ToString() + "%";
                     }
-                    labelLeftTitle.Text = (Math.Round((double)iMoveDistance / 1000, 1)).ToString(" 米");
+                    labelLeftTitle.Text = (Math.Round((double)iMoveDistance / 1000, 1)).ToString() + " 米";
 
                     // Travel wear is the distance as a percentage of a fixed 10,000,000, rounded
                     // to one decimal. For example, 2,500,000 gives 25.0 and 10,000,000 gives
@@ -824,7 +824,7 @@ namespace DeviceManage
                         }
                         labelHand2.Text += d2.ToString() + "%";
                     }
-                    labelLeftTitle.Text = (Math.Round((double)iMoveDistance / 1000, 1)).ToString(" 米");
+                    labelLeftTitle.Text = (Math.Round((double)iMoveDistance / 1000, 1)).ToString() + " 米";
 
                     double d = Math.Round(iMoveDistance * 100d / 10000000.0, 1);
                     if (d >= 100)

@@ -26,14 +26,14 @@ namespace DeviceManage
             dataGridView2.AdvancedCellBorderStyle.Right = DataGridViewAdvancedCellBorderStyle.None;
             dataGridView2.GridColor = Color.White;
             dataGridView2.RowsDefaultCellStyle.SelectionBackColor = AppData.LABEL_ENTER_COLOR;
-            // The columns are widened only when the grid is wider than 280 pixels, adding 80
-            // pixels across four columns.
+            // The columns are widened only when the grid is wider than 280 pixels, to 80 pixels
+            // more across four columns than the designer gives them, however often this runs.
             if (dataGridView2.Width > 280)
             {
-                dataGridView2.Columns[0].Width += 20;
-                dataGridView2.Columns[1].Width += 10;
-                dataGridView2.Columns[2].Width += 40;
-                dataGridView2.Columns[3].Width += 10;
+                dataGridView2.Columns[0].Width = 90;
+                dataGridView2.Columns[1].Width = 34;
+                dataGridView2.Columns[2].Width = 150;
+                dataGridView2.Columns[3].Width = 34;
             }
             // The macro editor is embedded as a child control, so TopLevel must be false before it
             // is added to the panel.

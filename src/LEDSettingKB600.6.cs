@@ -45,13 +45,13 @@ namespace DeviceManage
             string colorjsonStr = "";
             foreach (KeyValuePair<KeyLocationEnum, KeyControl> kv in keyboardView.GetKeyDictionary())
             {
-                // Each key becomes "code;0;" when unlit or "code;R;G;B;" when lit, so records vary
-                // in length; a lit key 12 in red gives "12;255;0;0;".
+                // Each key becomes "code;0;0;0;" when unlit or "code;R;G;B;" when lit, four numbers
+                // a key as the loader reads them; a lit key 12 in red gives "12;255;0;0;".
                 colorjsonStr = colorjsonStr + ((byte)(kv.Key)).ToString() + ";";
                 // Transparent and black both count as unlit and do not add to the highlight count.
                 if (kv.Value.KeyObject.BackColor == Color.Transparent || kv.Value.KeyObject.BackColor == Color.Black)
                 {
-                    colorjsonStr = colorjsonStr + "0;";
+                    colorjsonStr = colorjsonStr + "0;0;0;";
                 }
                 else
                 {
@@ -78,7 +78,7 @@ namespace DeviceManage
                 return;
             }
 
-            string savepath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "/";
+            string savepath = AppData.KLedFilePath + AppData.KBConfigTab[AppData.CurKBIndex].name + "/Solution/";
             string fullpath = savepath + inputform.FullName + ".txt";
             if (!FileHelper.IsExistDirectory(savepath))
             {

@@ -714,7 +714,8 @@ namespace DeviceManage
                 return;
             }
             LedChanged = true;
-            SimulateKeyCapLed(data, KeyLocationEnum.None);
+            // Queued behind the effect's frames still waiting to be drawn, so the scheme is drawn last.
+            BeginInvoke(new Action(() => SimulateKeyCapLed(data, KeyLocationEnum.None)));
             ActionLog.WriteActionLog(ActionLog.键盘_灯光载入方案.FormatString(frmKKL.FileName + ".kc"));
         }
 

@@ -242,8 +242,8 @@ namespace DeviceManage.Tests
             });
         }
 
-        [Fact]
-        public void ApplyingAGameSetsTheTkm300()
+        /// <summary>Runs body on the contest page signed in as account, with the TKM300 as the only keyboard.</summary>
+        private static void OnTkm300(string account, Action<ContestMode, MainForm> body)
         {
             Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", "none");
             Environment.SetEnvironmentVariable("DM_HID_DEVICES", "TKM300");
@@ -256,30 +256,10 @@ namespace DeviceManage.Tests
                     ok.Tick += (s, e) => { foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.Visible && f.GetType() == typeof(CustomDialog)).ToArray()) box.picOK_Click(null, null); };
                     ok.Start();
                     MainForm form;
-                    ContestMode page = Open("contest-tkm300", out form);
+                    ContestMode page = Open(account, out form);
                     ok.Dispose();
                     Assert.Equal((int)KeyboardModel.TKM300, AppData.CurKBIndex);
-                    AddGame(page, "星际争霸2");
-                    Select(F<ComboBox>(page, "cbbKeyRerate"), 1);
-                    Select(F<ComboBox>(page, "cbbRepeatSpeed"), 2);
-                    Select(F<ComboBox>(page, "cbbRushMode"), 0);
-                    F<CheckBoxX>(page, "cbForbideAltF4").Checked = true;
-                    F<CheckBoxX>(page, "cbForbideWindows").Checked = true;
-                    Select(F<ComboBox>(page, "cbbArroundLed"), 1);
-                    Select(F<ComboBox>(page, "cbbArroundLedPlan"), 1);
-                    Select(F<ComboBox>(page, "cbbkeycapLed"), 2);
-                    Click(F<ButtonEx>(page, "btSave"));
-                    Assert.Equal("TKM300", (string)Stored("星际争霸2")["kb_config_info"]["model"]);
-                    Click(F<ButtonEx>(page, "btApply"));
-
-                    HID_COM.HidComT300 kb = AppData.TD_T300Lib;
-                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetReturnRate));
-                    Assert.Equal(2, kb.GetSetting(HID_COM.HidComT300.Cmd.GetRepeatSpeed));
-                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetNoRushMode));
-                    Assert.Equal(0x02, kb.GetSetting(HID_COM.HidComT300.Cmd.GetCombineKeyDisable));
-                    Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetLockWin));
-                    Assert.Equal((int)HID_COM.ArroundLedModeEnumT300.彩虹常亮变色, kb.GetSetting(HID_COM.HidComT300.Cmd.GetArLedMode));
-                    Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetKeycapLedMode));
+                    body(page, form);
                     Close(form);
                 });
             }
@@ -288,6 +268,54 @@ namespace DeviceManage.Tests
                 Environment.SetEnvironmentVariable("DM_SDKDLL_KEYBOARD", null);
                 Environment.SetEnvironmentVariable("DM_HID_DEVICES", null);
             }
+        }
+
+        [Fact]
+        public void ApplyingAGameSetsTheTkm300()
+        {
+            OnTkm300("contest-tkm300", (page, form) =>
+            {
+                AddGame(page, "星际争霸2");
+                Select(F<ComboBox>(page, "cbbKeyRerate"), 1);
+                Select(F<ComboBox>(page, "cbbRepeatSpeed"), 2);
+                Select(F<ComboBox>(page, "cbbRushMode"), 0);
+                F<CheckBoxX>(page, "cbForbideAltF4").Checked = true;
+                F<CheckBoxX>(page, "cbForbideWindows").Checked = true;
+                Select(F<ComboBox>(page, "cbbArroundLed"), 1);
+                Select(F<ComboBox>(page, "cbbArroundLedPlan"), 1);
+                Select(F<ComboBox>(page, "cbbkeycapLed"), 2);
+                Click(F<ButtonEx>(page, "btSave"));
+                Assert.Equal("TKM300", (string)Stored("星际争霸2")["kb_config_info"]["model"]);
+                Click(F<ButtonEx>(page, "btApply"));
+
+                HID_COM.HidComT300 kb = AppData.TD_T300Lib;
+                Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetReturnRate));
+                Assert.Equal(2, kb.GetSetting(HID_COM.HidComT300.Cmd.GetRepeatSpeed));
+                Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetNoRushMode));
+                Assert.Equal(0x02, kb.GetSetting(HID_COM.HidComT300.Cmd.GetCombineKeyDisable));
+                Assert.Equal(1, kb.GetSetting(HID_COM.HidComT300.Cmd.GetLockWin));
+                Assert.Equal((int)HID_COM.ArroundLedModeEnumT300.彩虹常亮变色, kb.GetSetting(HID_COM.HidComT300.Cmd.GetArLedMode));
+                Assert.Equal(0, kb.GetSetting(HID_COM.HidComT300.Cmd.GetKeycapLedMode));
+            });
+        }
+
+        [Fact]
+        public void AKeyPlanAppliedToTheTkm300IsMarkedOnItsKeyPage()
+        {
+            Directory.CreateDirectory(AppData.KMChangeFilePath + "TKM300");
+            File.WriteAllText(Path.Combine(AppData.KMChangeFilePath + "TKM300", "rts.kchg"),
+                ((byte)HID_COM.KeyLocationT300.A).ToString("X2") + ((byte)HID_COM.KeyFunctionT300.KeyFunc).ToString("X2") + ((byte)HID_COM.KeyLocationT300.B).ToString("X2") + "00");
+            OnTkm300("contest-tkm300-plan", (page, form) =>
+            {
+                AddGame(page, "魔兽争霸3");
+                Select(F<ComboBox>(page, "cbbKeyboardKeyChange"), 1);
+                F<ComboBox>(page, "cbbKeyboardKeychangePlan").SelectedItem = "rts";
+                Click(F<ButtonEx>(page, "btSave"));
+                Click(F<ButtonEx>(page, "btApply"));
+                Assert.Equal(HID_COM.KeyFunctionT300.KeyFunc, KeyChangeTKM300.DicKeyFunc[HID_COM.KeyLocationT300.A].SetFunc);
+                KeyChangeTKM300 keys = Assert.IsType<KeyChangeTKM300>(((Drive)form.GetForm(0)).GetForm(2));
+                Assert.Equal(AppData.LABEL_ENTER_COLOR, F<TKM300>(keys, "keyboardView").GetKeyDictionary()[HID_COM.KeyLocationT300.A].KeyObject.BackColor);
+            });
         }
 
         [Fact]
@@ -337,6 +365,45 @@ namespace DeviceManage.Tests
             finally
             {
                 server.Store.Delete("contestRecommend", r => (string)r["recommend_cm_id"] == "71");
+            }
+        }
+
+        [Fact]
+        public void ANewGameAppliedAfterAnotherSendsOnlyItsOwnLights()
+        {
+            StubServer.Server server = TestServer.Instance;
+            server.Store.Add("contestRecommend", JObject.Parse(@"{ recommend_cm_id: '72', game_name: '刀塔2', game_type: 2,
+                ms_config_info: { ms_switch: 'true', report_rate: '1000', dpi: '0', dpi_value: '1600', lamp_bar_light: '0', lamp_bar_content: '123456', change_key: '0' },
+                kb_config_info: { kb_switch: 'true', polling_rate: '1000', repeat_speed: '1', conflict_mode: '2', lamp_bar_light: '0', lamp_bar_content: 'AABBCC', keycap_light: '2', change_key: '0' },
+                pc_config_info: { pc_switch: 'true', lamp_effect: '1' } }"));
+            try
+            {
+                Ui.Run(() =>
+                {
+                    MainForm form;
+                    ContestMode page = Open("contest-newlight", out form);
+                    Click(Tiles(page).Single(t => t.recommend_cm_id == 72));
+                    Click(F<PictureBox>(page, "pbBack"));
+                    AddGame(page, "星露谷");
+                    Click(F<ButtonEx>(page, "btSave"));
+                    MouseConfig mouse = AppData.MouseConfigTab[AppData.CurMouseIndex];
+                    object sim = HID_COM.SimDevice.Find(mouse.vid, mouse.pid);
+                    byte[] mouseColour = (byte[])((byte[])Sim(sim, "_ledColor")).Clone();
+                    MKBLibBase.FWLed strip = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+                    Assert.True(AppData.TD_KBLib.GetAroundLighting(ref strip, false));
+                    Click(F<ButtonEx>(page, "btApply"));
+
+                    // the earlier game's mouse colour 123456 and strip colour AABBCC stay with it
+                    Assert.Equal(mouseColour, (byte[])Sim(sim, "_ledColor"));
+                    MKBLibBase.FWLed after = new MKBLibBase.FWLed { ledKey = new MKBLibBase.FWLedKey[144] };
+                    Assert.True(AppData.TD_KBLib.GetAroundLighting(ref after, false));
+                    Assert.Equal(new[] { strip.byCmd, strip.ledKey[0].color }, new[] { after.byCmd, after.ledKey[0].color });
+                    Close(form);
+                });
+            }
+            finally
+            {
+                server.Store.Delete("contestRecommend", r => (string)r["recommend_cm_id"] == "72");
             }
         }
 

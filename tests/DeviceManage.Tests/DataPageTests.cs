@@ -71,6 +71,7 @@ namespace DeviceManage.Tests
                 Assert.True(left >= 15230);
                 Assert.Equal(MResource.MouseDevice_NOTOverTips + Math.Round(left / 500000d * 100, 1) + "%", F<Label>(page, "labelHand1").Text);
                 Assert.StartsWith(MResource.MouseDevice_OverTips, F<Label>(page, "labelRightTitle").Text);
+                Assert.Matches(@"^\d+(\.\d)? 米$", F<Label>(page, "labelLeftTitle").Text);
 
                 Call(page, "label8_Click", null, EventArgs.Empty);
                 Assert.True(Ui.Until(() => F<Label>(page, "labelKeyTotal").Text == "420"));

@@ -160,6 +160,35 @@ namespace DeviceManage.Tests
                 finally { Close(form); }
             });
         }
+
+        [Fact]
+        public void EachRowsResetMarkIsOnScreenAfterDeviceChangesAndResetsItsKey()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                KeyChangeMKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    using (AnswerBoxesOk())
+                    {
+                        page.DeviceChanged();
+                        page.DeviceChanged();
+                        Remap(page, KeyLocationEnum.A, "重定义键位", "B");
+                        Call(page, "MainArea_Click", null, EventArgs.Empty);
+                        DataGridView grid = F<DataGridView>(page, "dataGridView2");
+                        System.Drawing.Rectangle mark = grid.GetCellDisplayRectangle(3, RowOf(grid, KeyLocationEnum.A), false);
+                        Assert.True(mark.Width > 0 && mark.Right <= grid.DisplayRectangle.Right);
+                        DataGridView.HitTestInfo hit = grid.HitTest(mark.X + mark.Width / 2, mark.Y + mark.Height / 2);
+                        Call(page, "KeyGrid_CellClick", grid, new DataGridViewCellEventArgs(hit.ColumnIndex, hit.RowIndex));
+                        Assert.Equal("BtnDefault 0", Func(KeyLocationEnum.A));
+                    }
+                }
+                finally { Close(form); }
+            });
+        }
+
             private static void ChooseKeyMap(string name)
         {
             Ui.Answer<SelectKeyChangeFile>(d =>
@@ -337,6 +366,35 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void AClickOnASlidersTrackReachesTheKeyboardAndReadsBack()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    F<ComboBox>(page, "cboMouseMode").SelectedIndex = (int)ArroundLedModeEnum.灯带单色常亮;
+                    ColorSlider slider = F<ColorSlider>(page, "sldMouseSpeed");
+                    Assert.Equal(4, slider.Value);
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, slider.Width / 2, slider.Height / 2, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(ColorSlider).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(slider, new object[] { click });
+                    Assert.Equal(50, ReadStrip(false).byBrightness);
+
+                    // shown again, the page reads the keyboard back
+                    Drive drive = (Drive)form.GetForm(0);
+                    Call(F<object>(drive, "ui"), "SetCheck", 0);
+                    Call(F<object>(drive, "ui"), "SetCheck", Enumerable.Range(0, 20).First(i => drive.GetForm(i) == page));
+                    Assert.True(Ui.Until(() => page.Visible));
+                    Assert.Equal(2, slider.Value);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
         public void KeyEffectAndCustomKeyLevelsReachTheKeyboard()
         {
             Ui.Run(() =>
@@ -374,6 +432,43 @@ namespace DeviceManage.Tests
                 finally { Close(form); }
             });
         }
+
+        [Fact]
+        public void ASavedKeyLightPresetIsOfferedByTheLoadItemAndLoads()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                try
+                {
+                    Call(page, "SwitchToKeyTab", null, null);
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyboardLightIndexEnum.自定义;
+                    F<ColorSlider>(page, "sldBrightness").Value = 200;
+                    TKM600 board = F<TKM600>(page, "keyboardView");
+                    Call(page, "Key_Click", board.GetKeyControl(KeyLocationEnum.A).KeyObject, EventArgs.Empty);
+                    Ui.Answer<InputName>(d => { d.FullName = "onlyA"; d.picOK_Click(null, null); });
+                    using (AnswerBoxesOk()) Call(page, "lblSaveLED_Click", null, EventArgs.Empty);
+
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyLedModeEnum.呼吸;
+                    bool listed = false;
+                    Ui.Answer<SelectSolution>(d =>
+                    {
+                        ListBox files = F<ListBox>(d, "lstFile");
+                        listed = files.Items.Contains("onlyA");
+                        files.SelectedItem = "onlyA";
+                        if (listed) d.picOK_Click(null, null); else d.picCancel_Click(null, null);
+                    });
+                    using (AnswerBoxesOk()) Call(page, "LEDSetting_FExtraBasicMenu2Click", null, EventArgs.Empty);
+                    Assert.True(listed);
+                    Assert.Equal(200u, KeyColour(KeyLocationEnum.A));
+                    Assert.Equal(0u, KeyColour(KeyLocationEnum.E));
+                }
+                finally { Close(form); }
+            });
+        }
+
             private static void ClickSwitch(KBFunctionSetting page, string name)
         {
             CommonSwitch sw = F<CommonSwitch>(page, name);

@@ -340,5 +340,51 @@ namespace DeviceManage.Tests
                 }
             });
         }
+
+        [Fact]
+        public void AKeySchemeLoadedDuringAnEffectStaysOnThePreviewAndSavesItsColours()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                AppData.LoginOpenID = "";
+                MainForm form = ShowMain();
+                try
+                {
+                    LEDSettingTKM600 page = LedPage(form);
+                    F<CheckBoxX>(page, "cbKeycapLed").Checked = true;
+                    F<CheckBoxX>(page, "rbCustomKCLedMode").Checked = true;
+                    TKM600 board = F<TKM600>(page, "mkB600");
+                    Call(page, "mkB600_KeyCapClickEvent", board.GetKeyControl(KeyLocationEnum.A).KeyObject, EventArgs.Empty);
+                    Ui.Answer<InputName>(d => { d.FullName = "onlyA"; d.picOK_Click(null, null); });
+                    Call(page, "btSaveKeyLed_CommonButtonClick", null, EventArgs.Empty);
+                    string saved = File.ReadAllText(AppData.KLedFilePath + "TKM600\\onlyA.kc");
+
+                    // 恢复默认 starts the breathing effect on the preview
+                    AnswerMessage();
+                    Call(page, "btResetKeyLed_CommonButtonClick", null, EventArgs.Empty);
+                    Control keyE = board.GetKeyControl(KeyLocationEnum.E).KeyObject;
+                    // frames come while the effect brightens
+                    Color last = Color.Empty;
+                    Assert.True(Ui.Until(() => { Color c = keyE.BackColor; bool up = c.R == 255 && last.R == 255 && c.A > last.A; last = c; return up; }, 8000));
+                    Ui.Answer<SelectSolution>(d =>
+                    {
+                        F<ListBox>(d, "lstFile").SelectedItem = "onlyA";
+                        // the page is busy a moment as the dialog goes, and the effect's frames queue up meanwhile
+                        d.HandleDestroyed += (s, e) => System.Threading.Thread.Sleep(100);
+                        d.picOK_Click(null, null);
+                    });
+                    Call(page, "btLoadKeyLed_CommonButtonClick", null, EventArgs.Empty);
+                    Ui.Until(() => false, 300);
+                    Assert.Equal(Color.Transparent, keyE.BackColor);
+                    Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), board.GetKeyControl(KeyLocationEnum.A).KeyObject.BackColor.ToArgb());
+
+                    Ui.Answer<InputName>(d => { d.FullName = "again"; d.picOK_Click(null, null); });
+                    Call(page, "btSaveKeyLed_CommonButtonClick", null, EventArgs.Empty);
+                    Assert.Equal(saved, File.ReadAllText(AppData.KLedFilePath + "TKM600\\again.kc"));
+                }
+                finally { Close(form); }
+            });
+        }
     }
 }
