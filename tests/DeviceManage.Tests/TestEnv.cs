@@ -21,7 +21,14 @@ namespace DeviceManage.Tests
             {
                 try { UseThisThreadForPosts(); body(); }
                 catch (Exception ex) { error = ex; }
-                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    // The test's leftover GDI+ objects are finalized now, while no UI thread draws:
+                    // libgdiplus is not safe to call from the finalizer and a UI thread at once.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                }
             });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true; // a body stuck on a dialog does not keep the test run alive
