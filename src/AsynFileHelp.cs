@@ -80,7 +80,10 @@ namespace DeviceManage
                             // The locked range is exactly the size of the data, so a concurrent
                             // writer cannot take the same bytes.
                             fs.Lock(pos, start);
-                            lockDic[pos] = start;
+                            lock (lockDic)
+                            {
+                                lockDic[pos] = start;
+                            }
 
                             exexute = false;
                         }
@@ -91,14 +94,21 @@ namespace DeviceManage
                     }
                     catch
                     {
-                        while (!lockDic.ContainsKey(pos))
+                        lock (lockDic)
                         {
-                            pos += lockDic[pos];
+                            while (lockDic.ContainsKey(pos))
+                            {
+                                pos += lockDic[pos];
+                            }
                         }
                     }
                 }
                 fs.Seek(pos, SeekOrigin.Begin);
                 fs.Write(data, 0, data.Length);
+                lock (lockDic)
+                {
+                    lockDic.Remove(pos);
+                }
                 fs.Close();
             }
         }
