@@ -229,10 +229,11 @@ namespace DeviceManage
             }
 
             string param = string.Format("open_id={0}&cm_id={1}", AppData.LoginOpenID, _editItem.cm_id);
-            // The mouse model is always read from entry 0 of MouseConfigTab, whether or not a
-            // mouse is connected, so that table must not be empty. Keyboard and PC models are sent
-            // only when those devices are present.
-            param += "&ms_device_model=" + AppData.MouseConfigTab[0].model.ToString();
+            // Mouse, keyboard and PC models are sent only when those devices are present.
+            if (AppData.CurMouseIndex >= 0)
+            {
+                param += "&ms_device_model=" + AppData.MouseConfigTab[AppData.CurMouseIndex].model.ToString();
+            }
 
             if (_curKBIndex >= 0)
             {
