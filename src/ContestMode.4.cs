@@ -46,11 +46,11 @@ namespace DeviceManage
                 return;
             }
             StringBuilder sbParam = new StringBuilder();
-            // Values are joined in raw, without URL encoding. A game name or plan name containing
-            // '&' or '=' will change the parameters the server receives.
+            // User-entered names, such as the game name and plan names, are URL-encoded before
+            // they are joined.
             sbParam.Append(@"open_id=" + AppData.LoginOpenID);
             sbParam.Append(@"&cm_id=" + _editItem.cm_id);
-            sbParam.Append(@"&game_name=" + tbGameName.Text);
+            sbParam.Append(@"&game_name=" + Uri.EscapeDataString(tbGameName.Text));
             if (AppData.CurMouseIndex >= 0)
             {
                 sbParam.Append(@"&ms_device_model=" + AppData.MouseConfigTab[AppData.CurMouseIndex].model.ToString());
@@ -77,7 +77,7 @@ namespace DeviceManage
                 sbParam.Append(@"&ms_change_key=" + this.cbbMouseKeyChange.SelectedIndex);
                 if (cbbMouseKeyChange.SelectedIndex == 1)
                 {
-                    sbParam.Append(@"&ms_change_key_config_name=" + cbbMouseKeychangePlan.Text);
+                    sbParam.Append(@"&ms_change_key_config_name=" + Uri.EscapeDataString(cbbMouseKeychangePlan.Text));
                 }
             }
             // Keyboard fields use this form's own _curKBIndex, while mouse fields use the global
@@ -139,7 +139,7 @@ namespace DeviceManage
                                 }
                                 else  //自定义模式发送自定义方案名
                                 {
-                                    sbParam.Append(@"&keycap_light_config_name=" + cbbKeycapLedPlan.Text);
+                                    sbParam.Append(@"&keycap_light_config_name=" + Uri.EscapeDataString(cbbKeycapLedPlan.Text));
                                 }
                                 break;
                             case KeyboardModel.TKM300:
@@ -149,7 +149,7 @@ namespace DeviceManage
                                 }
                                 else  //自定义模式发送自定义方案名
                                 {
-                                    sbParam.Append(@"&keycap_light_config_name=" + cbbKeycapLedPlan.Text);
+                                    sbParam.Append(@"&keycap_light_config_name=" + Uri.EscapeDataString(cbbKeycapLedPlan.Text));
                                 }
                                 break;
                         }
@@ -171,7 +171,7 @@ namespace DeviceManage
                                 }
                                 else  //自定义模式发送自定义方案名
                                 {
-                                    sbParam.Append(@"&kb_lamp_bar_config_name=" + cbbArroundLedPlan.Text);
+                                    sbParam.Append(@"&kb_lamp_bar_config_name=" + Uri.EscapeDataString(cbbArroundLedPlan.Text));
                                 }
                                 break;
                             case KeyboardModel.TKM300:
@@ -188,7 +188,7 @@ namespace DeviceManage
                 sbParam.Append(@"&kb_change_key=" + this.cbbKeyboardKeyChange.SelectedIndex);
                 if (cbbKeyboardKeyChange.SelectedIndex == 1)
                 {
-                    sbParam.Append(@"&kb_change_key_config_name=" + cbbKeyboardKeychangePlan.Text);
+                    sbParam.Append(@"&kb_change_key_config_name=" + Uri.EscapeDataString(cbbKeyboardKeychangePlan.Text));
                 }
             }
             if (AppData.CurPcIndex >= 0)
