@@ -470,13 +470,13 @@ namespace DeviceManage
                                          AppData.MouseConfigTab[AppData.CurMouseIndex].model == MouseModel.TSG301PLUS)
                                     {
                                         // These models take a position in m_SG301DpiGear, not a
-                                        // raw DPI. A match at array index 0 writes 1 to gear 1. If
+                                        // raw DPI. A match at array index 0 writes 1 to the current gear. If
                                         // gameDpi is not in the table, nothing is written.
                                         for (int i = 0; i < MouseSensitivity.m_SG301DpiGear.Length; i++)
                                         {
                                             if (MouseSensitivity.m_SG301DpiGear[i] == gameDpi)
                                             {
-                                                AppData.Td_mouse.SetDpiGearValue(1, (UInt16)(i + 1));
+                                                AppData.Td_mouse.SetDpiGearValue((byte)_msDpiLevel, (UInt16)(i + 1));
                                                 break;
                                             }
                                         }
