@@ -71,6 +71,7 @@ namespace DeviceManage
 			{
 				MessageBoxButtons? messageBoxButtons = button;
 				MessageBoxButtons messageBoxButtons2 = MessageBoxButtons.OK;
+				this.btnOK.Show();
 				// For a nullable enum this is true only when button has a value and equals OK.
 				// Every other value, such as YesNo, gets the two-button layout.
 				if (messageBoxButtons.GetValueOrDefault() == messageBoxButtons2 && messageBoxButtons != null)
@@ -126,6 +127,7 @@ namespace DeviceManage
 			{
 				MessageBoxButtons? messageBoxButtons = button;
 				MessageBoxButtons messageBoxButtons2 = MessageBoxButtons.OK;
+				this.btnOK.Show();
 				if (messageBoxButtons.GetValueOrDefault() == messageBoxButtons2 && messageBoxButtons != null)
 				{
 					this.btnCancel.Hide();
