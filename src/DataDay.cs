@@ -30,6 +30,10 @@ namespace DeviceManage
 
         private JsonObject summaryResult;
 
+        private bool dayReloadPending;
+
+        private bool summaryReloadPending;
+
         private IContainer components = null;
         private Panel panelDay;
         private Panel panelSummary;
@@ -315,10 +319,12 @@ namespace DeviceManage
 
         private void LoadDayData()
         {
-            // A request made while one is already running is dropped, not queued. A date change
-            // during a fetch may therefore show the date that fetch started with.
+            // A request made while one is already running is queued and runs once that fetch
+            // completes, so the shown data follows the latest date.
             if (!dayWorker.IsBusy)
                 dayWorker.RunWorkerAsync();
+            else
+                dayReloadPending = true;
         }
 
         private void DataDay_Shown(object sender, EventArgs e)
@@ -529,6 +535,8 @@ namespace DeviceManage
         {
             if (!summaryWorker.IsBusy)
                 summaryWorker.RunWorkerAsync();
+            else
+                summaryReloadPending = true;
         }
 
         private void lblSummaryPrev_Click(object sender, EventArgs e)
@@ -604,6 +612,12 @@ namespace DeviceManage
 
         private void dayWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (dayReloadPending)
+            {
+                dayReloadPending = false;
+                dayWorker.RunWorkerAsync();
+                return;
+            }
             // A null result or the empty marker draws an empty chart with a default axis of 100
             // and leaves the totals unchanged.
             if (dayResult == null || dayResult.ToString() == StringTable.Get(7560))
@@ -714,6 +728,12 @@ namespace DeviceManage
 
         private void summaryWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (summaryReloadPending)
+            {
+                summaryReloadPending = false;
+                summaryWorker.RunWorkerAsync();
+                return;
+            }
             // Captions are chosen from the date before the result is checked, so they match the
             // selected day even when the data is empty or fails.
             if (summaryDate.Date == DateTime.Now.Date)
