@@ -221,6 +221,16 @@ namespace DeviceManage
                     object objCount = (dgv.DataSource as DataView).Table.Compute("Sum(" + strColumnName + ")", (dgv.DataSource as DataView).RowFilter);
                     dCount = CommonUtil.ConvertToDouble(objCount);
                 }
+                else
+                {
+                    foreach (DataGridViewRow row in dgv.Rows)
+                    {
+                        if (!row.IsNewRow)
+                        {
+                            dCount += CommonUtil.ConvertToDouble(row.Cells[strColumn].Value);
+                        }
+                    }
+                }
                 drTotalRow.Cells[strColumn].Value = Math.Round(dCount, 4);
             }
         }
@@ -308,7 +318,7 @@ namespace DeviceManage
 
             if (bAllowGridNewRow)
                 dataGridView1.RowCount = dt.Rows.Count + 1;
-            else
+            else if (dt.Rows.Count > 0 || !dataGridView1.AllowUserToAddRows)
                 dataGridView1.RowCount = dt.Rows.Count;
 
             int iRowIndex = 0;
