@@ -17,7 +17,7 @@ namespace FileLogging
 			}
 			if (fileInfo.Length > 10485760L)
 			{
-				File.Move(Directory.GetCurrentDirectory() + nR6YiTpsAfehKOcNI0.aMEl45b2a1w9WMhIr5.xkEHhqYGip9(4516), Directory.GetCurrentDirectory() + DateTime.Now.TimeOfDay + nR6YiTpsAfehKOcNI0.aMEl45b2a1w9WMhIr5.xkEHhqYGip9(4516));
+				File.Move(Directory.GetCurrentDirectory() + nR6YiTpsAfehKOcNI0.aMEl45b2a1w9WMhIr5.xkEHhqYGip9(4516), Directory.GetCurrentDirectory() + DateTime.Now.ToString("HH-mm-ss.fffffff") + nR6YiTpsAfehKOcNI0.aMEl45b2a1w9WMhIr5.xkEHhqYGip9(4516));
 			}
 			using (FileStream fileStream = fileInfo.OpenWrite())
 			{
