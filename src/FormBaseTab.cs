@@ -171,7 +171,7 @@ namespace DeviceManage
             this.pbTabAdvanced.SizeMode = PictureBoxSizeMode.StretchImage;
 			this.pbTabAdvanced.TabIndex = 30;
 			this.pbTabAdvanced.TabStop = false;
-			this.pbTabAdvanced.Visible = false;
+			this.pbTabAdvanced.Visible = true;
 			this.pbTabAdvanced.Click += new EventHandler(this.AdvancedTabActive);
 			this.lblAdvanced.AutoSize = true;
 			this.lblAdvanced.BackColor = Color.Transparent;
