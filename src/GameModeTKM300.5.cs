@@ -30,13 +30,13 @@ namespace DeviceManage
                     if (colorList[_curSlotIndex].pbModulePicture.Tag == null || colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Length == 0)
                         return;
                     // The tag of the current slot's picture holds comma-separated macro data. The
-                    // delete branch reads the id from element 0, while the save branch reads it
-                    // from element 1 of a tag shaped like "macro,<id>".
+                    // delete branch reads the id from the last element, which is element 1 of a
+                    // tag shaped like "macro,<id>", as the save branch reads it.
                     macro_data = colorList[_curSlotIndex].pbModulePicture.Tag.ToString().Split(',');
                     if (macro_data.Length == 0)
                         return;
 
-                    int macro_id = Common.Utils.ConvertToInt(macro_data[0]);
+                    int macro_id = Common.Utils.ConvertToInt(macro_data[macro_data.Length - 1]);
                     // ConvertToInt results of zero or below are treated as no macro, so nothing is
                     // posted.
                     if (macro_id <= 0) return;
