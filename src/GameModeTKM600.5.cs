@@ -207,8 +207,8 @@ namespace DeviceManage
                     label6.Text,
                     strDeviceVersion,
                     strModel,
-                    strLickStyle,
-                    strDoubleClickStyle});
+                    strDoubleClickStyle,
+                    strLickStyle});
       
       if (!string.IsNullOrEmpty(label4.Text.Trim()))
       {
