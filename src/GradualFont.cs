@@ -12,6 +12,10 @@ namespace DeviceManage
         
         private string _fontFileName;
 
+        // 已加载的私有字体集合及其对应的字体文件
+        private PrivateFontCollection _pvtFontCollection;
+        private string _pvtFontFile;
+
         // 正常显示的字体大小
         private float _fontNormalSize = 14f;
 
@@ -134,11 +138,16 @@ namespace DeviceManage
 
                 if (!string.IsNullOrEmpty(_fontFileName) && File.Exists(_fontFileName))
                 {
-                    PrivateFontCollection pvtFontCollection = new PrivateFontCollection();
-                    pvtFontCollection.AddFontFile(_fontFileName);
+                    if (_pvtFontCollection == null || _pvtFontFile != _fontFileName)
+                    {
+                        PrivateFontCollection pvtFontCollection = new PrivateFontCollection();
+                        pvtFontCollection.AddFontFile(_fontFileName);
+                        _pvtFontCollection = pvtFontCollection;
+                        _pvtFontFile = _fontFileName;
+                    }
 
-                    // A new collection is loaded on every call and its first family is used.
-                    fontCurrent = new Font(pvtFontCollection.Families[0], _fontCurrentSize);
+                    // The collection is loaded once per font file and its first family is used.
+                    fontCurrent = new Font(_pvtFontCollection.Families[0], _fontCurrentSize);
                 }
                 else
                 {
