@@ -451,7 +451,7 @@ namespace DeviceManage
                                 }
                             }
                             byte[] bMacro = KeyChangeSettingKB.TranslateMacroToKBMode(strMacroName);
-                            if (bMacro.Length >= 4050)
+                            if (bMacro != null && bMacro.Length >= 4050)
                             {
                                 AppData.CustomMessageBox.ShowDialog("Tip", string.Format("The length of macro {0} should not exceed 4050 bytes", strMacroName));
                                 return false;
