@@ -1088,9 +1088,8 @@ namespace KeyboardHook
                 String strContent = GetMacroContent();
                 if (!string.IsNullOrEmpty(strContent))
                 {
-                    // The content, name and login id go into a form-style body as given, without
-                    // further encoding here.
-                    String sendData = string.Format("open_id={0}&keyMacro={1}&macroName={2}", AppData.LoginOpenID, strContent, strMacroName);
+                    // The content, name and login id are percent-encoded into a form-style body.
+                    String sendData = string.Format("open_id={0}&keyMacro={1}&macroName={2}", Uri.EscapeDataString(AppData.LoginOpenID), Uri.EscapeDataString(strContent), Uri.EscapeDataString(strMacroName));
                     JsonObject jo = CommonUtil.GetDataFromServer("https://api.mousevendor.example/api_new/website/api.php/v3_1/macro/uploadMacro", sendData);
                     if (jo != null)
                     {
@@ -1149,7 +1148,7 @@ namespace KeyboardHook
                 String strContent = FileHelper.FileToString(filePath);
                 if (!string.IsNullOrEmpty(strContent))
                 {
-                    String sendData = string.Format("open_id={0}&keyMacro={1}&macroName={2}", AppData.LoginOpenID, strContent, strFileName);
+                    String sendData = string.Format("open_id={0}&keyMacro={1}&macroName={2}", Uri.EscapeDataString(AppData.LoginOpenID), Uri.EscapeDataString(strContent), Uri.EscapeDataString(strFileName));
                     JsonObject jo = CommonUtil.GetDataFromServer("https://api.mousevendor.example/api_new/website/api.php/v3_1/macro/uploadMacro", sendData);
                     if (jo != null)
                     {
