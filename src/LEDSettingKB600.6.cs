@@ -115,10 +115,10 @@ namespace DeviceManage
                     AppData.CustomMessageBox.ShowDialog("提示", "没有访问server！");
                     return;
                 }
+                return;
             }
 
-            // This message is reached whenever the upload did not return early, including after a
-            // successful upload.
+            // This message is reached only when no user is logged in.
             AppData.CustomMessageBox.ShowDialog("提示", "当前用户未登录，无法保存灯效到云端！");
         }
 
