@@ -478,9 +478,9 @@ namespace DeviceManage
             int iLedTime = (int)((2.5 + (iTime - 1)) * 1000);
 
             List<KeyLedSentence> ledSentList = new List<KeyLedSentence>();
-            KeyLedSentence ledSent = new KeyLedSentence(2, (int)(iLedTime * 0.4), bBrightness, 0, clr);
+            KeyLedSentence ledSent = new KeyLedSentence(2, (int)(iLedTime * 0.4), 0, bBrightness, clr);
             ledSentList.Add(ledSent);
-            ledSent = new KeyLedSentence(2, (int)(iLedTime * 0.4), 0, bBrightness, clr);
+            ledSent = new KeyLedSentence(2, (int)(iLedTime * 0.4), bBrightness, 0, clr);
             ledSentList.Add(ledSent);
             ledSent = new KeyLedSentence(0, (int)(iLedTime * 0.2), 0, 0);
             ledSentList.Add(ledSent);
