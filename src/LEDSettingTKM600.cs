@@ -629,16 +629,6 @@ namespace DeviceManage
                                 cbbKeyLedMode.SelectedIndex = i;
                                 mkB600.ClearKeyCheck();
                             }
-                            else
-                            {
-                                // This early return happens when nothing has changed. The handlers
-                                // must be attached again here, or the controls would stop reacting
-                                // to the user.
-                                cbbKeyLedMode.SelectedIndexChanged += cbbKeyLedMode_SelectedIndexChanged;
-                                rbFixKCLedMode.CheckedChanged += rbFixKCLedMode_CheckedChanged;
-                                rbCustomKCLedMode.CheckedChanged += rbCustomKCLedMode_CheckedChanged;
-                                return;
-                            }
 
                             break;
                         }
@@ -652,15 +642,6 @@ namespace DeviceManage
                         rbCustomKCLedMode.Checked = true;
                         rbCustomKCLedMode.TextColor = AppData.LABEL_ENTER_COLOR;
                         rbFixKCLedMode.TextColor = Color.White;
-                    }
-                    else
-                    {
-                        // The same rule applies when custom mode is already shown: the handlers
-                        // are restored before returning.
-                        cbbKeyLedMode.SelectedIndexChanged += cbbKeyLedMode_SelectedIndexChanged;
-                        rbFixKCLedMode.CheckedChanged += rbFixKCLedMode_CheckedChanged;
-                        rbCustomKCLedMode.CheckedChanged += rbCustomKCLedMode_CheckedChanged;
-                        return;
                     }
                 }
                 ((Control)rbCustomKCLedMode).Invalidate();
