@@ -100,9 +100,18 @@ namespace DeviceManage
 
                 using (StreamReader streamRead = new StreamReader(streamResponse))
                 {
-                    pnMain.Image1 = Image.FromStream(streamRead.BaseStream);
-                    // Image1 is set first so that the rebuilt background includes the new picture.
-                    pnMain.BackgroundImage = pnMain.DrawOverlapImage();
+                    MemoryStream ms = new MemoryStream();
+                    byte[] buf = new byte[8192];
+                    int n;
+                    while ((n = streamRead.BaseStream.Read(buf, 0, buf.Length)) > 0) ms.Write(buf, 0, n);
+                    ms.Position = 0;
+                    Image img = Image.FromStream(ms);
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        pnMain.Image1 = img;
+                        // Image1 is set first so that the rebuilt background includes the new picture.
+                        pnMain.BackgroundImage = pnMain.DrawOverlapImage();
+                    }));
                 }
             }
             catch { }
