@@ -178,7 +178,7 @@ namespace DeviceManage
                 // outside 1 to 100 has no matching item in the list, so that case falls through to
                 // the page-scroll branch below.
                 Win32API.SystemParametersInfo(104, (uint)0, ref pvParam, (uint)0);
-                if(pvParam.ToInt32() > 0 && pvParam.ToInt32() <= 100)
+                if(pvParam.ToInt64() > 0 && pvParam.ToInt64() <= 100)
                 {
                     // SelectedItem is matched against the strings added above, so the number must
                     // be converted with ToString to hit an existing item.
