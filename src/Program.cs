@@ -61,7 +61,7 @@ namespace DeviceManage
                 bool bHasRight = false;
                 foreach (FileSystemAccessRule ace in acl.GetAccessRules(true, true, typeof(System.Security.Principal.NTAccount)))
                 {
-                    if (ace.IdentityReference.Value == username && (ace.FileSystemRights & FileSystemRights.FullControl) != 0)
+                    if (ace.IdentityReference.Value == username && (ace.FileSystemRights & FileSystemRights.FullControl) == FileSystemRights.FullControl)
                     {
                         bHasRight = true;
                         break;
@@ -87,15 +87,20 @@ namespace DeviceManage
                             startInfo.WorkingDirectory = Environment.CurrentDirectory;
                             startInfo.FileName = Application.ExecutablePath;
                             startInfo.Verb = "runas";
+                            bool released = false;
                             try
                             {
                                 m.ReleaseMutex();
+                                released = true;
                                 System.Windows.Forms.Application.Exit();
                                 Process.Start(startInfo);
                             }
                             catch
                             {
-                                m.ReleaseMutex();
+                                if (!released)
+                                {
+                                    m.ReleaseMutex();
+                                }
                                 System.Windows.Forms.Application.Exit();
                             }
                             return;
@@ -206,8 +211,8 @@ namespace DeviceManage
                     {
                         if (FileHelper.IsExistFile(filePath))
                         {
-                            var fvi = CommonUtil.GetFileInfoVersion(filePath);
-                            if (fvi.CompareTo("2.1.15") < 0)
+                            Version fvi;
+                            if (!Version.TryParse(CommonUtil.GetFileInfoVersion(filePath), out fvi) || fvi.CompareTo(new Version("2.1.15")) < 0)
                             {
                                 File.Delete(filePath);
                                 CommonUtil.HttpDownloadFile(downUrl + _lstDllFiles[i], filePath);
