@@ -2487,6 +2487,7 @@ namespace DeviceManage
         // 启动鼠标命令响应线程
         public void StartResponseThread()
         {
+            EndResponseThread();
             _mouseResponseThread = new TDMouseFrameThread();
             _mouseResponseThread.MessageSend += (sender, e) =>
             {
