@@ -72,7 +72,7 @@ namespace DeviceManage
             {
                 message = Resources.Msg_不能加载文件正在执行更新;
             }
-            if (!this.loadAppFile(strFileName))
+            else if (!this.loadAppFile(strFileName))
             {
                 this.appDataLen = 0;
                 message = Resources.Msg_载入固件文件失败;
@@ -1411,6 +1411,11 @@ namespace DeviceManage
 
         public void StartResponseThread()
         {
+            if (this._pcFanResponseThread != null)
+            {
+                this.EndResponseThread();
+                this._pcFanResponseThread.MessageSend -= new TDPcFanFrameThread.MessageEventHandler(this.PcFanResponseThread_MessageSend);
+            }
             this._pcFanResponseThread = new TDPcFanFrameThread();
             this._pcFanResponseThread.MessageSend += new TDPcFanFrameThread.MessageEventHandler(this.PcFanResponseThread_MessageSend);
             this._pcFanResponseThread.StartRecvThread(this);
