@@ -83,8 +83,8 @@ namespace DeviceManage
         private long _totalClickCountM                   = 0;                           // 鼠标总计次数
 
         /// <summary>
-        /// This counts heart-rate readings above 50 and stops at 600. It is never reset by the code
-        /// shown here, so it carries over between sessions on the same instance.
+        /// This counts heart-rate readings above 50 and stops at 600. It is reset to 0 when a
+        /// session starts.
         /// </summary>
         private int iValidHeartCount;                                                   // 有效心率次数
 
@@ -602,9 +602,12 @@ namespace DeviceManage
 
             // 清空数据
             _dtRealData.Rows.Clear();
-            // Both tables are emptied at the start. The peaks, totals and the valid-heart count
-            // are not reset here.
+            // Both tables are emptied at the start, along with the heart-rate peaks and the
+            // valid-heart count. The other peaks and totals are not reset here.
             _dtChartData.Rows.Clear();
+            iValidHeartCount = 0;
+            _maxHeartRate = 0;
+            _minHeartRate = 0;
 
             // 设置开始状态
             _trainingStatus = TrainingStatusEnum.Normal;
