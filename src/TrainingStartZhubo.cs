@@ -791,11 +791,15 @@ namespace DeviceManage
 				base.Invoke(this.showResultCallback);
 				return;
 			}
-			// A non-success status shows the server message and leaves the page as it is, without
-			// calling ShowResult.
+			// A non-success status shows the server message on the UI thread, then goes to
+			// ShowResult, where ProScore stays 0 and the page returns to the start panel.
 			if (jsonObject[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4146)].ToString() != q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 			{
-				AppData.CustomMessageBox.ShowDialog(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5664), string.Format(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58810), jsonObject[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4170)]));
+				base.Invoke(new MethodInvoker(delegate
+				{
+					AppData.CustomMessageBox.ShowDialog(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5664), string.Format(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58810), jsonObject[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4170)]));
+				}));
+				base.Invoke(this.showResultCallback);
 				return;
 			}
 			NetServ.Net.Json.JsonObject jsonObject2 = (NetServ.Net.Json.JsonObject)jsonObject[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58856)];
