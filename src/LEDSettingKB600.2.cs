@@ -650,9 +650,9 @@ namespace DeviceManage
             // Same as (iTime + 1.5) * 1000; iTime 1 gives 2500 ms.
             int num = (int)((2.5 + iTime - 1.0) * 1000.0);
             List<KeyLedSentence> list = new List<KeyLedSentence>();
-            KeyLedSentence item2 = new KeyLedSentence(2, (int)((double)num * 0.4), bBrightness, 0, clr);
+            KeyLedSentence item2 = new KeyLedSentence(2, (int)((double)num * 0.4), 0, bBrightness, clr);
             list.Add(item2);
-            item2 = new KeyLedSentence(2, (int)((double)num * 0.4), 0, bBrightness, clr);
+            item2 = new KeyLedSentence(2, (int)((double)num * 0.4), bBrightness, 0, clr);
             list.Add(item2);
             item2 = new KeyLedSentence(0, (int)((double)num * 0.2), 0, 0, null);
             list.Add(item2);
