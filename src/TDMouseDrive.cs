@@ -2513,7 +2513,7 @@ namespace DeviceManage
             }
 
             //载入文件
-            if (loadAppFile(strFileName) == false)
+            else if (loadAppFile(strFileName) == false)
             {
                 appDataLen = 0;
                 retStr = Properties.Resources.Msg_载入固件文件失败;
