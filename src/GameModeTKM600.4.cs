@@ -238,7 +238,7 @@ namespace DeviceManage
                     // already listed are assumed to exist locally.
                     if (!aroundLedModeComboBox.Items.Contains(j["led_mode_name"].ToString()))
                     {
-                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_mode_name"]);
+                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, Uri.EscapeDataString(j["led_mode_name"].ToString()));
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getArroundLedThemeBy_name_led_filename/", post);
                         if (ledJson != null && ledJson["status"].ToString() == "200")
                         {
@@ -284,7 +284,7 @@ namespace DeviceManage
                     radioButtonEx7.Checked = true;
                     if (!keyLedModeComboBox.Items.Contains(j["led_opened_value"].ToString()))
                     {
-                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["led_opened_value"]);
+                        post = string.Format("openid={0}&theme_name={1}&ledm_filename={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, Uri.EscapeDataString(j["led_opened_value"].ToString()));
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getKeyBoardLedThemeBy_name_kled_filename/", post);
                         if (ledJson != null && ledJson["status"].ToString() == "200")
                         {
@@ -323,7 +323,7 @@ namespace DeviceManage
                     radioButtonEx10.Checked = true;
                     if (!keyMapComboBox.Items.Contains(j["app_temperature_led"].ToString()))
                     {
-                        post = string.Format("openid={0}&theme_name={1}&led_name={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, j["app_temperature_led"]);
+                        post = string.Format("openid={0}&theme_name={1}&led_name={2}", AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].name, Uri.EscapeDataString(j["app_temperature_led"].ToString()));
                         JsonObject ledJson = CommonFunc.GetHttpJsonObj("/dev_setapi/getMouseChangeThemeBy_name_led_filename/", post);
                         if (ledJson != null && ledJson["status"].ToString() == "200")
                         {

@@ -165,7 +165,7 @@ namespace DeviceManage
                     }
                     string sPostData = string.Format("openid={0}&name={1}&data={2}&kb={3}",
                         AppData.LoginOpenID,
-                        dlgInputName.FullName,
+                        Uri.EscapeDataString(dlgInputName.FullName),
                         strConfig,
                         AppData.KBConfigTab[AppData.CurKBIndex].name
                         );
@@ -429,7 +429,7 @@ namespace DeviceManage
                                 }
                                 try
                                 {
-                                    string sPostData = string.Format("openid={0}&name={1}", AppData.LoginOpenID, strMacroName);
+                                    string sPostData = string.Format("openid={0}&name={1}", AppData.LoginOpenID, Uri.EscapeDataString(strMacroName));
                                     var response = Utils.RequestProxy("GetMacro", sPostData);
                                     if (response != null)
                                     {

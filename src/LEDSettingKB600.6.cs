@@ -97,7 +97,7 @@ namespace DeviceManage
             if (!string.IsNullOrEmpty(AppData.LoginOpenID))
             {
                 string postData = string.Format("lab_user_id={0}&lab_theme_name={1}&lab_theme_config={2}&lab_meta_data_type={3}",
-                                    AppData.LoginOpenID, inputform.FullName, colorjsonStr, AppData.KBConfigTab[AppData.CurKBIndex].name);
+                                    AppData.LoginOpenID, Uri.EscapeDataString(inputform.FullName), colorjsonStr, AppData.KBConfigTab[AppData.CurKBIndex].name);
 
                 JsonObject respObj = VELVATOUtils.HttpPost("/setkeyboardlabtheme", postData);
                 if (respObj != null)

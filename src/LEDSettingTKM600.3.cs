@@ -383,7 +383,7 @@ namespace DeviceManage
             if (!string.IsNullOrEmpty(AppData.LoginOpenID))
             {
                 string arg = string.Format("open_id={0}&device_model={1}&device_type=2&config_type=2&config_name={2}&config_content={3}",
-                AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].model.ToString(), inputnameForm.FullName, filetxt);
+                AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].model.ToString(), Uri.EscapeDataString(inputnameForm.FullName), filetxt);
 
                 string url = "https://api.devicecloud.example/api_new/website/api.php/v3_1/deviceConfig/uploadDeviceConfig";
                 NetServ.Net.Json.JsonObject json = CommonUtil.GetDataFromServer(url, arg);

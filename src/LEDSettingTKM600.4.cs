@@ -792,7 +792,7 @@ namespace DeviceManage
             if (!string.IsNullOrEmpty(AppData.LoginOpenID))
             {
                 string param = "open_id=" + AppData.LoginOpenID + "&device_model=" + AppData.KBConfigTab[AppData.CurKBIndex].model.ToString() + "&device_type=2"
-                    + "&config_type=3" + "&config_name=" + frmInput.FullName + "&config_content=" + os;
+                    + "&config_type=3" + "&config_name=" + Uri.EscapeDataString(frmInput.FullName) + "&config_content=" + os;
                 JsonObject jo = CommonUtil.GetDataFromServer("https://api.cloudsync.example/api_new/website/api.php/v3_1/deviceConfig/uploadDeviceConfig", param);
                 if (jo != null)
                 {

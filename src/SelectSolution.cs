@@ -97,7 +97,7 @@ namespace DeviceManage
             if (!string.IsNullOrEmpty(AppData.LoginOpenID) && !string.IsNullOrEmpty(DeleteUrl))
             {
                 string param = string.Format("open_id={0}&device_model={1}&device_type=2&config_type={2}&config_name={3}",
-                    AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].model.ToString(), ConfigType, name);
+                    AppData.LoginOpenID, AppData.KBConfigTab[AppData.CurKBIndex].model.ToString(), ConfigType, Uri.EscapeDataString(name));
                 JsonObject jo = CommonUtil.GetDataFromServer(DeleteUrl, param);
                 if (jo == null || jo["ret_num"].ToString() != "0")
                 {

@@ -713,7 +713,7 @@ namespace KeyboardHook
                         //已登录时将方案上传到服务器
                         if (!string.IsNullOrEmpty(AppData.LoginOpenID) && strFileName.ToLower() != "last")
                         {
-                            string strParam = string.Format("open_id={0}&device_type=1&config_type=1&config_name={1}&config_content={2}", AppData.LoginOpenID, strFileName, strData);
+                            string strParam = string.Format("open_id={0}&device_type=1&config_type=1&config_name={1}&config_content={2}", AppData.LoginOpenID, Uri.EscapeDataString(strFileName), strData);
                             CommonUtil.GetDataFromServer("https://api.vendor.example/api_new/website/api.php/v3_1/deviceConfig/uploadDeviceConfig", strParam);
                         }
                     }

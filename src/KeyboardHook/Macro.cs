@@ -1276,7 +1276,7 @@ namespace KeyboardHook
                     {
                         // The server is asked for the file name exactly as passed to this method,
                         // including ".mcr" if the caller supplied it.
-                        string sendData = string.Format("open_id={0}&macroName={1}", AppData.LoginOpenID, strFileName);
+                        string sendData = string.Format("open_id={0}&macroName={1}", AppData.LoginOpenID, Uri.EscapeDataString(strFileName));
                         JsonObject jo = CommonUtil.GetDataFromServer("https://api.mousevendor.example/api_new/website/api.php/v3_1/macro/getMacroInfo", sendData);
                         // If the server gives a null reply, nothing is downloaded. The INI and
                         // file reads below then run against the missing path.
