@@ -75,6 +75,20 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void AGameNameWithAnAmpersandIsSavedWhole()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form;
+                ContestMode page = Open("contest-name", out form);
+                AddGame(page, "Tom & Jerry");
+                Click(F<ButtonEx>(page, "btSave"));
+                Assert.NotNull(Stored("Tom & Jerry"));
+                Close(form);
+            });
+        }
+
+        [Fact]
         public void AGameIsAddedSavedReopenedAndDeleted()
         {
             Ui.Run(() =>

@@ -267,6 +267,34 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void TheKeyLightAndDoubleClickChoicesAreSavedUnderTheirOwnNames()
+        {
+            StoreSetting("CSGO", "游戏自定义");
+            Ui.Run(() =>
+            {
+                GameModeTKM600 page;
+                MainForm form = ShowPage(out page);
+                var shown = new System.Collections.Generic.List<string>();
+                try
+                {
+                    Call(page, "t5_Click", F<PictureBox>(page, "slotPicture2"), EventArgs.Empty);
+                    F<CommonRedTextBox>(page, "commonRedTextBox1").Text = "Dota";
+                    F<ComboBoxEx>(page, "comboBoxEx1").Text = "游戏自定义";
+                    F<ComboBoxEx>(page, "comboBoxEx2").SelectedIndex = 3;
+                    F<ComboBoxEx>(page, "comboBoxEx3").SelectedIndex = 0;
+                    F<RadioButtonEx>(page, "radioButtonEx11").Checked = true;
+                    using (AnswerBoxesOk(shown))
+                        Call(page, "btnSaveKeySet_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "保存游戏模式成功！" }, shown);
+                    JObject saved = server.Store.List("gameKeySettings").Single(s => (string)s["uid"] == openId && (string)s["line"] == "Dota");
+                    Assert.Equal("detail", (string)saved["lick"]);
+                    Assert.Equal("null", (string)saved["double"]);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
         public void AKeyMapThatCannotBeLoadedStopsTheSaveBeforeTheDisabledKeys()
         {
             StoreSetting("CSGO", "游戏自定义");

@@ -60,13 +60,16 @@ namespace DeviceManage.Tests
         }
 
         /// <summary>Answers OK on every message box (a plain CustomDialog) shown until disposed.</summary>
-        private static IDisposable AnswerBoxesOk()
+        private static IDisposable AnswerBoxesOk(System.Collections.Generic.List<string> shown = null)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (CustomDialog box in Application.OpenForms.OfType<CustomDialog>().Where(f => f.GetType() == typeof(CustomDialog) && f.Visible).ToArray())
+                {
+                    if (shown != null) shown.Add(F<Label>(box, "label_msg").Text);
                     box.picOK_Click(null, null);
+                }
             };
             timer.Start();
             return timer;
@@ -534,6 +537,35 @@ namespace DeviceManage.Tests
                     Assert.Equal(0u, KeyColour(KeyLocationEnum.E));
                 }
                 finally { Close(form); }
+            });
+        }
+
+        [Fact]
+        public void ALoggedInUserSavesAKeyLightLayoutToTheCloudWithoutAWarning()
+        {
+            Ui.Run(() =>
+            {
+                FreshKeyboard();
+                LEDSettingKB600 page;
+                MainForm form = ShowPage(out page);
+                AppData.LoginOpenID = StubServer.Server.OpenIdOf("kb600-layout");
+                try
+                {
+                    Call(page, "SwitchToKeyTab", null, null);
+                    F<ComboBox>(page, "cboKeyboardMode").SelectedIndex = (int)KeyboardLightIndexEnum.自定义;
+                    TKM600 board = F<TKM600>(page, "keyboardView");
+                    Call(page, "Key_Click", board.GetKeyControl(KeyLocationEnum.A).KeyObject, EventArgs.Empty);
+                    Ui.Answer<InputName>(d => { d.FullName = "R&D"; d.picOK_Click(null, null); });
+                    var shown = new System.Collections.Generic.List<string>();
+                    using (AnswerBoxesOk(shown)) Call(page, "lblSaveLED_Click", null, EventArgs.Empty);
+                    Assert.Empty(shown);
+                    Assert.Single(TestServer.Instance.Store.List("keyboardThemes"), t => (string)t["lab_user_id"] == AppData.LoginOpenID && (string)t["lab_theme_name"] == "R&D");
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    Close(form);
+                }
             });
         }
 

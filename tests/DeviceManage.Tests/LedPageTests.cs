@@ -206,6 +206,26 @@ namespace DeviceManage.Tests
         }
 
         [Fact]
+        public void TheKeycapBrightnessIsReadAgainWhenTheEffectIsUnchanged()
+        {
+            Ui.Run(() =>
+            {
+                MKBLibBase lib = FreshKeyboard();
+                MainForm form = ShowMain();
+                try
+                {
+                    LEDSettingTKM600 page = LedPage(form);
+                    MKBLibBase.FWLed keys = ReadKeys();
+                    // the same effect at another brightness, as the keyboard's own keys set it
+                    Assert.True(lib.SetEffectLighting(50, (FWEffect)keys.ledKey[0].scanCode, keys.ledKey[1].scanCode));
+                    Call(page, "GetBackgroundLighting");
+                    Assert.Equal(2, F<ColorSlider>(page, "trackBarKCBrightness").Value);
+                }
+                finally { Close(form); }
+            });
+        }
+
+        [Fact]
         public void CustomKeyColoursByClickAndDragReachTheKeyboard()
         {
             Ui.Run(() =>

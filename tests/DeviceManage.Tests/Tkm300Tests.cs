@@ -260,6 +260,39 @@ namespace DeviceManage.Tests
         }
     
         [Fact]
+        public void DeletingTheMacroOfAGameSlotDeletesItOnTheServer()
+        {
+            StubServer.Server server = TestServer.Instance;
+            string openId = StubServer.Server.OpenIdOf("tkm300-macros");
+            server.Store.Add("tkm300Macros", new JObject
+            {
+                ["uid"] = openId, ["id"] = "5", ["key"] = "F1", ["serial"] = "50", ["fix"] = "1", ["type"] = "0", ["join"] = "0",
+                ["light1flag"] = "2", ["light1"] = "", ["light2flag"] = "2", ["light2"] = "", ["light3flag"] = "2", ["light3"] = "",
+            });
+            Ui.Run(() =>
+            {
+                AppData.LoginOpenID = openId;
+                AppData.CurKBIndex = (int)KeyboardModel.TKM300;
+                try
+                {
+                    GameModeTKM300 page = new GameModeTKM300();
+                    page.Show();
+                    // the slot as 修 改 binds a macro to it, and the button's caption for a bound slot
+                    F<System.Collections.Generic.List<ColorObj>>(page, "colorList")[F<int>(page, "_curSlotIndex")].pbModulePicture.Tag = "macro,5";
+                    F<CommonButton>(page, "btn_OK").ButtonText = "删 除";
+                    AnswerMessage();
+                    Call(page, "btn_MacroKeySetting_Click", null, EventArgs.Empty);
+                    Assert.Null(server.Store.Find("tkm300Macros", m => (string)m["uid"] == openId && (string)m["id"] == "5"));
+                }
+                finally
+                {
+                    AppData.LoginOpenID = "";
+                    AppData.CurKBIndex = -1;
+                }
+            });
+        }
+
+        [Fact]
         public void AClickedKeyIsRemappedToAKeyPressedWhileTheDialogIsOpen()
         {
             Ui.Run(() =>
