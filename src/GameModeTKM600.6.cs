@@ -110,19 +110,19 @@ namespace DeviceManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Hk3nCXEgyB_TextChanged(object sender, EventArgs e)
+        private void comboBoxEx2_TextChanged(object sender, EventArgs e)
         {
             this.label5.Text = this.comboBoxEx2.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void uvjn7E0eRM_SelectedValueChanged(object sender, EventArgs e)
+        private void comboBoxEx3_SelectedValueChanged(object sender, EventArgs e)
         {
             this.label6.Text = this.comboBoxEx3.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void jrO0xCnVHQ_Click(object sender, EventArgs e)
+        private void commonButton1_Click(object sender, EventArgs e)
         {
             // The button caption picks the action, so it acts as the form's state. "确定" switches
             // it to "保存配置" once a new slot is filled.
@@ -372,7 +372,7 @@ namespace DeviceManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void WLR0UUHYsa_CheckedChanged(object sender, EventArgs e)
+        private void lightOptionRadio_CheckedChanged(object sender, EventArgs e)
         {
             RadioButtonEx rb = sender as RadioButtonEx;
             // Each radio button raises this event both when it is checked and when it is
@@ -396,26 +396,26 @@ namespace DeviceManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void oik0Zw2Nqt_TextChanged(object sender, EventArgs e)
+        private void label4_TextChanged(object sender, EventArgs e)
         {
             // The text is always reset from comboBoxEx1, so edits to this label do not last.
             this.label4.Text = this.comboBoxEx1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void chH0r7kWIN_TextChanged(object sender, EventArgs e)
+        private void label5_TextChanged(object sender, EventArgs e)
         {
             this.label4.Text = this.comboBoxEx1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Sg1nQHSbtg_TextChanged(object sender, EventArgs e)
+        private void commonRedTextBox1_TextChanged(object sender, EventArgs e)
         {
             this.label3.Text = this.commonRedTextBox1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Od60YqdmgP_CheckedChanged(object sender, EventArgs e)
+        private void aroundLedModeRadio_CheckedChanged(object sender, EventArgs e)
         {
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null)
@@ -443,7 +443,7 @@ namespace DeviceManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void fdd0VcATqi_CheckedChanged(object sender, EventArgs e)
+        private void keyLedModeRadio_CheckedChanged(object sender, EventArgs e)
         {
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null)
@@ -467,7 +467,7 @@ namespace DeviceManage
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Be90aUnfWf_CheckedChanged(object sender, EventArgs e)
+        private void keyMapRadio_CheckedChanged(object sender, EventArgs e)
         {
             RadioButtonEx rb = sender as RadioButtonEx;
             if (rb == null)

@@ -100,7 +100,7 @@ namespace DeviceManage
             label2.Visible = false;
             label3.Location = new Point(80, 4);
             label4.Location = new Point(80, 4);
-            label4.TextChanged += oik0Zw2Nqt_TextChanged;
+            label4.TextChanged += label4_TextChanged;
 
             label8.Text = "名称";
             label8.Location = new Point(8, 34);
@@ -108,7 +108,7 @@ namespace DeviceManage
             commonRedTextBox1.Size = new Size(160, 26);
             commonRedTextBox1.SetSelectedColor = false;
             commonRedTextBox1.RectBackColor = Color.FromArgb(24, 25, 29);
-            commonRedTextBox1.TextBoxChanged += Sg1nQHSbtg_TextChanged;
+            commonRedTextBox1.TextBoxChanged += commonRedTextBox1_TextChanged;
             label9.Text = "关联预设";
             label9.Location = new Point(270, 34);
             comboBoxEx1.Location = new Point(350, 30);
@@ -120,16 +120,16 @@ namespace DeviceManage
             comboBoxEx2.Location = new Point(80, 62);
             comboBoxEx2.Size = new Size(160, 25);
             comboBoxEx2.Items.AddRange(new object[] { "125Hz", "250Hz", "500Hz", "1000Hz" });
-            comboBoxEx2.TextChanged += Hk3nCXEgyB_TextChanged;
+            comboBoxEx2.TextChanged += comboBoxEx2_TextChanged;
             label5.Location = new Point(80, 66);
             label5.Visible = false;
-            label5.TextChanged += chH0r7kWIN_TextChanged;
+            label5.TextChanged += label5_TextChanged;
             label11.Text = "快捷键组";
             label11.Location = new Point(270, 66);
             comboBoxEx3.Location = new Point(350, 62);
             comboBoxEx3.Size = new Size(160, 25);
             comboBoxEx3.Items.AddRange(new object[] { "快捷键组1", "快捷键组2", "快捷键组3", "快捷键组4" });
-            comboBoxEx3.SelectedValueChanged += uvjn7E0eRM_SelectedValueChanged;
+            comboBoxEx3.SelectedValueChanged += comboBoxEx3_SelectedValueChanged;
             label6.Location = new Point(350, 66);
             label6.Visible = false;
 
@@ -138,8 +138,8 @@ namespace DeviceManage
             label12.Location = new Point(8, 98);
             panel7.Location = new Point(80, 94);
             panel7.Size = new Size(300, 26);
-            radioButtonEx1 = Radio("单色", new Point(0, 0), WLR0UUHYsa_CheckedChanged);
-            radioButtonEx2 = Radio("多彩键", new Point(100, 0), WLR0UUHYsa_CheckedChanged);
+            radioButtonEx1 = Radio("单色", new Point(0, 0), lightOptionRadio_CheckedChanged);
+            radioButtonEx2 = Radio("多彩键", new Point(100, 0), lightOptionRadio_CheckedChanged);
             radioButtonEx1.Width = radioButtonEx2.Width = 96;
             radioButtonEx2.Checked = true;
             panel7.Controls.AddRange(new Control[] { radioButtonEx1, radioButtonEx2 });
@@ -166,15 +166,15 @@ namespace DeviceManage
             label15.Location = new Point(192, 158);
             label16.Text = "改键";
             label16.Location = new Point(376, 158);
-            Group(panel8, new Point(8, 153), radioButtonEx3 = Radio("显示菜单：", new Point(0, 0), Od60YqdmgP_CheckedChanged),
-                radioButtonEx4 = Radio("灯效", new Point(0, 27), Od60YqdmgP_CheckedChanged), aroundLedModeComboBox,
-                radioButtonEx5 = Radio("关闭", new Point(0, 54), Od60YqdmgP_CheckedChanged));
-            Group(panel9, new Point(192, 153), radioButtonEx6 = Radio("效果灯常亮", new Point(0, 0), fdd0VcATqi_CheckedChanged),
-                radioButtonEx7 = Radio("灯效", new Point(0, 27), fdd0VcATqi_CheckedChanged), keyLedModeComboBox,
-                radioButtonEx8 = Radio("关闭", new Point(0, 54), fdd0VcATqi_CheckedChanged));
-            Group(panel10, new Point(376, 180), radioButtonEx9 = Radio("不改键", new Point(0, 0), Be90aUnfWf_CheckedChanged),
-                radioButtonEx10 = Radio("方案", new Point(0, 27), Be90aUnfWf_CheckedChanged), keyMapComboBox,
-                radioButtonEx11 = Radio("恢复默认", new Point(0, 54), Be90aUnfWf_CheckedChanged));
+            Group(panel8, new Point(8, 153), radioButtonEx3 = Radio("显示菜单：", new Point(0, 0), aroundLedModeRadio_CheckedChanged),
+                radioButtonEx4 = Radio("灯效", new Point(0, 27), aroundLedModeRadio_CheckedChanged), aroundLedModeComboBox,
+                radioButtonEx5 = Radio("关闭", new Point(0, 54), aroundLedModeRadio_CheckedChanged));
+            Group(panel9, new Point(192, 153), radioButtonEx6 = Radio("效果灯常亮", new Point(0, 0), keyLedModeRadio_CheckedChanged),
+                radioButtonEx7 = Radio("灯效", new Point(0, 27), keyLedModeRadio_CheckedChanged), keyLedModeComboBox,
+                radioButtonEx8 = Radio("关闭", new Point(0, 54), keyLedModeRadio_CheckedChanged));
+            Group(panel10, new Point(376, 180), radioButtonEx9 = Radio("不改键", new Point(0, 0), keyMapRadio_CheckedChanged),
+                radioButtonEx10 = Radio("方案", new Point(0, 27), keyMapRadio_CheckedChanged), keyMapComboBox,
+                radioButtonEx11 = Radio("恢复默认", new Point(0, 54), keyMapRadio_CheckedChanged));
             radioButtonEx3.Visible = false;
             radioButtonEx6.Visible = false;
             radioButtonEx4.Checked = true;
@@ -190,7 +190,7 @@ namespace DeviceManage
             commonButton1.TextSize = 11;
             commonButton1.TextNormalColor = AppData.LABEL_NORMAL_COLOR;
             commonButton1.CommonButtonClick += btnSaveKeySet_Click;
-            commonButton1.CommonButtonClick += jrO0xCnVHQ_Click;
+            commonButton1.CommonButtonClick += commonButton1_Click;
             commonButton2.Location = new Point(0, 0);
             commonButton2.Size = new Size(1, 1);
             commonButton2.CommonButtonClick += EmptyHandler;

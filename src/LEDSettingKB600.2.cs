@@ -248,7 +248,7 @@ namespace DeviceManage
         private void Slider_MouseDown(object sender, MouseEventArgs e)
         {
             btnHidden.Focus();
-            Rh9oVsSOZy = ((ColorSlider)sender).Value;
+            sliderValueAtPress = ((ColorSlider)sender).Value;
         }
 
         private void Control_MouseEnter(object sender, EventArgs e)
@@ -487,7 +487,7 @@ namespace DeviceManage
         /// </summary>
         private void SpeedSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != sldMouseStyle.Value)
+            if (sliderValueAtPress != sldMouseStyle.Value)
             {
                 SetAroundLedSetting(Color.Black);
             }
@@ -495,7 +495,7 @@ namespace DeviceManage
 
         private void BrightnessSlider_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Rh9oVsSOZy != sldMouseSpeed.Value)
+            if (sliderValueAtPress != sldMouseSpeed.Value)
             {
                 SetAroundLedSetting(Color.Black);
             }

@@ -108,7 +108,7 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ColorBar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.sldStyle.Value)
+            if (this.sliderValueAtPress != this.sldStyle.Value)
             {
                 ColorValueChanged(null, null);
             }
@@ -117,7 +117,7 @@ namespace DeviceManage
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void bar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.Rh9oVsSOZy != this.sldSpeed.Value)
+            if (this.sliderValueAtPress != this.sldSpeed.Value)
             {
                 if (this.cboKeyboardMode.SelectedIndex == (int)KeyboardLightIndexEnum.自定义)
                 {

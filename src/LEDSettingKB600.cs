@@ -44,7 +44,7 @@ namespace DeviceManage
     /// <summary>
     /// 按下滑块时的值，松开时值变了才下发
     /// </summary>
-    private int Rh9oVsSOZy;
+    private int sliderValueAtPress;
 
     [DllImport("user32.dll", EntryPoint = "RedrawWindow")]
     public static extern bool RedrawWindow(
