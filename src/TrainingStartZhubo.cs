@@ -198,23 +198,23 @@ namespace DeviceManage
 				{
 					if (this.rbTime1.Checked)
 					{
-						AppData.TrainingEngine.TrainingTime = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(this.rbTime1.Tag);
+						AppData.TrainingEngine.TrainingTime = CommonUtil.ConvertToInt(this.rbTime1.Tag);
 					}
 					else if (this.rbTime2.Checked)
 					{
-						AppData.TrainingEngine.TrainingTime = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(this.rbTime2.Tag);
+						AppData.TrainingEngine.TrainingTime = CommonUtil.ConvertToInt(this.rbTime2.Tag);
 					}
 					else if (this.rbTime3.Checked)
 					{
-						AppData.TrainingEngine.TrainingTime = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(this.rbTime3.Tag);
+						AppData.TrainingEngine.TrainingTime = CommonUtil.ConvertToInt(this.rbTime3.Tag);
 					}
 					else if (this.rbTime4.Checked)
 					{
-						AppData.TrainingEngine.TrainingTime = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(this.rbTime4.Tag);
+						AppData.TrainingEngine.TrainingTime = CommonUtil.ConvertToInt(this.rbTime4.Tag);
 					}
 					else if (this.rbTimeCustom.Checked)
 					{
-						AppData.TrainingEngine.TrainingTime = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(this.rbTimeCustom.Tag);
+						AppData.TrainingEngine.TrainingTime = CommonUtil.ConvertToInt(this.rbTimeCustom.Tag);
 					}
 					// 0 means the chosen option gave no usable minutes, as when the custom option
 					// is checked but no value was entered (its Tag is cleared to an empty string
@@ -232,11 +232,11 @@ namespace DeviceManage
 				}
 				// The overlay slot types are stored before the session starts so the overlay shows
 				// the configured figures.
-				GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.CjoVoAEpYi();
-				GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.qnQVXV1U20(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48102), ((int)AppData.ZhiboData.ZhiboDataType1).ToString());
-				GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.qnQVXV1U20(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48128), ((int)AppData.ZhiboData.ZhiboDataType2).ToString());
-				GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.qnQVXV1U20(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48154), ((int)AppData.ZhiboData.ZhiboDataType3).ToString());
-				GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.qnQVXV1U20(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48180), ((int)AppData.ZhiboData.ZhiboDataType4).ToString());
+				CommonUtil.SetTrainingSWData();
+				CommonUtil.SetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48102), ((int)AppData.ZhiboData.ZhiboDataType1).ToString());
+				CommonUtil.SetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48128), ((int)AppData.ZhiboData.ZhiboDataType2).ToString());
+				CommonUtil.SetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48154), ((int)AppData.ZhiboData.ZhiboDataType3).ToString());
+				CommonUtil.SetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(48180), ((int)AppData.ZhiboData.ZhiboDataType4).ToString());
 				// Cleared before StartTraining so that data from an earlier session is not taken
 				// as live.
 				AppData.ReceiveRealTimeData = false;
@@ -253,7 +253,7 @@ namespace DeviceManage
 					AppData.MINI_FORM.Show();
 					((zhiboForm)AppData.MINI_FORM).SetMenuStatus();
 				}
-				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(47610)) != q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5014))
+				if (CommonUtil.GetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(47610)) != q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(5014))
 				{
 					TrainingTips trainingTips = new TrainingTips();
 					trainingTips.ShowDialog(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57690), "", new MessageBoxButtons?(MessageBoxButtons.OK));
@@ -481,7 +481,7 @@ namespace DeviceManage
 			AppData.TrainingEngine.StopTraining();
 			if (AppData.MINI_FORM != null)
 			{
-				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
+				if (CommonUtil.GetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
 					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
@@ -547,7 +547,7 @@ namespace DeviceManage
 					}
 					else
 					{
-						num = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(inputName.FullName);
+						num = CommonUtil.ConvertToInt(inputName.FullName);
 						if (num >= 3 && num <= 600)
 						{
 							break;
@@ -739,7 +739,7 @@ namespace DeviceManage
 			}
 			if (AppData.MINI_FORM != null)
 			{
-				if (GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.iNaVQ9jn4C(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
+				if (CommonUtil.GetAppSetting(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(57832)) == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(4164))
 				{
 					AppData.MINI_FORM.Hide();
 					((zhiboForm)AppData.MINI_FORM).UpdateUI(0, 0, 0, 0, 0);
@@ -783,7 +783,7 @@ namespace DeviceManage
 				AppData.TrainingEngine.MoveDistanceDetail
 			});
 			stringBuilder.AppendFormat(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58546), (int)AppData.TrainingEngine.GameMode, AppData.TrainingEngine.MaxMoveCount, AppData.TrainingEngine.MaxMoveDistance);
-			NetServ.Net.Json.JsonObject jsonObject = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.rwtTsut5U3(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58650), stringBuilder.ToString());
+			NetServ.Net.Json.JsonObject jsonObject = CommonUtil.GetDataFromServer(q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58650), stringBuilder.ToString());
 			// An empty or failed reply still goes to ShowResult, where ProScore stays 0 and the
 			// page returns to the start panel.
 			if (jsonObject == null || jsonObject.ToString() == q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(7560))
@@ -803,7 +803,7 @@ namespace DeviceManage
 				return;
 			}
 			NetServ.Net.Json.JsonObject jsonObject2 = (NetServ.Net.Json.JsonObject)jsonObject[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(58856)];
-			AppData.TrainingEngine.ProScore = GwNOXmDU1c0XdeOPtA.c3VY1NToqtPQ5dE24T.efXTV1ijtg(jsonObject2[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(16960)]);
+			AppData.TrainingEngine.ProScore = CommonUtil.ConvertToInt(jsonObject2[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(16960)]);
 			AppData.TrainingEngine.ProRank = jsonObject2[q4SYcPY3aNcTiXA77wf.adJXDYGN9lC(16986)].ToString();
 			AppData.TrainingEngine.StopTime = DateTime.Now;
 			base.Invoke(this.showResultCallback);
