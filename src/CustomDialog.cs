@@ -69,12 +69,10 @@ namespace DeviceManage
 			}
 			else
 			{
-				MessageBoxButtons? messageBoxButtons = button;
-				MessageBoxButtons messageBoxButtons2 = MessageBoxButtons.OK;
 				this.btnOK.Show();
 				// For a nullable enum this is true only when button has a value and equals OK.
 				// Every other value, such as YesNo, gets the two-button layout.
-				if (messageBoxButtons.GetValueOrDefault() == messageBoxButtons2 && messageBoxButtons != null)
+				if (button == MessageBoxButtons.OK)
 				{
 					this.btnCancel.Hide();
 					// The button is centred horizontally and sits 20 px above the bottom edge.
@@ -125,10 +123,8 @@ namespace DeviceManage
 			}
 			else
 			{
-				MessageBoxButtons? messageBoxButtons = button;
-				MessageBoxButtons messageBoxButtons2 = MessageBoxButtons.OK;
 				this.btnOK.Show();
-				if (messageBoxButtons.GetValueOrDefault() == messageBoxButtons2 && messageBoxButtons != null)
+				if (button == MessageBoxButtons.OK)
 				{
 					this.btnCancel.Hide();
 					this.btnOK.Location = new Point(base.Width / 2 - this.btnOK.Width / 2, base.Height - this.btnOK.Height - 20);

@@ -143,47 +143,47 @@ namespace DeviceManage
       this.cboKeyboardMode.SelectedIndex = -1;
       this.cboKeyboardMode.SelectedIndexChanged +=new EventHandler(this.ColorValueChanged);
       this.timerBlink.Stop();
-      this.picAroundArray[0] = (Control) this.picLed01;
-      this.picAroundArray[1] = (Control) this.picLed02;
-      this.picAroundArray[2] = (Control) this.picLed03;
-      this.picAroundArray[3] = (Control) this.picLed04;
-      this.picAroundArray[4] = (Control) this.picLed05;
-      this.picAroundArray[5] = (Control) this.picLed06;
-      this.picAroundArray[6] = (Control) this.picLed07;
-      this.picAroundArray[7] = (Control) this.picLed08;
-      this.picAroundArray[8] = (Control) this.picLed09;
-      this.picAroundArray[9] = (Control) this.picLed10;
-      this.picAroundArray[10] = (Control) this.picLed11;
-      this.picAroundArray[11] = (Control) this.picLed12;
-      this.picAroundArray[12] = (Control) this.picLed13;
-      this.picAroundArray[13] = (Control) this.picLed14;
-      this.picAroundArray[14] = (Control) this.picLed15;
-      this.picAroundArray[15] = (Control) this.picLed16;
-      this.picAroundArray[16] = (Control) this.picLed17;
-      this.picAroundArray[17] = (Control) this.picLed18;
-      this.picAroundArray[18] = (Control) this.picLed19;
-      this.picAroundArray[19] = (Control) this.picLed20;
-      this.picAroundArray[20] = (Control) this.picLed21;
-      this.picAroundArray[21] = (Control) this.picLed22;
-      this.picAroundArray[22] = (Control) this.picLed23;
-      this.picAroundArray[23] = (Control) this.picLed24;
-      this.picAroundArray[24] = (Control) this.picLed25;
-      this.picAroundArray[25] = (Control) this.picLed26;
-      this.picAroundArray[26] = (Control) this.picLed27;
-      this.picAroundArray[27] = (Control) this.picLed28;
-      this.picAroundArray[28] = (Control) this.picLed29;
-      this.picAroundArray[29] = (Control) this.picLed30;
-      this.picAroundArray[30] = (Control) this.picLed31;
-      this.picAroundArray[31] = (Control) this.picLed32;
-      this.picAroundArray[32] = (Control) this.picLed33;
-      this.picAroundArray[33] = (Control) this.picLed34;
-      this.picAroundArray[34] = (Control) this.picLed35;
-      this.picAroundArray[35] = (Control) this.picLed36;
+      this.picAroundArray[0] = this.picLed01;
+      this.picAroundArray[1] = this.picLed02;
+      this.picAroundArray[2] = this.picLed03;
+      this.picAroundArray[3] = this.picLed04;
+      this.picAroundArray[4] = this.picLed05;
+      this.picAroundArray[5] = this.picLed06;
+      this.picAroundArray[6] = this.picLed07;
+      this.picAroundArray[7] = this.picLed08;
+      this.picAroundArray[8] = this.picLed09;
+      this.picAroundArray[9] = this.picLed10;
+      this.picAroundArray[10] = this.picLed11;
+      this.picAroundArray[11] = this.picLed12;
+      this.picAroundArray[12] = this.picLed13;
+      this.picAroundArray[13] = this.picLed14;
+      this.picAroundArray[14] = this.picLed15;
+      this.picAroundArray[15] = this.picLed16;
+      this.picAroundArray[16] = this.picLed17;
+      this.picAroundArray[17] = this.picLed18;
+      this.picAroundArray[18] = this.picLed19;
+      this.picAroundArray[19] = this.picLed20;
+      this.picAroundArray[20] = this.picLed21;
+      this.picAroundArray[21] = this.picLed22;
+      this.picAroundArray[22] = this.picLed23;
+      this.picAroundArray[23] = this.picLed24;
+      this.picAroundArray[24] = this.picLed25;
+      this.picAroundArray[25] = this.picLed26;
+      this.picAroundArray[26] = this.picLed27;
+      this.picAroundArray[27] = this.picLed28;
+      this.picAroundArray[28] = this.picLed29;
+      this.picAroundArray[29] = this.picLed30;
+      this.picAroundArray[30] = this.picLed31;
+      this.picAroundArray[31] = this.picLed32;
+      this.picAroundArray[32] = this.picLed33;
+      this.picAroundArray[33] = this.picLed34;
+      this.picAroundArray[34] = this.picLed35;
+      this.picAroundArray[35] = this.picLed36;
       // The device is read once on load, after the preview array is filled.
-      this.RefreshDeviceInfo((object) null, (EventArgs) null);
+      this.RefreshDeviceInfo(null, null);
       // The preview controls are shrunk to the LED image size only when they are larger than it.
       // Their size is never increased.
-      if ((double) this.picLed01.Width > (double) Properties.Resources.arled.Width)
+      if (this.picLed01.Width > Properties.Resources.arled.Width)
       {
         for (int index = 0; index < this.picAroundArray.Length; ++index)
         {
@@ -245,7 +245,7 @@ namespace DeviceManage
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public override void DeviceChanged() => this.RefreshDeviceInfo((object) null, (EventArgs) null);
+    public override void DeviceChanged() => this.RefreshDeviceInfo(null, null);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void LEDSettingKB600_FormClosing(object sender, FormClosingEventArgs e)
@@ -478,6 +478,6 @@ namespace DeviceManage
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void btnModeSet_Click(object sender, EventArgs e) => this.RefreshDeviceInfo((object) null, (EventArgs) null);
+    private void btnModeSet_Click(object sender, EventArgs e) => this.RefreshDeviceInfo(null, null);
   }
 }
