@@ -101,9 +101,7 @@ namespace DeviceManage
                 using (StreamReader streamRead = new StreamReader(streamResponse))
                 {
                     MemoryStream ms = new MemoryStream();
-                    byte[] buf = new byte[8192];
-                    int n;
-                    while ((n = streamRead.BaseStream.Read(buf, 0, buf.Length)) > 0) ms.Write(buf, 0, n);
+                    streamRead.BaseStream.CopyTo(ms);
                     ms.Position = 0;
                     Image img = Image.FromStream(ms);
                     this.BeginInvoke(new MethodInvoker(delegate
