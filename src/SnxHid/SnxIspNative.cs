@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace SnxHid
 {
@@ -19,11 +20,11 @@ namespace SnxHid
         public static extern void SetDevIndex(Int32 device_index);
 
         /// <summary>
-        /// String parameters use the default ANSI marshalling and are copied in, so writes the
-        /// native side makes to device_name are not visible to the caller.
+        /// The native side writes the name into device_name, a buffer the caller sizes by its
+        /// capacity (ANSI marshalling).
         /// </summary>
         [DllImport("SnxHidLib.dll", EntryPoint = "SnxISP_GetDevName")]
-        public static extern bool GetDevName(Int32 device_index, String device_name);
+        public static extern bool GetDevName(Int32 device_index, StringBuilder device_name);
 
         [DllImport("SnxHidLib.dll", EntryPoint = "SnxISP_GetISPProcessPos")]
         public static extern int GetIspProcessPos();
